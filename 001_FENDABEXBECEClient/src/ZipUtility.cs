@@ -1,0 +1,44 @@
+using System;
+using Ionic.Zip;
+using System.IO;
+
+namespace FENDABEX.BECE.Client
+{
+    public class ZipUtility
+    {
+        static string path = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
+       
+         public static void BackupDB()
+            {
+                try
+                {
+                    string photopath = path + "\\CandidatePhoto";
+                    string dbFile = path + "\\IXDATO_BECE.mdb";
+                   using (ZipFile zip = new ZipFile()) {
+
+                    // Photos go under a CandidatePhoto folder in the archive, and the database
+                    // goes at its root.
+                    zip.AddDirectory(photopath, "CandidatePhoto");
+                    zip.AddFile(dbFile, "");
+
+                    SchoolInfo school = OperationsDB.SchoolInfo();
+                    string location = school.BackupPath + "\\";
+
+                    // The name depends only on the school code, so every backup uses the same file
+                    // name.
+                    string filename = location + "BECE_" + school.SchoolCode + "_backup.zip";
+
+                    zip.Save(filename);
+                   }
+
+                    
+                }
+                catch(Exception ex)
+                {
+                    // Failures are only logged and never rethrown, so the caller cannot tell
+                    // whether a backup was written.
+                    ErrorMgt.WriteLog(ex);
+                }
+            }
+        }
+}

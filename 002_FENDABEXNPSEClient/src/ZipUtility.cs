@@ -1,0 +1,45 @@
+using System;
+using Ionic.Zip;
+using System.IO;
+
+using System.Windows.Forms;
+
+namespace FENDABEX.NPSE.Client
+{
+    public class ZipUtility
+    {
+
+        static string path = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
+
+        /// <summary>
+        /// Zips the CandidatePhoto folder under "CandidatePhoto" and the database at the archive
+        /// root. The file name depends only on the school code, so every run targets the same file.
+        /// Errors are logged, not thrown.
+        /// </summary>
+        public static void BackupDB()
+        {
+            try
+            {
+                string photoPath = path + "\\CandidatePhoto";
+                string dbname = path + "\\IXDATO_NPSE.mdb";
+
+                using (ZipFile zip = new ZipFile())
+                {
+
+                    zip.AddDirectory(photoPath, "CandidatePhoto");
+                    zip.AddFile(dbname, "");
+                    SchoolInfo schinfo = OperationsDB.SchoolInfo();
+
+                    string schoolBackupDir = schinfo.BackupPath + "\\";
+
+                    string zipbackupfile = schoolBackupDir + "NPSE_" + schinfo.SchoolCode + "_backup.zip";
+
+                    zip.Save(zipbackupfile);
+                }
+                
+            }
+            catch (Exception ex) { ErrorMgt.WriteLog(ex); }
+        }
+
+    }
+}
