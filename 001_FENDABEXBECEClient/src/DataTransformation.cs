@@ -6,6 +6,8 @@ using System.Security.Permissions;
 using System.Security.Principal;
 using System.Windows.Forms;
 using System.IO;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 
 namespace FENDABEX.BECE.Client
 {
@@ -48,6 +50,34 @@ namespace FENDABEX.BECE.Client
             }
 
             return oR;
+        }
+
+        /// <summary>
+        /// Writes the grid, headers first, to an .xls workbook at the path the user picks; nothing
+        /// is written when the user cancels.
+        /// </summary>
+        public static void ExportToExcel(DataGridView grid, string FileName)
+        {
+            string path = SaveFileAs(FileName);
+            if (path == null)
+                return;
+            if (Path.GetExtension(path) == "")
+                path += ".xls";
+
+            HSSFWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet("Sheet1");
+            IRow header = sheet.CreateRow(0);
+            for (int c = 0; c < grid.Columns.Count; c++)
+                header.CreateCell(c).SetCellValue(grid.Columns[c].HeaderText);
+            for (int r = 0; r < grid.Rows.Count; r++)
+            {
+                IRow row = sheet.CreateRow(r + 1);
+                for (int c = 0; c < grid.Columns.Count; c++)
+                    row.CreateCell(c).SetCellValue(Common.GetStringValue(grid.Rows[r].Cells[c].Value));
+            }
+            using (FileStream file = new FileStream(path, FileMode.Create))
+                book.Write(file);
+            MessageBox.Show("Exported to " + path, "Export", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private static void releaseObject(object obj)

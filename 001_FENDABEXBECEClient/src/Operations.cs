@@ -213,7 +213,7 @@ namespace FENDABEX.BECE.Client
 
         /// <summary>
         /// Restores the database and passport photos from a zip backup. Returns 1 on success, -500
-        /// when the zip lacks WAECSL_BECE.mdb, -600 when it has no .jpg, -100 when the installed
+        /// when the zip lacks IXDATO_BECE.mdb, -600 when it has no .jpg, -100 when the installed
         /// database cannot be read, -300 when the session check fails, -400 when the database copy
         /// fails, -700 when a photo copy fails, and -99 on any other error.
         /// </summary>
@@ -293,9 +293,9 @@ namespace FENDABEX.BECE.Client
 
                 foreach (FileInfo fi in rgFiles)
                 {
-                    // Both comparisons are case-sensitive, so only an exact WAECSL_BECE.mdb and
+                    // Both comparisons are case-sensitive, so only an exact IXDATO_BECE.mdb and
                     // lower-case .jpg extensions count.
-                    if (fi.Extension == ".mdb" && fi.Name == "WAECSL_BECE.mdb")
+                    if (fi.Extension == ".mdb" && fi.Name == "IXDATO_BECE.mdb")
                         hasdb = true;
 
                     if (fi.Extension == ".jpg")
@@ -327,7 +327,7 @@ namespace FENDABEX.BECE.Client
 
                 // Settings are read from the database beside the executable, before the restore
                 // touches it.
-                string dbfileSL = string.Format(@"{0}\WAECSL_BECE.mdb", Path.GetDirectoryName(Application.ExecutablePath));
+                string dbfileSL = string.Format(@"{0}\IXDATO_BECE.mdb", Path.GetDirectoryName(Application.ExecutablePath));
 
                 string connsl = string.Format(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source='{0}';Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER", dbfileSL);
                 var connSL = new OleDbConnection(connsl);
@@ -374,8 +374,8 @@ namespace FENDABEX.BECE.Client
 
                 lblmsg.Text = "Restoring system database.........";
 
-                string dbfileToOverWrite = string.Format(@"{0}\WAECSL_BECE.mdb", Common.AppPath());
-                string dbfileToExtract = string.Format(@"{0}\WAECSL_BECE.mdb", zipfile);
+                string dbfileToOverWrite = string.Format(@"{0}\IXDATO_BECE.mdb", Common.AppPath());
+                string dbfileToExtract = string.Format(@"{0}\IXDATO_BECE.mdb", zipfile);
 
                 if (File.Exists(dbfileToExtract))
                 {
@@ -678,7 +678,7 @@ namespace FENDABEX.BECE.Client
             string folder = string.Empty;
             int result = 0;
 
-            Document doc = new Document(PageSize.LEDGER, 0, 0, 1, 1);
+            Document doc = new Document(PageSize.Ledger, 0, 0, 1, 1);
 
             try
             {
@@ -756,7 +756,7 @@ namespace FENDABEX.BECE.Client
                                 string pager = "Page " + pagecounter.ToString() + " of " + pagenumber.ToString();
                                 doc.PageCount = pagecounter; //set page count for this page
                                 img = GetCertificate(schoolCode, ds, recid, recordperpage, subject, progressbar, pager, uploadedCand, unuploadedCand);
-                                iTextSharp.text.Image pdfImage = iTextSharp.text.Image.GetInstance(img, System.Drawing.Imaging.ImageFormat.Png);
+                                iTextSharp.text.Image pdfImage = iTextSharp.text.Image.GetInstance(PngBytes(img));
                                 doc.Add(pdfImage);
                                 doc.NewPage();
                                 pagecounter++;
@@ -773,7 +773,7 @@ namespace FENDABEX.BECE.Client
                                 // The last page ends at totalrec rather than at recid + 39, so it
                                 // holds only the leftover rows.
                                 img = GetCertificate(schoolCode, ds, recid, totalrec, subject, progressbar, pager, uploadedCand, unuploadedCand);
-                                iTextSharp.text.Image pdfImage = iTextSharp.text.Image.GetInstance(img, System.Drawing.Imaging.ImageFormat.Png);
+                                iTextSharp.text.Image pdfImage = iTextSharp.text.Image.GetInstance(PngBytes(img));
                                 doc.Add(pdfImage);
                                 doc.NewPage();
                                 pagecounter++;
@@ -786,7 +786,7 @@ namespace FENDABEX.BECE.Client
                             img = GenerateFooter();
                             // The instruction footer is always added as its own page after the
                             // candidate pages.
-                            iTextSharp.text.Image pdfImage1 = iTextSharp.text.Image.GetInstance(img, System.Drawing.Imaging.ImageFormat.Png);
+                            iTextSharp.text.Image pdfImage1 = iTextSharp.text.Image.GetInstance(PngBytes(img));
                             doc.Add(pdfImage1);
                             doc.NewPage();
 
@@ -1076,6 +1076,15 @@ namespace FENDABEX.BECE.Client
             }
 
             return tempImage;
+        }
+
+        private static byte[] PngBytes(System.Drawing.Image img)
+        {
+            using (MemoryStream png = new MemoryStream())
+            {
+                img.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                return png.ToArray();
+            }
         }
 
         private static string GetGender(string v)

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using FENDABEX.BECE.Client.ProxyClient;
 using System.Diagnostics;
-using Accord.Vision;
 
 namespace FENDABEX.BECE.Client
 {

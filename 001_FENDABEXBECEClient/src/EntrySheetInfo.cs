@@ -1,0 +1,6 @@
+namespace FENDABEX.BECE.Client
+{
+    public class EntrySheetInfo
+    {
+    }
+}

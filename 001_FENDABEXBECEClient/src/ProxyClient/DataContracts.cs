@@ -1,0 +1,115 @@
+namespace FENDABEX.BECE.Client.ProxyClient
+{
+    using System;
+    using System.Runtime.Serialization;
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class BECEDownloads
+    {
+        [DataMember] public string ResponseCode { get; set; }
+        [DataMember] public string ResponseMessage { get; set; }
+        [DataMember] public SystemSetting SystemSettings { get; set; }
+        [DataMember] public School_BECE BECESchools { get; set; }
+        [DataMember] public Subject_BECE[] BECESubjects { get; set; }
+        [DataMember] public SubjectPaper[] SubjectPapers { get; set; }
+        [DataMember] public BECE_SchoolChoice[] BECESchoolOfChoice { get; set; }
+        [DataMember] public Disability[] Disabilities { get; set; }
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class SystemSetting
+    {
+        [DataMember] public string CurrentBECESession { get; set; }
+        [DataMember] public DateTime BECERegStart { get; set; }
+        [DataMember] public DateTime BECERegEnd { get; set; }
+        [DataMember] public DateTime BECECASSEnd { get; set; }
+        [DataMember] public int BECEMaxSubject { get; set; }
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class School_BECE
+    {
+        [DataMember] public string SchoolCode { get; set; }
+        [DataMember] public string SchoolName { get; set; }
+        [DataMember] public int SchoolType { get; set; }
+        [DataMember] public int RegionID { get; set; }
+        [DataMember] public string SecurityToken { get; set; }
+        [DataMember] public int Status { get; set; }
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class Subject_BECE
+    {
+        [DataMember] public string SubjectCode { get; set; }
+        [DataMember] public string SubjectName { get; set; }
+        [DataMember] public int SubjectType { get; set; }
+        [DataMember] public int Status { get; set; }
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class SubjectPaper
+    {
+        [DataMember] public string SubjectCode { get; set; }
+        [DataMember] public string PaperCode { get; set; }
+        [DataMember] public string PaperName { get; set; }
+        [DataMember] public string CodeNumber { get; set; }
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class BECE_SchoolChoice
+    {
+        [DataMember] public string SchoolCode { get; set; }
+        [DataMember] public string SchoolName { get; set; }
+        [DataMember] public int Status { get; set; }
+        [DataMember] public int Category { get; set; }
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class Disability
+    {
+        [DataMember] public int ID { get; set; }
+        [DataMember] public string Code { get; set; }
+        [DataMember(Name = "Disability")] public string Disability1 { get; set; }
+        [DataMember] public int Status { get; set; }
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class CALTANOR_Applicant
+    {
+        [DataMember] public int ID { get; set; }
+        [DataMember] public string FullName { get; set; }
+        [DataMember] public string DOB { get; set; }
+        [DataMember] public string Gender { get; set; }
+        [DataMember] public string SerialNo { get; set; }
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class CALTANORDownloads
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class NPSEDownloads
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class UploadResponse
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class CandidateUpload
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class CandidateCASS
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class SchoolInfo
+    {
+    }
+}

@@ -1,0 +1,41 @@
+using System.IO;
+using System.Linq;
+using FENDABEX.BECE.Client;
+using Xunit;
+
+public class StartTests : UiTest
+{
+    [Fact]
+    public void NewDatabaseOpensSystemActivationWithTheSessionMenusOff()
+    {
+        using (Form1 main = new Form1())
+        {
+            main.Show();
+
+            Assert.True(File.Exists(Path.Combine(AppPath, "IXDATO_BECE.mdb")));
+            Assert.IsType<SystemActivation>(main.MdiChildren.Single());
+            Assert.True(Menu(main, "systemActiviationToolStripMenuItem").Enabled);
+            Assert.False(Menu(main, "freshRegistrationToolStripMenuItem").Enabled);
+            Assert.False(Menu(main, "reportsToolStripMenuItem").Enabled);
+            Assert.False(Menu(main, "databaseUtilitiesToolStripMenuItem").Enabled);
+        }
+    }
+
+    [Fact]
+    public void ActivatedSchoolWithSettingsOpensTheMainWindowReady()
+    {
+        SystemActivationBll.InsertSchoolInfo("", "B001", "Hill School", 1, "T1", 2, 1);
+        WCFDB.InsertSession("2026/2027", System.DateTime.Today, System.DateTime.Today.AddDays(30), System.DateTime.Today.AddDays(60), "", 9);
+
+        using (Form1 main = new Form1())
+        {
+            main.Show();
+
+            Assert.Empty(main.MdiChildren);
+            Assert.EndsWith(": Hill School", main.Text);
+            Assert.False(Menu(main, "systemActiviationToolStripMenuItem").Enabled);
+            Assert.True(Menu(main, "freshRegistrationToolStripMenuItem").Enabled);
+            Assert.True(Menu(main, "adminToolStripMenuItem").Visible);
+        }
+    }
+}
