@@ -30,7 +30,7 @@ namespace FENDABEX.BECE.Client
         public static int[] Subject_Group_Others = { 6 };
 
         public static int USerlevel = 0;
-        public static string FormTitle = "";
+        public static string FormTitle = "BECE Batch Registration System";
         public static int UserID = 0;
         public static int AdminID = 0;
         public static int SchoolID = 0;

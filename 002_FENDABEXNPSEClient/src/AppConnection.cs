@@ -16,7 +16,7 @@ namespace FENDABEX.NPSE.Client
             try
             {
                 
-                string dbname = string.Format("{0}\\WAECSL_NPSE.mdb", Path.GetDirectoryName(Application.ExecutablePath));
+                string dbname = string.Format("{0}\\IXDATO_NPSE.mdb", Path.GetDirectoryName(Application.ExecutablePath));
                 string str = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source='{0}';Jet OLEDB:Database Password=<database-password>", dbname);
                 cnn = new OleDbConnection(str);
                 cnn.Open();
@@ -36,7 +36,7 @@ namespace FENDABEX.NPSE.Client
             try
             {
                 
-                string dbname = string.Format("{0}\\WAECSL_NPSE.mdb", Path.GetDirectoryName(Application.ExecutablePath));
+                string dbname = string.Format("{0}\\IXDATO_NPSE.mdb", Path.GetDirectoryName(Application.ExecutablePath));
                 string str = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source='{0}';Jet OLEDB:Database Password=<database-password>", dbname);
                 cnn = new OleDbConnection(str);
 

@@ -130,6 +130,7 @@ namespace FENDABEX.NPSE.Client
                         // Activation is done once. The menu item stays off for any school that
                         // already has an ID.
                         systemActiviationToolStripMenuItem.Enabled = false;
+                        Constants.USerlevel = 1;
                         // Level 1 is treated as admin and gets UserID 0 and the Admin menu. Every
                         // other level gets the UserID from Constants, and the Admin menu is
                         // hidden.

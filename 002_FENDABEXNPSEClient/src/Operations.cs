@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
-using FENDABEX.NPSE.Client.Extensions;
 using FENDABEX.NPSE.Client.ProxyClient;
 
 namespace FENDABEX.NPSE.Client

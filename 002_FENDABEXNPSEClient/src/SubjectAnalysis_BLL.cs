@@ -1,5 +1,3 @@
-using FENDABEX.NPSE.Addon;
-using FENDABEX.NPSE.Client.Services;
 using System;
 using System.Data.OleDb;
 

@@ -1,5 +1,4 @@
 using FENDABEX.NPSE.Client.ProxyClient;
-using FENDABEX.NPSE.Client.Services;
 using System.Data;
 
 namespace FENDABEX.NPSE.Client

@@ -30,6 +30,29 @@ public abstract class UiTest : IDisposable
 
     private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 
+    private static readonly FileStream turn;
+
+    /// <summary>
+    /// The clients' test assemblies share the test host's folder and the stand-in's port, so they
+    /// run one at a time: each holds this lock until its process ends.
+    /// </summary>
+    static UiTest()
+    {
+        turn = new FileStream(Path.Combine(AppPath, "FENDABEX.tests.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+        while (true)
+        {
+            try
+            {
+                turn.Lock(0, 1);
+                return;
+            }
+            catch (IOException)
+            {
+                Thread.Sleep(200);
+            }
+        }
+    }
+
     protected UiTest()
     {
         string output = AppDomain.CurrentDomain.BaseDirectory;

@@ -1,0 +1,25 @@
+using System;
+using System.Windows.Forms;
+
+namespace FENDABEX.NPSE.Client
+{
+    public partial class About : Form
+    {
+        private static About _form;
+
+        public About()
+        {
+            InitializeComponent();
+        }
+
+        public static About CreateAboutFleet(Form MdiParent)
+        {
+            if (_form == null || _form.IsDisposed)
+            {
+                _form = new About();
+                _form.MdiParent = MdiParent;
+            }
+            return _form;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+namespace FENDABEX.NPSE.Client
+{
+    public class CandidatesInfo
+    {
+        public int ID { get; set; }
+        public int SchoolID { get; set; }
+        public string CandidateNumber { get; set; }
+        public int Sex { get; set; }
+        public string DateOfBirth { get; set; }
+        public string SurName { get; set; }
+        public string FirstName { get; set; }
+        public string MiddleName { get; set; }
+        public string Passport { get; set; }
+        public string RegDate { get; set; }
+        public string DateLastModified { get; set; }
+        public int ModificationCount { get; set; }
+        public int NumberOfAttempt { get; set; }
+        public int Disability { get; set; }
+        public int Status { get; set; }
+        public string CandidateName { get; set; }
+        public string Sexname { get; set; }
+        public string Session { get; set; }
+        public string SerialNo { get; set; }
+        public string SchoolOfChoice { get; set; }
+        public string SchoolOfChoice2 { get; set; }
+        public string SchoolOfChoice3 { get; set; }
+        public int SchoolOfChoiceID { get; set; }
+        public int SchoolOfChoiceID2 { get; set; }
+        public int SchoolOfChoiceID3 { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace FENDABEX.NPSE.Client
+{
+    public class EntrySheetInfo
+    {
+    }
+}

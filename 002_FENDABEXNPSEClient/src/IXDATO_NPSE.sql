@@ -1,0 +1,67 @@
+-- The NPSE client's local database: its tables and the saved queries the client calls.
+-- The Jet stand-in (stubs/Jet) runs this script when IXDATO_NPSE.mdb is missing. A saved query's
+-- parameters are bound by position to the names in its list.
+
+CREATE TABLE FLTUsers (ID INTEGER PRIMARY KEY AUTOINCREMENT, FirstName TEXT, MiddleName TEXT, LastName TEXT, Username TEXT, [Password] TEXT, Status INT, Role INT, PasswordReset INT);
+CREATE TABLE FLTSchoolInfo (ID INTEGER PRIMARY KEY AUTOINCREMENT, SchoolCode TEXT, SchoolName TEXT, BackupPath TEXT, SchoolType INT, RegionID INT, SecurityToken TEXT, Status INT, ExamCentreCode TEXT, ExamCentreName TEXT);
+CREATE TABLE FLTSystemSettings (ID INTEGER PRIMARY KEY AUTOINCREMENT, RegStartDate DATETIME, RegEndDate DATETIME, CAUploadEndDate DATETIME, Session TEXT, Fee TEXT, MaxSubjectCount INT);
+CREATE TABLE FLTSubject (ID INTEGER PRIMARY KEY AUTOINCREMENT, SubjectCode TEXT, SubjectName TEXT, Abbreviation TEXT, [Group] INT, Status INT);
+CREATE TABLE FLTSchoolOfChoice (ID INTEGER PRIMARY KEY AUTOINCREMENT, SchoolCode TEXT, SchoolName TEXT, Status INT, Category INT);
+CREATE TABLE FLTCandidate (ID INTEGER PRIMARY KEY AUTOINCREMENT, SchoolID INT, CandidateNumber TEXT, IndexNumber TEXT, Sex INT, DateOfBirth TEXT, CandidateName TEXT, Surname TEXT, FirstName TEXT, MiddleName TEXT, Passport TEXT, RegDate TEXT, DateLastModified TEXT, ModificationCount INT, Disability INT, NoOfAttempt INT, SerialNo TEXT, Status INT, Session TEXT, SchoolOfChoiceCode TEXT, SchoolOfChoiceID INT, SchoolOfChoiceCode2 TEXT, SchoolOfChoiceID2 INT, SchoolOfChoiceCode3 TEXT, SchoolOfChoiceID3 INT);
+CREATE TABLE FLTCandidateSubject (ID INTEGER PRIMARY KEY AUTOINCREMENT, CandidateID INT, SubjectCode TEXT);
+CREATE TABLE FLTCandidateCA (ID INTEGER PRIMARY KEY AUTOINCREMENT, CandidateID INT, SubjectCode TEXT, ScoreYear1 TEXT, Status INT);
+CREATE TABLE FLTCandidateMaster (ID INTEGER PRIMARY KEY AUTOINCREMENT, SchoolID INT, Sex INT, DateOfBirth TEXT, CandidateName TEXT, RegDate TEXT, CandidateNumber TEXT);
+
+CREATE PROCEDURE SelectIdentity AS SELECT last_insert_rowid();
+
+-- Users: Status 1 is active; Role 1 is administrator.
+CREATE PROCEDURE FLTUsers_Insert (@FirstName, @MiddleName, @LastName, @Username, @Password, @Status, @Role, @PasswordReset) AS INSERT INTO FLTUsers (FirstName, MiddleName, LastName, Username, [Password], Status, Role, PasswordReset) VALUES (@FirstName, @MiddleName, @LastName, @Username, @Password, @Status, @Role, @PasswordReset);
+CREATE PROCEDURE FLTUsers_Update (@FirstName, @MiddleName, @LastName, @Username, @Password, @Status, @Role, @PasswordReset, @ID) AS UPDATE FLTUsers SET FirstName = @FirstName, MiddleName = @MiddleName, LastName = @LastName, Username = @Username, [Password] = @Password, Status = @Status, Role = @Role, PasswordReset = @PasswordReset WHERE ID = @ID;
+CREATE PROCEDURE FLTUsers_FetchByID (@ID) AS SELECT * FROM FLTUsers WHERE @ID = 0 OR ID = @ID ORDER BY ID;
+CREATE PROCEDURE FLTUsers_FetchByUsername (@Username) AS SELECT * FROM FLTUsers WHERE Username = @Username;
+CREATE PROCEDURE FLTUsers_Select (@Username, @Password) AS SELECT * FROM FLTUsers WHERE Username = @Username AND [Password] = @Password AND Status = 1;
+CREATE PROCEDURE FLTUsers_UpdatePassword (@Password, @ID) AS UPDATE FLTUsers SET [Password] = @Password WHERE ID = @ID;
+
+-- This school, with the exam centre its candidates sit at.
+CREATE PROCEDURE FLTSchoolInfo_Fetch AS SELECT * FROM FLTSchoolInfo;
+CREATE PROCEDURE FLTSchoolInfoInsert (@SchoolCode, @SchoolName, @BackupPath, @SchoolType, @SecurityToken, @RegionID, @Status, @ExamCentreCode, @ExamCentreName) AS INSERT INTO FLTSchoolInfo (SchoolCode, SchoolName, BackupPath, SchoolType, SecurityToken, RegionID, Status, ExamCentreCode, ExamCentreName) VALUES (@SchoolCode, @SchoolName, @BackupPath, @SchoolType, @SecurityToken, @RegionID, @Status, @ExamCentreCode, @ExamCentreName);
+
+-- Session settings: one row.
+CREATE PROCEDURE FLTSystemSettings_Fetch AS SELECT * FROM FLTSystemSettings;
+CREATE PROCEDURE FLTSystemSettings_Update (@RegStartDate, @RegEndDate, @CAUploadEndDate, @Session) AS UPDATE FLTSystemSettings SET RegStartDate = @RegStartDate, RegEndDate = @RegEndDate, CAUploadEndDate = @CAUploadEndDate, Session = @Session;
+
+-- Subjects and schools of choice.
+CREATE PROCEDURE FLTSubject_Fetch AS SELECT * FROM FLTSubject;
+CREATE PROCEDURE FLTSchoolsOfChoice_Fetch AS SELECT * FROM FLTSchoolOfChoice ORDER BY SchoolCode;
+
+-- Candidates: SerialNo keeps the number given at registration; Status 0 is pending upload,
+-- 1 uploaded, 2 refused by the service.
+CREATE PROCEDURE FLTCandidate_Insert (@SchoolID, @Sex, @DateOfBirth, @CandidateName, @Passport, @RegDate, @DateLastModified, @ModificationCount, @Disability, @NoOfAttempt, @SerialNo, @Status, @Session, @SchoolChoiceCode, @SchoolChoiceID, @SchoolChoiceCode2, @SchoolChoiceID2, @SchoolChoiceCode3, @SchoolChoiceID3) AS INSERT INTO FLTCandidate (SchoolID, Sex, DateOfBirth, CandidateName, Passport, RegDate, DateLastModified, ModificationCount, Disability, NoOfAttempt, SerialNo, CandidateNumber, Status, Session, SchoolOfChoiceCode, SchoolOfChoiceID, SchoolOfChoiceCode2, SchoolOfChoiceID2, SchoolOfChoiceCode3, SchoolOfChoiceID3) VALUES (@SchoolID, @Sex, @DateOfBirth, @CandidateName, @Passport, @RegDate, @DateLastModified, @ModificationCount, @Disability, @NoOfAttempt, @SerialNo, @SerialNo, @Status, @Session, @SchoolChoiceCode, @SchoolChoiceID, @SchoolChoiceCode2, @SchoolChoiceID2, @SchoolChoiceCode3, @SchoolChoiceID3);
+CREATE PROCEDURE FLTCandidate_Update (@Sex, @DateOfBirth, @CandidateName, @Disability, @NoOfAttempt, @DateLastModified, @ModificationCount, @Status, @SchoolOfChoiceCode, @SchoolOfChoiceID, @SchoolOfChoiceCode2, @SchoolOfChoiceID2, @SchoolOfChoiceCode3, @SchoolOfChoiceID3, @ID) AS UPDATE FLTCandidate SET Sex = @Sex, DateOfBirth = @DateOfBirth, CandidateName = @CandidateName, Disability = @Disability, NoOfAttempt = @NoOfAttempt, DateLastModified = @DateLastModified, ModificationCount = @ModificationCount, Status = @Status, SchoolOfChoiceCode = @SchoolOfChoiceCode, SchoolOfChoiceID = @SchoolOfChoiceID, SchoolOfChoiceCode2 = @SchoolOfChoiceCode2, SchoolOfChoiceID2 = @SchoolOfChoiceID2, SchoolOfChoiceCode3 = @SchoolOfChoiceCode3, SchoolOfChoiceID3 = @SchoolOfChoiceID3 WHERE ID = @ID;
+CREATE PROCEDURE FLTCandidate_PhotoUpdateAndCandidateNo (@Passport, @ID) AS UPDATE FLTCandidate SET Passport = @Passport WHERE ID = @ID;
+CREATE PROCEDURE FLTCandidate_DeleteByID (@ID) AS DELETE FROM FLTCandidate WHERE ID = @ID;
+CREATE PROCEDURE FLTCandidate_Count AS SELECT COALESCE(MAX(CAST(SerialNo AS INTEGER)), 0) + 1 AS TotalCount FROM FLTCandidate;
+CREATE PROCEDURE FLTCandidate_FetchByID (@ID) AS SELECT * FROM FLTCandidate WHERE @ID = 0 OR ID = @ID ORDER BY ID;
+CREATE PROCEDURE FLTCandidate_Search (@search) AS SELECT * FROM FLTCandidate WHERE CandidateName LIKE '%' || @search || '%' OR CandidateNumber LIKE '%' || @search || '%' ORDER BY ID;
+CREATE PROCEDURE FLTCandidate_FetchSession AS SELECT * FROM FLTCandidate ORDER BY ID;
+CREATE PROCEDURE FLTCandidate_FetchNoIndex AS SELECT * FROM FLTCandidate WHERE COALESCE(IndexNumber, '') = '' ORDER BY ID;
+CREATE PROCEDURE FLTCandidate_GenderAnalysis AS SELECT CASE Sex % 2 WHEN 1 THEN 'Male' ELSE 'Female' END AS Gender, COUNT(*) AS Total FROM FLTCandidate GROUP BY Sex % 2 ORDER BY Sex % 2 DESC;
+CREATE PROCEDURE FLTCandidate_FetchRecordByGender (@Gender) AS SELECT CandidateNumber, CandidateName, DateOfBirth, Sex FROM FLTCandidate WHERE Sex % 2 = @Gender % 2 ORDER BY ID;
+CREATE PROCEDURE Morgan_FLTCandidate_FetchNonPending AS SELECT * FROM FLTCandidate WHERE Status = 1 ORDER BY ID;
+
+-- Candidates' subjects.
+CREATE PROCEDURE FLTCandidateSubject_Insert (@CandidateID, @SubjectCode) AS INSERT INTO FLTCandidateSubject (CandidateID, SubjectCode) VALUES (@CandidateID, @SubjectCode);
+CREATE PROCEDURE FLTCandidateSubject_DeleteByCandidateID (@CandidateID) AS DELETE FROM FLTCandidateSubject WHERE CandidateID = @CandidateID;
+CREATE PROCEDURE FLTCandidateSubject_FetchByCandidateID (@CandidateID) AS SELECT cs.ID, cs.CandidateID, cs.SubjectCode, s.SubjectName, s.Abbreviation FROM FLTCandidateSubject cs LEFT JOIN FLTSubject s ON s.SubjectCode = cs.SubjectCode WHERE @CandidateID = 0 OR cs.CandidateID = @CandidateID ORDER BY cs.CandidateID, cs.SubjectCode;
+CREATE PROCEDURE FLTCandidateSubject_Count AS SELECT s.SubjectCode, s.SubjectName, COUNT(*) AS Total FROM FLTCandidateSubject cs INNER JOIN FLTSubject s ON s.SubjectCode = cs.SubjectCode GROUP BY s.SubjectCode, s.SubjectName ORDER BY s.SubjectCode;
+CREATE PROCEDURE FLTCandidateSubject_FetchBySubjectCode (@SubjectCode) AS SELECT c.CandidateNumber, c.CandidateName, c.DateOfBirth FROM FLTCandidateSubject cs INNER JOIN FLTCandidate c ON c.ID = cs.CandidateID WHERE cs.SubjectCode = @SubjectCode ORDER BY c.ID;
+
+-- Continuous assessment: Status 2 has no score yet, 0 is captured, 1 uploaded; subject code '0'
+-- deletes all of a candidate's rows.
+CREATE PROCEDURE FLTCandidateCA_Insert (@CandidateID, @SubjectCode, @ScoreYear1, @Status) AS INSERT INTO FLTCandidateCA (CandidateID, SubjectCode, ScoreYear1, Status) VALUES (@CandidateID, @SubjectCode, @ScoreYear1, @Status);
+CREATE PROCEDURE FLTCandidateCA_DeleteByCandidateIDAndSubjectCode (@CandidateID, @SubjectCode) AS DELETE FROM FLTCandidateCA WHERE CandidateID = @CandidateID AND (@SubjectCode = '0' OR SubjectCode = @SubjectCode);
+CREATE PROCEDURE Morgan_FLTCandidateCA_FetchIncompleteCount AS SELECT ca.SubjectCode, s.SubjectName, COUNT(*) AS [Counter] FROM FLTCandidateCA ca LEFT JOIN FLTSubject s ON s.SubjectCode = ca.SubjectCode WHERE ca.Status = 2 GROUP BY ca.SubjectCode, s.SubjectName ORDER BY ca.SubjectCode;
+
+-- The master list of candidates to register; pending while no candidate has the same name and
+-- date of birth.
+CREATE PROCEDURE FetchPendingMasterList AS SELECT * FROM FLTCandidateMaster m WHERE NOT EXISTS (SELECT 1 FROM FLTCandidate c WHERE UPPER(c.CandidateName) = UPPER(m.CandidateName) AND c.DateOfBirth = m.DateOfBirth) ORDER BY ID;

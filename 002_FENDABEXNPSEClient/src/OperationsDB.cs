@@ -1,0 +1,1102 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Data;
+using System.Data.OleDb;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using FENDABEX.NPSE.Client.ProxyClient;
+using System.Data.SqlClient;
+
+namespace FENDABEX.NPSE.Client
+{
+    /// <summary>
+    /// These are static helpers that each wrap one stored query. Write methods return 1 or a new ID
+    /// on success and -99 after logging a failure. Fetch methods log errors and then return null,
+    /// an empty object, or the rows read so far, depending on the method.
+    /// </summary>
+    public class OperationsDB
+    {
+        #region All Settings Procedures
+
+        public static List<CALTANOR_Applicant> FetchPendingMaster()
+        {
+
+            OleDbConnection connection = AppConnection.GetConnection();
+            List<CALTANOR_Applicant> users = new List<CALTANOR_Applicant>();
+
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand cmd = new OleDbCommand("FetchPendingMasterList", connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
+
+                    OleDbDataReader dr = cmd.ExecuteReader();
+
+                    using (dr)
+                    {
+
+                        while (dr.Read())
+                        {
+                            CALTANOR_Applicant stud = new CALTANOR_Applicant();
+
+                            // Convert.ToInt32 throws when ID is null. That ends the loop, and the
+                            // catch returns the applicants read so far.
+                            stud.ID = Convert.ToInt32(dr["ID"].ToString());
+                            stud.FullName = Common.GetStringValue(dr["CandidateName"]);
+                            stud.DOB = Common.GetStringValue(dr["DateOfBirth"]);
+                            stud.Gender = Common.GetStringValue(dr["Sex"]);
+                            stud.SerialNo = Common.GetStringValue(dr["CandidateNumber"]);
+
+                            users.Add(stud);
+                        }
+                    }
+                    return users;
+
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    // On error, the applicants collected before the failure are returned, not
+                    // null.
+                    return users;
+                }
+            }
+
+        }
+
+
+        #endregion
+
+        #region FLTUsers
+        //FLTUsers_Insert
+        public static int FLTUsers_Insert(UsersInfo inf)
+        {
+            // Returns the new user's ID, or -99 after any failure is logged.
+            DateTime CurrentDate = DateTime.Now;
+
+            OleDbCommand command = new OleDbCommand();
+            command = AppConnection.GetConnection().CreateCommand();
+            int retVal = 0;
+
+            try
+            {
+                command.CommandType = CommandType.StoredProcedure;
+                command.CommandText = "FLTUsers_Insert";
+
+                // The OLE DB provider binds stored-procedure parameters by position, not by name.
+                // This add order must therefore match the query's parameter list, and the names
+                // serve only as labels.
+                command.Parameters.Add(new OleDbParameter("@FirstName", inf.FirstName));
+                command.Parameters.Add(new OleDbParameter("@MiddleName", inf.MiddleName));
+                command.Parameters.Add(new OleDbParameter("@LastName", inf.LastName));
+                command.Parameters.Add(new OleDbParameter("@Username", inf.Username));
+                command.Parameters.Add(new OleDbParameter("@Password", inf.Password));
+                command.Parameters.Add(new OleDbParameter("@Status", inf.Status));
+                command.Parameters.Add(new OleDbParameter("@Role", inf.Role));
+                command.Parameters.Add(new OleDbParameter("@PasswordReset", inf.PasswordReset));
+
+                int rowseffected = command.ExecuteNonQuery();
+                // SelectIdentity runs on the same command, and so on the connection that just did
+                // the insert. Clear removes the eight insert values, so none are passed to it. Its
+                // scalar is returned as the new user's ID.
+                command.CommandText = "SelectIdentity";
+                command.Parameters.Clear();
+
+                retVal = Convert.ToInt32(command.ExecuteScalar().ToString());
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                retVal = -99;
+            }
+            AppConnection.GetConnection().Close();
+            return retVal;
+
+        }
+        //ManageUser        
+        public static int ManageUser(UsersInfo inf)
+        {
+            // Returns 1 once the update runs, whether or not a row matched inf.ID, and -99 on
+            // failure.
+            DateTime CurrentDate = DateTime.Now;
+
+            OleDbCommand command = new OleDbCommand();
+            command = AppConnection.GetConnection().CreateCommand();
+            int retVal = 0;
+
+            try
+            {
+                command.CommandType = CommandType.StoredProcedure;
+                command.CommandText = "FLTUsers_Update";
+
+                command.Parameters.Add(new OleDbParameter("@FirstName", inf.FirstName));
+                command.Parameters.Add(new OleDbParameter("@MiddleName", inf.MiddleName));
+                command.Parameters.Add(new OleDbParameter("@LastName", inf.LastName));
+                command.Parameters.Add(new OleDbParameter("@Username", inf.Username));
+                command.Parameters.Add(new OleDbParameter("@Password", inf.Password));
+                command.Parameters.Add(new OleDbParameter("@Status", inf.Status));
+                command.Parameters.Add(new OleDbParameter("@Role", inf.Role));
+                command.Parameters.Add(new OleDbParameter("@PasswordReset", inf.PasswordReset));
+                // @ID is added after the eight values and must stay in that position for
+                // positional binding.
+                command.Parameters.Add(new OleDbParameter("@ID", inf.ID));
+
+                int rowseffected = command.ExecuteNonQuery();
+                retVal = 1;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                retVal = -99;
+            }
+            AppConnection.GetConnection().Close();
+            return retVal;
+
+        }
+        //FLTUsers_FetchByID
+        public static DataSet FLTUsers_FetchByID(int id)
+        {
+            // The result is in the table "Profileinfo". On error, null is returned.
+            DataSet profileinfo = new DataSet();
+            OleDbCommand command = new OleDbCommand();
+            command = AppConnection.GetConnection().CreateCommand();
+
+            try
+            {
+                command.CommandType = CommandType.StoredProcedure;
+                command.CommandText = "FLTUsers_FetchByID";
+                command.Parameters.Add(new OleDbParameter("@ID", id));
+
+                OleDbDataAdapter da = new OleDbDataAdapter(command);
+                da.Fill(profileinfo, "Profileinfo");
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                profileinfo = null;
+            }
+            AppConnection.GetConnection().Close();
+            return profileinfo;
+        }
+        //FLTCandidate_FetchSession
+        public static CandidatesInfo GetCandidateSession()
+        {
+
+            // Takes no parameters. If several rows come back, only the last is kept. With no rows
+            // or on error, an empty CandidatesInfo is returned, never null.
+            OleDbConnection connection = AppConnection.GetConnection();
+            CandidatesInfo stud = new CandidatesInfo();
+
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand cmd = new OleDbCommand("FLTCandidate_FetchSession", connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
+
+                    OleDbDataReader dr = cmd.ExecuteReader();
+
+                    using (dr)
+                    {
+
+                        while (dr.Read())
+                        {
+
+                            stud.ID = Common.GetIntegerValue(dr["ID"]);
+                            stud.SchoolID = Common.GetIntegerValue(dr["SchoolID"]);
+                            stud.CandidateNumber = Common.GetStringValue(dr["CandidateNumber"]);
+                            stud.Sex = Common.GetIntegerValue(dr["Sex"]);
+                            stud.DateOfBirth = Common.GetStringValue(dr["DateOfBirth"]);
+                            stud.SurName = Common.GetStringValue(dr["Surname"]);
+                            stud.FirstName = Common.GetStringValue(dr["FirstName"]);
+                            stud.MiddleName = Common.GetStringValue(dr["MiddleName"]);
+                            stud.Passport = Common.GetStringValue(dr["Passport"]);
+                            stud.RegDate = Common.GetStringValue(dr["RegDate"]);
+                            stud.DateLastModified = dr["DateLastModified"].ToString();
+                            stud.ModificationCount = Common.GetIntegerValue(dr["ModificationCount"]);
+                            stud.NumberOfAttempt = Common.GetIntegerValue(dr["NoOfAttempt"]);
+                            stud.Disability = Common.GetIntegerValue(dr["Disability"]);
+                            stud.Status = Common.GetIntegerValue(dr["Status"]);
+                            stud.CandidateName = Common.GetStringValue(dr["CandidateName"]);
+                            stud.Sexname = Common.GetGendernameByID(stud.Sex);
+                            stud.Session = Common.GetStringValue(dr["Session"]);
+                        }
+                    }
+                    return stud;
+
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    return stud;
+                }
+            }
+
+        }
+        //FLTCandidate_Search
+        public static List<CandidatesInfo> FLTCandidate_Search(string search)
+        {
+
+            // On error, the candidates read so far are returned. Surname, FirstName and MiddleName
+            // are not read here, unlike in GetCandidateSession.
+            OleDbConnection connection = AppConnection.GetConnection();
+            List<CandidatesInfo> users = new List<CandidatesInfo>();
+
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand cmd = new OleDbCommand("FLTCandidate_Search", connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
+                    cmd.Parameters.Add(new OleDbParameter("@search", search));
+
+                    OleDbDataReader dr = cmd.ExecuteReader();
+
+                    using (dr)
+                    {
+
+                        while (dr.Read())
+                        {
+                            CandidatesInfo stud = new CandidatesInfo();
+
+                            stud.ID = Common.GetIntegerValue(dr["ID"]);
+                            stud.SchoolID = Common.GetIntegerValue(dr["SchoolID"]);
+                            stud.CandidateNumber = Common.GetStringValue(dr["CandidateNumber"]);
+                            stud.Sex = Common.GetIntegerValue(dr["Sex"]);
+                            stud.DateOfBirth = Common.GetStringValue(dr["DateOfBirth"]);
+                            stud.Passport = Common.GetStringValue(dr["Passport"]);
+                            stud.RegDate = Common.GetStringValue(dr["RegDate"]);
+                            stud.DateLastModified = dr["DateLastModified"].ToString();
+                            stud.ModificationCount = Common.GetIntegerValue(dr["ModificationCount"]);
+                            stud.NumberOfAttempt = Common.GetIntegerValue(dr["NoOfAttempt"]);
+                            stud.Disability = Common.GetIntegerValue(dr["Disability"]);
+                            stud.Status = Common.GetIntegerValue(dr["Status"]);
+                            stud.CandidateName = Common.GetStringValue(dr["CandidateName"]);
+                            stud.Sexname = Common.GetGendernameByID(stud.Sex);
+
+                            users.Add(stud);
+                        }
+                    }
+                    return users;
+
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    return users;
+                }
+            }
+
+        }
+        //FLTCandidate_ValidatePin
+        public static DataSet FLTCandidate_ValidatePin(string pin, string serialno)
+        {
+            // The result is in the table "candidateinfo". On error, null is returned.
+            DataSet candidateinfo = new DataSet();
+            OleDbCommand command = new OleDbCommand();
+            command = AppConnection.GetConnection().CreateCommand();
+
+            try
+            {
+                command.CommandType = CommandType.StoredProcedure;
+                command.CommandText = "FLTCandidate_ValidatePin";
+
+                command.Parameters.Add(new OleDbParameter("@Pin", pin));
+                command.Parameters.Add(new OleDbParameter("@Serial", serialno));
+
+                OleDbDataAdapter da = new OleDbDataAdapter(command);
+                da.Fill(candidateinfo, "candidateinfo");
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                candidateinfo = null;
+            }
+            AppConnection.GetConnection().Close();
+            return candidateinfo;
+        }
+        //FLTUsers_Fetch
+        public static List<UsersInfo> FLTUsers_Fetch(int ID)
+        {
+
+            // Although it returns a list, this runs FLTUsers_FetchByID for a single ID. On error
+            // it returns null, not an empty list.
+            OleDbConnection connection = AppConnection.GetConnection();
+            List<UsersInfo> users = new List<UsersInfo>();
+
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand cmd = new OleDbCommand("FLTUsers_FetchByID", connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
+                    cmd.Parameters.Add(new OleDbParameter("@ID", ID));
+                    cmd.Connection = connection;
+                    OleDbDataReader dr = cmd.ExecuteReader();
+
+                    using (dr)
+                    {
+
+                        while (dr.Read())
+                        {
+                            UsersInfo stud = new UsersInfo();
+
+                            stud.ID = Common.GetIntegerValue(dr["ID"].ToString());
+                            stud.FirstName = Common.GetStringValue(dr["FirstName"].ToString());
+                            stud.LastName = Common.GetStringValue(dr["LastName"].ToString());
+                            stud.MiddleName = Common.GetStringValue(dr["MiddleName"].ToString());
+                            stud.Username = Common.GetStringValue(dr["Username"].ToString());
+                            stud.Password = Common.GetStringValue(dr["Password"].ToString());
+                            stud.Role = Common.GetIntegerValue(dr["Role"].ToString());
+                            // For example, LastName "Doe", FirstName "Jane" and an empty
+                            // MiddleName give "Doe Jane " with a trailing space.
+                            stud.Fullname = string.Format("{0} {1} {2}",stud.LastName,stud.FirstName, stud.MiddleName);
+
+                            // Any Role value other than 1 gets the Data Capture label.
+                            if (stud.Role == 1) stud.Rolename = "Administartor";
+                            else stud.Rolename = "Data Capture";
+
+                            stud.Status = Common.GetIntegerValue(dr["Status"].ToString());
+                            // Only Status 1 counts as Active. Every other value is shown as
+                            // Inactive.
+                            if (stud.Status == 1) stud.Statusname = "Active";
+                            else stud.Statusname = "Inactive";
+
+                            users.Add(stud);
+                        }
+                    }
+                    return users;
+
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    return null;
+                }
+            }
+
+        }
+        //FLTUsers_FetchByUsername
+        public static UsersInfo FLTUsers_FetchByUsername(string username)
+        {
+
+            // When no user matches, an empty UsersInfo is returned, not null. Null means the query
+            // failed. Fullname, Rolename and Statusname are not filled in here.
+            OleDbConnection connection = AppConnection.GetConnection();
+            UsersInfo stud = new UsersInfo();
+
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand cmd = new OleDbCommand("FLTUsers_FetchByUsername", connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
+                    cmd.Parameters.Add(new OleDbParameter("@Username", username));
+                    cmd.Connection = connection;
+                    OleDbDataReader dr = cmd.ExecuteReader();
+
+                    using (dr)
+                    {
+
+                        while (dr.Read())
+                        {                            
+
+                            stud.ID = Common.GetIntegerValue(dr["ID"].ToString());
+                            stud.FirstName = Common.GetStringValue(dr["FirstName"].ToString());
+                            stud.LastName = Common.GetStringValue(dr["LastName"].ToString());
+                            stud.MiddleName = Common.GetStringValue(dr["MiddleName"].ToString());
+                            stud.Username = Common.GetStringValue(dr["Username"].ToString());
+                            stud.Password = Common.GetStringValue(dr["Password"].ToString());
+                            stud.Role = Common.GetIntegerValue(dr["Role"].ToString());
+                            stud.Status = Common.GetIntegerValue(dr["Status"].ToString());
+
+                        }
+                    }
+                    return stud;
+
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    return null;
+                }
+            }
+
+        }
+        //SchoolInfo
+        public static SchoolInfo SchoolInfo()
+        {
+
+            // The last row read wins. With no rows, an empty SchoolInfo is returned. On error,
+            // null is returned.
+            OleDbConnection connection = AppConnection.GetConnection();
+            SchoolInfo inf = new SchoolInfo();
+
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand cmd = new OleDbCommand("FLTSchoolInfo_Fetch", connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
+
+                    OleDbDataReader dr = cmd.ExecuteReader();
+
+                    using (dr)
+                    {
+
+                        while (dr.Read())
+                        {
+                            inf.ID = Common.GetIntegerValue(dr["ID"].ToString());
+                            inf.SchoolCode = Common.GetStringValue(dr["SchoolCode"].ToString());
+                            inf.SchoolName = Common.GetStringValue(dr["SchoolName"].ToString());
+                            inf.BackupPath = Common.GetStringValue(dr["BackupPath"].ToString());
+                            inf.SchoolType = Common.GetIntegerValue(dr["SchoolType"].ToString());
+                            inf.RegionID = Common.GetIntegerValue(dr["RegionID"].ToString());
+                            inf.SecurityToken = Common.GetStringValue(dr["SecurityToken"].ToString());
+                            inf.Status = Common.GetIntegerValue(dr["Status"].ToString());
+                            inf.ExamCentreCode = Common.GetStringValue(dr["ExamCentreCode"].ToString());
+                            inf.ExamCentreName = Common.GetStringValue(dr["ExamCentreName"].ToString());
+                        }
+                    }
+                    return inf;
+
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    return null;
+                }
+            }
+
+        }
+        //FLTSystemSettings_Fetch
+        public static SystemSettingsInfo FLTSystemSettings_Fetch(OleDbConnection conn)
+        {
+            // When no connection is passed, the shared AppConnection connection is used and is
+            // disposed at the end.
+            if (conn == null)
+                conn = AppConnection.GetConnection();
+
+            SystemSettingsInfo inf = new SystemSettingsInfo();
+
+            // The using block disposes whichever connection is passed in, so a caller's connection
+            // cannot be used after this method returns.
+            using (conn)
+            {
+                try
+                {
+                    OleDbCommand cmd = new OleDbCommand("FLTSystemSettings_Fetch", conn);
+                    cmd.CommandType = CommandType.StoredProcedure;
+
+                    OleDbDataReader dr = cmd.ExecuteReader();
+
+                    using (dr)
+                    {
+
+                        // Only the last row read is kept. If there are no rows, an empty
+                        // SystemSettingsInfo is returned. Null is returned only on error.
+                        while (dr.Read())
+                        {
+                            inf.ID = Common.GetIntegerValue(dr["ID"].ToString());
+                            inf.RegStartDate = Common.GetStringValue(dr["RegStartDate"].ToString());
+                            inf.RegEndDate = Common.GetStringValue(dr["RegEndDate"].ToString());
+                            inf.CAUploadEndDate = Common.GetStringValue(dr["CAUploadEndDate"].ToString());
+                            inf.Session = Common.GetStringValue(dr["Session"].ToString());
+                            inf.MaxSubjectCount = Common.GetIntegerValue(dr["MaxSubjectCount"].ToString()); 
+                        }
+                    }
+                    return inf;
+
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    return null;
+                }
+            }
+        }
+        #region FLTSystemSettings_Update
+        public static int FLTSystemSettings_Update(SystemSettingsInfo settings, OleDbTransaction trans)
+        {
+            OleDbConnection connection = AppConnection.GetConnection();
+            int retVal = 0;
+
+            try
+            {
+                OleDbCommand cmd = null;
+
+                // When trans is given, the command runs on that transaction's connection so the
+                // update joins it.
+                if (trans == null)
+                    cmd = new OleDbCommand("FLTSystemSettings_Update", connection);
+                else
+                    cmd = new OleDbCommand("FLTSystemSettings_Update", trans.Connection, trans);
+
+                cmd.CommandType = CommandType.StoredProcedure;
+                // Only these four values are sent. ID and MaxSubjectCount are not parameters of
+                // this update.
+                cmd.Parameters.Add(new OleDbParameter("@RegStartDate", settings.RegStartDate));
+                cmd.Parameters.Add(new OleDbParameter("@RegEndDate", settings.RegEndDate));
+                cmd.Parameters.Add(new OleDbParameter("@CAUploadEndDate", settings.CAUploadEndDate));
+                cmd.Parameters.Add(new OleDbParameter("@Session", settings.Session));
+
+                int rowseffected = cmd.ExecuteNonQuery();
+                retVal = 1;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                retVal = -99;
+            }
+            AppConnection.GetConnection().Close();
+            return retVal;
+        }
+        #endregion
+        //FLTCandidateCA_Delete
+        public static int FLTCandidateCA_Delete(int CandidateID, string subjectcode, OleDbTransaction trans)
+        {
+            // Requires a non-null trans. Returns 1 whether or not any CA row matched, and -99 on
+            // failure.
+            try
+            {
+                OleDbCommand command = new OleDbCommand("FLTCandidateCA_DeleteByCandidateIDAndSubjectCode", trans.Connection, trans);
+                command.CommandType = CommandType.StoredProcedure;
+                command.Parameters.Add(new OleDbParameter("@CandidateID", CandidateID));
+                command.Parameters.Add(new OleDbParameter("@SubjectCode", subjectcode));
+                int rowseffected = command.ExecuteNonQuery();
+                return 1;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                return -99;
+            }
+        }
+        //FLTCandidateCA_Insert
+        public static int FLTCandidateCA_Insert(int CandidateID, List<CAInfo> _candidateCA, OleDbTransaction trans)
+        {
+            int retVal = 0;
+            OleDbConnection connection = AppConnection.GetConnection();
+
+            try
+            {
+                // The stored subject list is read through its own AppConnection connection, not
+                // through trans, and then matched to _candidateCA by SubjectCode. For example,
+                // with stored subjects {A, B} and incoming CA entries {B, C}, the CA row for A is
+                // deleted, a row for C is inserted, and B is not touched.
+                List<FLTCandidateSubject> existingcandidatesub = FLTCandidateSubject_FetchByCandidateID(CandidateID);
+
+                bool isSubject = false;
+                int i = 0;
+                // This loop deletes the CA row for each stored subject that has no entry in
+                // _candidateCA. The first failed delete returns -99 at once, and the deletes
+                // already run stay in trans for the caller to commit or roll back.
+                foreach (FLTCandidateSubject existcasub in existingcandidatesub)
+                {
+                    i = 0;
+                    for (i = 0; i < _candidateCA.Count; i++)
+                    {
+                        CAInfo cainfo = new CAInfo();
+                        cainfo = _candidateCA[i];
+                        if (cainfo.SubjectCode == existcasub.SubjectCode)
+                        {
+                            isSubject = true;
+                            break;
+                        }
+
+                    }
+                    if (isSubject == false)
+                    {
+                        retVal = FLTCandidateCA_Delete(CandidateID, existcasub.SubjectCode, trans);
+                        if (retVal < 1) return -99;
+                    }
+
+                    // Both loops share isSubject, so it must be reset after every item. If it were
+                    // not, a single match would suppress the delete or insert for every later
+                    // item.
+                    isSubject = false;
+                }
+
+                i = 0;
+
+                // Only CA entries whose subject is not already stored are inserted. An entry for a
+                // stored subject is skipped, not updated. When trans is null, the insert runs on
+                // the AppConnection connection outside any transaction.
+                for (i = 0; i < _candidateCA.Count; i++)
+                {
+                    CAInfo cainfo = new CAInfo();
+                    cainfo = _candidateCA[i];
+                    OleDbCommand cmd = null;
+
+                    if (trans == null)
+                        cmd = new OleDbCommand("FLTCandidateCA_Insert", connection);
+                    else
+                        cmd = new OleDbCommand("FLTCandidateCA_Insert", trans.Connection, trans);
+
+                    foreach (FLTCandidateSubject sub in existingcandidatesub)
+                    {
+                        if (cainfo.SubjectCode == sub.SubjectCode)
+                        {
+                            isSubject = true;
+                            break;
+                        }
+                    }
+                    if (isSubject == false)
+                    {
+                        cmd.CommandType = CommandType.StoredProcedure;
+                        cmd.Parameters.Add(new OleDbParameter("@CandidateID", CandidateID));
+                        cmd.Parameters.Add(new OleDbParameter("@SubjectCode", cainfo.SubjectCode));
+                        cmd.Parameters.Add(new OleDbParameter("@ScoreYear1", Common.GetStringValue(cainfo.ScoreYear1)));
+                        cmd.Parameters.Add(new OleDbParameter("@Status", cainfo.Status));
+                        retVal = cmd.ExecuteNonQuery();
+                    }
+                    isSubject = false;
+                }
+                // The row count from each ExecuteNonQuery is overwritten here, so success is
+                // always reported as 1.
+                retVal = 1;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                retVal = -99;
+            }
+            return retVal;
+        }
+        //FLTCandidate_DeleteByID
+        public static int FLTCandidate_DeleteByID(int CandidateID, OleDbTransaction trans)
+        {
+            try
+            {
+                // Requires a non-null trans. Returns 1 even when no candidate has this ID.
+                OleDbCommand command = new OleDbCommand("FLTCandidate_DeleteByID", trans.Connection, trans);
+                command.CommandType = CommandType.StoredProcedure;
+                command.Parameters.Add(new OleDbParameter("@ID", CandidateID));
+                int rowseffected = command.ExecuteNonQuery();
+                return 1;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                return -99;
+            }
+        }
+        /// <summary>
+        /// Inserts candidate to the database, returns the newly inserted rows ID
+        /// </summary>
+        //FLTCandidate_Insert
+        public static int FLTCandidate_Insert(CandidatesInfo _candidate, OleDbTransaction trans)
+        {
+            // Returns the new candidate's ID, or -99. When trans is null, the insert runs on the
+            // shared AppConnection connection with no transaction.
+            int retVal = 0;
+            OleDbConnection connection = AppConnection.GetConnection();
+            try
+            {
+                OleDbCommand command = null;
+
+                if (trans == null)
+                    command = new OleDbCommand("FLTCandidate_Insert", connection);
+                else
+                    command = new OleDbCommand("FLTCandidate_Insert", trans.Connection, trans);
+
+                command.CommandType = CommandType.StoredProcedure;
+
+                command.Parameters.Add(new OleDbParameter("@SchoolID", _candidate.SchoolID));
+                command.Parameters.Add(new OleDbParameter("@Sex", _candidate.Sex));
+                command.Parameters.Add(new OleDbParameter("@DateOfBirth", _candidate.DateOfBirth));
+                // The name is stored upper-case on insert, while FLTCandidate_Update sends it
+                // unchanged. A null CandidateName throws here, and the method then returns -99.
+                command.Parameters.Add(new OleDbParameter("@CandidateName", _candidate.CandidateName.ToUpper()));
+                command.Parameters.Add(new OleDbParameter("@Passport", _candidate.Passport));
+                command.Parameters.Add(new OleDbParameter("@RegDate", _candidate.RegDate));
+                command.Parameters.Add(new OleDbParameter("@DateLastModified", _candidate.DateLastModified));
+                command.Parameters.Add(new OleDbParameter("@ModificationCount", _candidate.ModificationCount));
+                command.Parameters.Add(new OleDbParameter("@Disability", _candidate.Disability));
+                command.Parameters.Add(new OleDbParameter("@NoOfAttempt", _candidate.NumberOfAttempt));
+                command.Parameters.Add(new OleDbParameter("@SerialNo", _candidate.SerialNo));
+                command.Parameters.Add(new OleDbParameter("@Status", _candidate.Status));
+                command.Parameters.Add(new OleDbParameter("@Session", _candidate.Session));
+                command.Parameters.Add(new OleDbParameter("@SchoolChoiceCode", _candidate.SchoolOfChoice));
+                command.Parameters.Add(new OleDbParameter("@SchoolChoiceID", _candidate.SchoolOfChoiceID));
+                command.Parameters.Add(new OleDbParameter("@SchoolChoiceCode2", _candidate.SchoolOfChoice2));
+                command.Parameters.Add(new OleDbParameter("@SchoolChoiceID2", _candidate.SchoolOfChoiceID2));
+                command.Parameters.Add(new OleDbParameter("@SchoolChoiceCode3", _candidate.SchoolOfChoice3));
+                command.Parameters.Add(new OleDbParameter("@SchoolChoiceID3", _candidate.SchoolOfChoiceID3));
+                int rowseffected = command.ExecuteNonQuery();
+
+                // As in FLTUsers_Insert, SelectIdentity runs on the command that did the insert,
+                // which is bound to trans when one is given. The parameters are cleared first so
+                // none of the nineteen insert values are passed to it.
+                command.CommandText = "SelectIdentity";
+                command.Parameters.Clear();
+                retVal = Common.GetIntegerValue(command.ExecuteScalar());
+
+                return retVal;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                return -99;
+            }
+        }
+        //FLTCandidate_Count
+        public static DataSet FLTCandidate_Count()
+        {
+            // The result is in the table "Profilecount". On error, null is returned.
+            DataSet profilecount = new DataSet();
+            OleDbCommand command = new OleDbCommand();
+            command = AppConnection.GetConnection().CreateCommand();
+
+            try
+            {
+                command.CommandType = CommandType.StoredProcedure;
+                command.CommandText = "FLTCandidate_Count";
+
+                OleDbDataAdapter da = new OleDbDataAdapter(command);
+                da.Fill(profilecount, "Profilecount");
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                profilecount = null;
+            }
+            AppConnection.GetConnection().Close();
+            return profilecount;
+        }
+        //FLTCandidate_Update
+        public static int FLTCandidate_Update(CandidatesInfo _candidate, OleDbTransaction trans)
+        {
+            // Returns the candidate's own ID on success, even if no row matched, and -99 on
+            // failure.
+            OleDbConnection connection = AppConnection.GetConnection();
+
+            try
+            {
+                OleDbCommand command = null;
+
+                if (trans == null)
+                    command = new OleDbCommand("FLTCandidate_Update", connection);
+                else
+                    command = new OleDbCommand("FLTCandidate_Update", trans.Connection, trans);
+
+
+                command.CommandType = CommandType.StoredProcedure;
+
+                // Binding is positional here too. The names differ from those in
+                // FLTCandidate_Insert and mean nothing to the provider. @ID must stay last.
+                command.Parameters.Add(new OleDbParameter("@Sex", _candidate.Sex));
+                command.Parameters.Add(new OleDbParameter("@DateOfBirth", _candidate.DateOfBirth));
+                command.Parameters.Add(new OleDbParameter("@CandidateName", _candidate.CandidateName));
+                command.Parameters.Add(new OleDbParameter("@Disability", _candidate.Disability));
+                command.Parameters.Add(new OleDbParameter("@NoOfAttempt", _candidate.NumberOfAttempt));
+                command.Parameters.Add(new OleDbParameter("@DateLastModified", _candidate.DateLastModified));
+                command.Parameters.Add(new OleDbParameter("@ModificationCount", _candidate.ModificationCount));
+                command.Parameters.Add(new OleDbParameter("@Status", _candidate.Status));
+                command.Parameters.Add(new OleDbParameter("@SchoolOfChoiceCode", _candidate.SchoolOfChoice));
+                command.Parameters.Add(new OleDbParameter("@SchoolOfChoiceID", _candidate.SchoolOfChoiceID));
+                command.Parameters.Add(new OleDbParameter("@SchoolOfChoiceCode2", _candidate.SchoolOfChoice2));
+                command.Parameters.Add(new OleDbParameter("@SchoolOfChoiceID2", _candidate.SchoolOfChoiceID2));
+                command.Parameters.Add(new OleDbParameter("@SchoolOfChoiceCode3 ", _candidate.SchoolOfChoice3));
+                command.Parameters.Add(new OleDbParameter("@SchoolOfChoiceID3", _candidate.SchoolOfChoiceID3));
+                command.Parameters.Add(new OleDbParameter("@ID", _candidate.ID));
+                int rowseffected = command.ExecuteNonQuery();
+
+                return _candidate.ID;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                return -99;
+            }
+
+        }
+        //FLTCandidate_FetchByID
+        public static DataSet FLTCandidate_FetchByID(int ID)
+        {
+            // Returns every table that Fill produced. On error, null is returned.
+            OleDbConnection connection = AppConnection.GetConnection();
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand command = new OleDbCommand("FLTCandidate_FetchByID", connection);
+                    command.CommandType = CommandType.StoredProcedure;
+                    command.Parameters.Add(new OleDbParameter("@ID", ID));
+                    OleDbDataAdapter adapter = new OleDbDataAdapter(command);
+                    DataSet result = new DataSet();
+                    adapter.Fill(result);
+
+                    return result;
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    return null;
+                }
+
+            }
+
+        }
+        //FetchCandidateWithoutIndex
+
+        public static DataTable FetchCandidateWithoutIndex()
+        {
+            // Returns only the first table. On error, null is returned.
+            OleDbConnection connection = AppConnection.GetConnection();
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand command = new OleDbCommand("FLTCandidate_FetchNoIndex", connection);
+                    command.CommandType = CommandType.StoredProcedure;
+                    OleDbDataAdapter adapter = new OleDbDataAdapter(command);
+                    DataSet result = new DataSet();
+                    adapter.Fill(result);
+
+                    return result.Tables[0];
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    return null;
+                }
+
+            }
+
+        }
+        //FLTCandidate_FetchListByID
+        public static List<CandidatesInfo> FLTCandidate_FetchListByID(int ID)
+        {
+            // Runs the same query as FLTCandidate_FetchByID but maps rows into objects, including
+            // the three school choices. On error, the candidates read so far are returned.
+            OleDbConnection connection = AppConnection.GetConnection();
+            List<CandidatesInfo> studs = new List<CandidatesInfo>();
+
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand command = new OleDbCommand("FLTCandidate_FetchByID", connection);
+                    command.CommandType = CommandType.StoredProcedure;
+
+                    command.Parameters.Add(new OleDbParameter("@ID", ID));
+
+                    OleDbDataReader dr = command.ExecuteReader();
+
+                    using (dr)
+                    {
+
+                        while (dr.Read())
+                        {
+                            CandidatesInfo stud = new CandidatesInfo();
+
+                            stud.ID = Common.GetIntegerValue(dr["ID"]);
+                            stud.SchoolID = Common.GetIntegerValue(dr["SchoolID"]);
+                            stud.CandidateNumber = Common.GetStringValue(dr["CandidateNumber"]);
+                            stud.Sex = Common.GetIntegerValue(dr["Sex"]);
+                            stud.DateOfBirth = Common.GetStringValue(dr["DateOfBirth"]);
+                            stud.Passport = Common.GetStringValue(dr["Passport"]);
+                            stud.RegDate = Common.GetStringValue(dr["RegDate"]);
+                            stud.DateLastModified = dr["DateLastModified"].ToString();
+                            stud.ModificationCount = Common.GetIntegerValue(dr["ModificationCount"]);
+                            stud.NumberOfAttempt = Common.GetIntegerValue(dr["NoOfAttempt"]);
+                            stud.Disability = Common.GetIntegerValue(dr["Disability"]);
+                            stud.Status = Common.GetIntegerValue(dr["Status"]);
+                            stud.CandidateName = Common.GetStringValue(dr["CandidateName"]);
+                            stud.SerialNo = Common.GetStringValue(dr["SerialNo"]);
+                            stud.Sexname = Common.GetGendernameByID(stud.Sex);
+                            stud.SchoolOfChoiceID = Common.GetIntegerValue(dr["SchoolOfChoiceID"]);
+                            stud.SchoolOfChoiceID2 = Common.GetIntegerValue(dr["SchoolOfChoiceID2"]);
+                            stud.SchoolOfChoiceID3 = Common.GetIntegerValue(dr["SchoolOfChoiceID3"]);
+                            stud.SchoolOfChoice = Common.GetStringValue(dr["SchoolOfChoiceCode"]);
+                            stud.SchoolOfChoice2 = Common.GetStringValue(dr["SchoolOfChoiceCode2"]);
+                            stud.SchoolOfChoice3 = Common.GetStringValue(dr["SchoolOfChoiceCode3"]);
+                            studs.Add(stud);
+
+                        }
+                    }
+                    return studs;
+
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    return studs;
+                }
+            }
+        }
+        //FLTCandidateSubject_DeleteByCandidateID
+        public static int FLTCandidateSubject_DeleteByCandidateID(int CandidateID, OleDbTransaction trans)
+        {
+            try
+            {
+                // Requires a non-null trans. Removes all subject rows for the candidate in a
+                // single call.
+                OleDbCommand command = new OleDbCommand("FLTCandidateSubject_DeleteByCandidateID", trans.Connection, trans);
+                command.CommandType = CommandType.StoredProcedure;
+                command.Parameters.Add(new OleDbParameter("@CandidateID", CandidateID));
+                int rowseffected = command.ExecuteNonQuery();
+                return 1;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                return -99;
+            }
+        }
+        //FLTCandidate_PhotoUpdateAndCandidateNo
+        public static int FLTCandidate_PhotoUpdateAndCandidateNo(int CandidateID, string Photoname, OleDbTransaction trans)
+        {
+            // Returns 1 if the command runs, whatever the number of rows changed, and -99 on
+            // failure.
+            int retVal = 0;
+
+            OleDbConnection connection = AppConnection.GetConnection();
+            try
+            {
+                OleDbCommand command = null;
+
+                if (trans == null)
+                {
+                    command = new OleDbCommand("FLTCandidate_PhotoUpdateAndCandidateNo", connection);
+                }
+                else
+                {
+                    command = new OleDbCommand("FLTCandidate_PhotoUpdateAndCandidateNo", trans.Connection, trans);
+                }
+               
+                command.CommandType = CommandType.StoredProcedure;
+                command.Parameters.Add(new OleDbParameter("@Passport", Photoname));
+                command.Parameters.Add(new OleDbParameter("@ID", CandidateID));
+                retVal = command.ExecuteNonQuery();
+                return 1;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                return -99;
+            }
+ 
+        }
+        //FLTCandidateSubject_Insert
+        public static int FLTCandidateSubject_Insert(int CandidateID, List<string> _candidateComponents, OleDbTransaction trans)
+        {
+            // Inserts one row per subject code. The first failure returns -99 and leaves the
+            // earlier inserts in trans. An empty list runs nothing and returns 1.
+            int retVal = 0;
+            OleDbConnection connection = AppConnection.GetConnection();
+            try
+            {
+                foreach (string com in _candidateComponents)
+                {
+                    OleDbCommand command = null;
+
+                    if (trans == null)
+                        command = new OleDbCommand("FLTCandidateSubject_Insert", connection);
+                    else
+                        command = new OleDbCommand("FLTCandidateSubject_Insert", trans.Connection, trans);
+
+                    command.CommandType = CommandType.StoredProcedure;
+                    command.Parameters.Add(new OleDbParameter("@CandidateID", CandidateID));
+                    command.Parameters.Add(new OleDbParameter("@SubjectCode", com.ToString()));
+                    retVal = command.ExecuteNonQuery();
+                }
+                return 1;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                return -99;
+            }
+        }
+        //FLTCandidateSubject_FetchByCandidateID
+        public static List<FLTCandidateSubject> FLTCandidateSubject_FetchByCandidateID(int CandidateID)
+        {
+            // Uses its own connection even when called from a transactional method.
+            // Convert.ToInt32 throws on a null ID, and the subjects read before that point are
+            // returned.
+            OleDbConnection connection = AppConnection.GetConnection();
+
+            List<FLTCandidateSubject> compnts = new List<FLTCandidateSubject>();
+
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand command = new OleDbCommand("FLTCandidateSubject_FetchByCandidateID", connection);
+                    command.CommandType = CommandType.StoredProcedure;
+                    command.Parameters.Add(new OleDbParameter("@CandidateID", CandidateID));
+
+                    OleDbDataReader dr = command.ExecuteReader();
+
+                    using (dr)
+                    {
+                        while (dr.Read())
+                        {
+                            FLTCandidateSubject fltcan = new FLTCandidateSubject();
+                            fltcan.ID = Convert.ToInt32(dr["ID"].ToString());
+                            fltcan.CandidateID = Common.GetIntegerValue(dr["CandidateID"]);
+                            fltcan.SubjectCode = Common.GetStringValue(dr["SubjectCode"]);
+                            fltcan.SubjectName = Common.GetStringValue(dr["SubjectName"]);
+                            fltcan.Abbreviation = Common.GetStringValue(dr["Abbreviation"]);
+                            compnts.Add(fltcan);
+
+                        }
+                        return compnts;
+                    }
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    return compnts;
+                }
+            }
+
+        }
+        //FLTSubject_Fetch
+        public static List<FLTSubjectInfo> FLTSubject_Fetch()
+        {
+            // On error, null is returned rather than an empty list.
+            OleDbConnection connection = AppConnection.GetConnection();
+            List<FLTSubjectInfo> fss = new List<FLTSubjectInfo>();
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand command = new OleDbCommand("FLTSubject_Fetch", connection);
+                    command.CommandType = CommandType.StoredProcedure;
+
+                    OleDbDataReader dr = command.ExecuteReader();
+
+                    using (dr)
+                    {
+                        while (dr.Read())
+                        {
+                            FLTSubjectInfo fltc = new FLTSubjectInfo();
+                            fltc.ID = Convert.ToInt32(dr["ID"].ToString());
+                            fltc.Abbreviation = Common.GetStringValue(dr["Abbreviation"]);
+                            fltc.SubjectCode = Common.GetStringValue(dr["SubjectCode"]);
+                            fltc.SubjectName = Common.GetStringValue(dr["SubjectName"]);
+                            fltc.Status = Common.GetIntegerValue(dr["Status"]);
+                            fltc.Group = Common.GetIntegerValue(dr["Group"]);
+                            fss.Add(fltc);
+
+                        }
+                        // OrderBy compares SubjectCode as strings, so "10" sorts before "9".
+                        List<FLTSubjectInfo> myfss = fss.OrderBy(fl => fl.SubjectCode).ToList();
+                        return myfss;
+                    }
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    return null;
+                }
+            }
+        }
+        #endregion
+    }
+}

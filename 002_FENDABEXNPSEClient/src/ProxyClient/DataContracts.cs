@@ -1,0 +1,70 @@
+namespace FENDABEX.NPSE.Client.ProxyClient
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class SystemSetting
+    {
+        [DataMember] public string CurrentBECESession { get; set; }
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class CALTANOR_Applicant
+    {
+        [DataMember] public int ID { get; set; }
+        [DataMember] public string FullName { get; set; }
+        [DataMember] public string DOB { get; set; }
+        [DataMember] public string Gender { get; set; }
+        [DataMember] public string SerialNo { get; set; }
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class School_Caltanor
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class Subject_CALTANOR
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class Disability
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class SubjectPaper
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class BECEDownloads
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class NPSEDownloads
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class UploadResponse
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class CandidateUpload
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class CandidateCASS
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class SchoolInfo
+    {
+    }
+}

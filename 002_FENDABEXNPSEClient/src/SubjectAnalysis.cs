@@ -1,0 +1,25 @@
+using System;
+using System.Windows.Forms;
+
+namespace FENDABEX.NPSE.Client
+{
+    public partial class SubjectAnalysis : Form
+    {
+        private static SubjectAnalysis _form;
+
+        public SubjectAnalysis()
+        {
+            InitializeComponent();
+        }
+
+        public static SubjectAnalysis CreateForm(Form MdiParent)
+        {
+            if (_form == null || _form.IsDisposed)
+            {
+                _form = new SubjectAnalysis();
+                _form.MdiParent = MdiParent;
+            }
+            return _form;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Windows.Forms;
+
+namespace FENDABEX.NPSE.Client
+{
+    public partial class SwitchUser : Form
+    {
+        private Form1 _parent;
+
+        public SwitchUser(Form1 parent)
+        {
+            InitializeComponent();
+            _parent = parent;
+            MdiParent = parent;
+        }
+    }
+}

@@ -1,0 +1,86 @@
+namespace FENDABEX.CALTANOR.Client.ProxyClient
+{
+    using System.Runtime.Serialization;
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class CALTANORDownloads
+    {
+        [DataMember] public string ResponseCode { get; set; }
+        [DataMember] public string ResponseMessage { get; set; }
+        [DataMember] public SystemSetting SystemSettings { get; set; }
+        [DataMember] public School_Caltanor CALTANORShools { get; set; }
+        [DataMember] public Subject_CALTANOR[] CALTANORSubjects { get; set; }
+        [DataMember] public SubjectPaper[] SubjectPapers { get; set; }
+        [DataMember] public CALTANOR_Applicant[] CALTANORApplicants { get; set; }
+        [DataMember] public Disability[] Disabilities { get; set; }
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class SystemSetting
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class School_Caltanor
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class Subject_CALTANOR
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class SubjectPaper
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class CALTANOR_Applicant
+    {
+        [DataMember] public int ID { get; set; }
+        [DataMember] public string FullName { get; set; }
+        [DataMember] public string DOB { get; set; }
+        [DataMember] public string Gender { get; set; }
+        [DataMember] public string SerialNo { get; set; }
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class Disability
+    {
+        [DataMember] public int ID { get; set; }
+        [DataMember] public string Code { get; set; }
+        [DataMember(Name = "Disability")] public string Disability1 { get; set; }
+        [DataMember] public int Status { get; set; }
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class BECEDownloads
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class NPSEDownloads
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class UploadResponse
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class CandidateUpload
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class CandidateCASS
+    {
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class SchoolInfo
+    {
+    }
+}

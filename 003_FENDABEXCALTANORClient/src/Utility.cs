@@ -1,0 +1,19 @@
+namespace FENDABEX.CALTANOR.Client
+{
+    /// <summary>
+    /// Shared settings and session state for the whole process. The static fields start at zero or
+    /// empty and are set while the program runs.
+    /// </summary>
+    public class Constants
+    {
+        public static int USerlevel = 0;
+        public static string FormTitle = "";
+        public static int UserID = 0;
+        public static int AdminID = 0;
+        public static int SchoolID = 0;
+        public static bool Activation = false;
+        public static string SchoolCode = "";
+        public static string SchoolName = "";
+        public static bool fisrttimeuser = false;
+    }
+}
