@@ -1,12 +1,37 @@
 using System;
+using System.Windows.Forms;
 
 namespace FENDABEX.CALTANOR.Client
 {
     /// <summary>
-    /// Static helpers: database value conversion.
+    /// Static helpers: file dialogs and database value conversion.
     /// </summary>
     public class Common
     {
+                /// <summary>
+                /// Cancelling returns an empty string, never null.
+                /// </summary>
+                public static string BrowseFolder()
+                {
+                    string filepath = null;
+                    FolderBrowserDialog fbd = new FolderBrowserDialog();
+
+                    fbd.RootFolder = Environment.SpecialFolder.Desktop;
+
+                    fbd.SelectedPath = "c:\\";
+                    fbd.Description = "Select the path to store file, otherwise c:\\ is choosen as default path";
+                    if (fbd.ShowDialog() == DialogResult.OK)
+                    {
+                        filepath = fbd.SelectedPath;
+                    }
+                    else
+                    {
+                        filepath = "";
+                    }
+
+                    return filepath;
+                }
+
                 /// <summary>
                 /// Returns 0 for DBNull, for null (ToString throws and is caught) and for text
                 /// Convert.ToInt32 rejects, such as "12.5".

@@ -23,6 +23,7 @@ CREATE PROCEDURE FLTUsers_FetchByID (@ID) AS SELECT * FROM FLTUsers WHERE @ID = 
 
 -- This school, and the schools list.
 CREATE PROCEDURE FLTSchoolInfo_Fetch AS SELECT * FROM FLTSchoolInfo;
+CREATE PROCEDURE FLTSchoolInfoInsert (@SchoolCode, @SchoolName, @BackupPath, @SchoolType, @SecurityToken, @RegionID, @Status) AS INSERT INTO FLTSchoolInfo (SchoolCode, SchoolName, BackupPath, SchoolType, SecurityToken, RegionID, Status) VALUES (@SchoolCode, @SchoolName, @BackupPath, @SchoolType, @SecurityToken, @RegionID, @Status);
 CREATE PROCEDURE FLTSchoolInfo_Update (@SchoolName, @SchoolType, @RegionID, @Token, @Status, @SchoolCode) AS UPDATE FLTSchoolInfo SET SchoolName = @SchoolName, SchoolType = @SchoolType, RegionID = @RegionID, SecurityToken = @Token, Status = @Status WHERE SchoolCode = @SchoolCode;
 CREATE PROCEDURE Raltevan_FLTSchools_Insert (@Code, @Name, @SchoolType) AS INSERT INTO FLTSchools (SchoolCode, SchoolName, SchoolType) VALUES (@Code, @Name, @SchoolType);
 CREATE PROCEDURE Raltevan_FLTSchool_Update (@SchoolName, @SchoolType, @SchoolCode) AS UPDATE FLTSchools SET SchoolName = @SchoolName, SchoolType = @SchoolType WHERE SchoolCode = @SchoolCode;

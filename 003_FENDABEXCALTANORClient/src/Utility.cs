@@ -7,7 +7,7 @@ namespace FENDABEX.CALTANOR.Client
     public class Constants
     {
         public static int USerlevel = 0;
-        public static string FormTitle = "";
+        public static string FormTitle = "Batch Registration System - Version 2.0";
         public static int UserID = 0;
         public static int AdminID = 0;
         public static int SchoolID = 0;

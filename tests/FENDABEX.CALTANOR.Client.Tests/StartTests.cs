@@ -24,7 +24,7 @@ public class StartTests : UiTest
     [Fact]
     public void BlacklistedSchoolKeepsRegistrationOffUntilItsStatusIsLifted()
     {
-        DataAccessTests.Seed("INSERT INTO FLTSchoolInfo (SchoolCode, SchoolName, Status) VALUES ('C001', 'Hill School', 0)");
+        SystemActivationBll.InsertSchoolInfo("", "C001", "Hill School", 1, "T1", 1, 0);
         WCFDB.InsertSession("2026", System.DateTime.Today, System.DateTime.Today.AddDays(30), System.DateTime.Today.AddDays(60), "", 9);
 
         using (Form1 main = new Form1())

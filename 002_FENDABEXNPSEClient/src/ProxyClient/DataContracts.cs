@@ -66,5 +66,15 @@ namespace FENDABEX.NPSE.Client.ProxyClient
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
     public class SchoolInfo
     {
+        [DataMember] public string ResponseCode { get; set; }
+        [DataMember] public string ResponseMessage { get; set; }
+        [DataMember] public string SchoolCode { get; set; }
+        [DataMember] public string SchoolName { get; set; }
+        [DataMember] public int SchoolType { get; set; }
+        [DataMember] public int RegionID { get; set; }
+        [DataMember] public string SecurityToken { get; set; }
+        [DataMember] public int Status { get; set; }
+        [DataMember] public string ExamCentreCode { get; set; }
+        [DataMember] public string ExamCentreName { get; set; }
     }
 }
