@@ -223,7 +223,7 @@ namespace FENDABEX.BECE.Client
             try
             {
                 string photoFolder = Common.GetPhotoFolder();
-                string zipfile = string.Format(@"c:\solsatecSLApp");
+                string zipfile = Path.Combine(Path.GetTempPath(), "solsatecSLApp");
                 // The extraction folder is emptied first so files left from an earlier restore
                 // cannot satisfy the checks below.
                 if (Directory.Exists(zipfile))
@@ -402,6 +402,7 @@ namespace FENDABEX.BECE.Client
                 progressbar.Step = 1;
 
                 lblmsg.Text = "Restoring candidate passport.........";
+                Directory.CreateDirectory(photoFolder);
 
                 foreach (FileInfo fi in rgFiles1)
                 {
@@ -510,13 +511,14 @@ namespace FENDABEX.BECE.Client
 
                                         // The photo file is written to disk outside the
                                         // transaction, so a later rollback does not remove it.
-                                        img.Save(saveFileName);
+                                        img.Save(Path.GetFullPath(saveFileName));
 
                                         //update candidate photo and candidate no
                                         if (OperationsDB.FLTCandidate_PhotoUpdateAndCandidateNo(userIDinserted, string.Format("{0}.jpg", imageGUID), trans) != 1)
                                         {
                                             trans.Rollback();
                                             result = 0;
+                                            return result;
                                         }
 
                                     }
@@ -609,7 +611,7 @@ namespace FENDABEX.BECE.Client
                                             File.Delete(saveFileName);
                                         }
 
-                                        img.Save(saveFileName);
+                                        img.Save(Path.GetFullPath(saveFileName));
                                     }
 
                                     trans.Commit();

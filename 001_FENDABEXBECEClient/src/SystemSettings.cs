@@ -73,6 +73,10 @@ namespace FENDABEX.BECE.Client
             lblSubjects.Text = "Pending...";
             lblSubjects.ForeColor = Color.Blue;
             lblSystemSettings.ForeColor = Color.Blue;
+            // The hidden pictures get their window handles here, on the UI thread: the worker's
+            // Invoke on a control without one would run on the worker thread and create it there.
+            foreach (Control img in new Control[] { imgSchoolChoice, imgSubject, imgSystem, imgDisable })
+                img.Handle.ToString();
             backgroundWorker1.RunWorkerAsync();
         }
 
@@ -118,6 +122,7 @@ namespace FENDABEX.BECE.Client
                 lblSubjects.Invoke(new MethodInvoker(() => { lblSubjects.Text = "An error occured!-" + downloads.ResponseMessage; }));
                 lblDisable.Invoke(new MethodInvoker(() => { lblDisable.ForeColor = Color.Red; }));
                 lblDisable.Invoke(new MethodInvoker(() => { lblDisable.Text = "An error occured!-" + downloads.ResponseMessage; }));
+                e.Result = downloads.ResponseMessage ?? "";
             }
         }
 
@@ -318,8 +323,15 @@ namespace FENDABEX.BECE.Client
             imgSchoolChoice.Invoke(new MethodInvoker(() => { imgSchoolChoice.Visible = false; }));
             imgSubject.Invoke(new MethodInvoker(() => { imgSubject.Visible = false; }));
             imgSystem.Invoke(new MethodInvoker(() => { imgSystem.Visible = false; }));
-            // This message is shown whenever the worker finishes, including after the error branch
-            // in DoWork.
+            // A failed download (the error branch in DoWork, or an exception there) keeps the form
+            // open with its error labels, and the application is not restarted.
+            if (e.Error != null || e.Result != null)
+            {
+                if (e.Error != null)
+                    ErrorMgt.WriteLog(e.Error);
+                MessageBox.Show("System Settings could not be updated. Please try again later!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             MessageBox.Show("System Settings Updated Successfully!", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
             //Restart application
 

@@ -8,7 +8,7 @@ namespace FENDABEX.BECE.Client
     {
         static string path = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
        
-         public static void BackupDB()
+         public static string BackupDB()
             {
                 try
                 {
@@ -29,15 +29,16 @@ namespace FENDABEX.BECE.Client
                     string filename = location + "BECE_" + school.SchoolCode + "_backup.zip";
 
                     zip.Save(filename);
+                    return filename;
                    }
 
                     
                 }
                 catch(Exception ex)
                 {
-                    // Failures are only logged and never rethrown, so the caller cannot tell
-                    // whether a backup was written.
+                    // Failures are logged and give null, so the caller can tell no backup was written.
                     ErrorMgt.WriteLog(ex);
+                    return null;
                 }
             }
         }

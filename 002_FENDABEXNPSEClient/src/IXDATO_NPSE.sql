@@ -7,6 +7,8 @@ CREATE TABLE FLTSchoolInfo (ID INTEGER PRIMARY KEY AUTOINCREMENT, SchoolCode TEX
 CREATE TABLE FLTSystemSettings (ID INTEGER PRIMARY KEY AUTOINCREMENT, RegStartDate DATETIME, RegEndDate DATETIME, CAUploadEndDate DATETIME, Session TEXT, Fee TEXT, MaxSubjectCount INT);
 CREATE TABLE FLTSubject (ID INTEGER PRIMARY KEY AUTOINCREMENT, SubjectCode TEXT, SubjectName TEXT, Abbreviation TEXT, [Group] INT, Status INT);
 CREATE TABLE FLTSchoolOfChoice (ID INTEGER PRIMARY KEY AUTOINCREMENT, SchoolCode TEXT, SchoolName TEXT, Status INT, Category INT);
+CREATE TABLE Disability (ID INTEGER PRIMARY KEY AUTOINCREMENT, DisabilityID INT, Code TEXT, Disability TEXT, Status INT);
+CREATE TABLE Paper (ID INTEGER PRIMARY KEY AUTOINCREMENT, SubjectCode TEXT, PaperCode TEXT, PaperName TEXT, PaperNumber TEXT);
 CREATE TABLE FLTCandidate (ID INTEGER PRIMARY KEY AUTOINCREMENT, SchoolID INT, CandidateNumber TEXT, IndexNumber TEXT, Sex INT, DateOfBirth TEXT, CandidateName TEXT, Surname TEXT, FirstName TEXT, MiddleName TEXT, Passport TEXT, RegDate TEXT, DateLastModified TEXT, ModificationCount INT, Disability INT, NoOfAttempt INT, SerialNo TEXT, Status INT, Session TEXT, SchoolOfChoiceCode TEXT, SchoolOfChoiceID INT, SchoolOfChoiceCode2 TEXT, SchoolOfChoiceID2 INT, SchoolOfChoiceCode3 TEXT, SchoolOfChoiceID3 INT);
 CREATE TABLE FLTCandidateSubject (ID INTEGER PRIMARY KEY AUTOINCREMENT, CandidateID INT, SubjectCode TEXT);
 CREATE TABLE FLTCandidateCA (ID INTEGER PRIMARY KEY AUTOINCREMENT, CandidateID INT, SubjectCode TEXT, ScoreYear1 TEXT, Status INT);
@@ -28,7 +30,7 @@ CREATE PROCEDURE FLTSchoolInfoInsert (@SchoolCode, @SchoolName, @BackupPath, @Sc
 
 -- Session settings: one row.
 CREATE PROCEDURE FLTSystemSettings_Fetch AS SELECT * FROM FLTSystemSettings;
-CREATE PROCEDURE FLTSystemSettings_Update (@RegStartDate, @RegEndDate, @CAUploadEndDate, @Session) AS UPDATE FLTSystemSettings SET RegStartDate = @RegStartDate, RegEndDate = @RegEndDate, CAUploadEndDate = @CAUploadEndDate, Session = @Session;
+CREATE PROCEDURE FLTSystemSettings_Update (@RegStartDate, @RegEndDate, @CAUploadEndDate, @Session, @Fee, @MaxSubjectCount) AS UPDATE FLTSystemSettings SET RegStartDate = @RegStartDate, RegEndDate = @RegEndDate, CAUploadEndDate = @CAUploadEndDate, Session = @Session, Fee = @Fee, MaxSubjectCount = @MaxSubjectCount;
 
 -- Subjects and schools of choice.
 CREATE PROCEDURE FLTSubject_Fetch AS SELECT * FROM FLTSubject;
@@ -65,3 +67,24 @@ CREATE PROCEDURE Morgan_FLTCandidateCA_FetchIncompleteCount AS SELECT ca.Subject
 -- The master list of candidates to register; pending while no candidate has the same name and
 -- date of birth.
 CREATE PROCEDURE FetchPendingMasterList AS SELECT * FROM FLTCandidateMaster m WHERE NOT EXISTS (SELECT 1 FROM FLTCandidate c WHERE UPPER(c.CandidateName) = UPPER(m.CandidateName) AND c.DateOfBirth = m.DateOfBirth) ORDER BY ID;
+
+-- The session settings download (Update System Settings) and Initialise Registration Session.
+CREATE PROCEDURE Morgan_FLTSystemSetting_Insert (@Session, @StartDate, @EndDate, @CAUploadDate, @Fee, @MaxSubjectCount) AS INSERT INTO FLTSystemSettings (Session, RegStartDate, RegEndDate, CAUploadEndDate, Fee, MaxSubjectCount) VALUES (@Session, @StartDate, @EndDate, @CAUploadDate, @Fee, @MaxSubjectCount);
+CREATE PROCEDURE FLTSchoolInfo_Update (@SchoolName, @SchoolType, @RegionID, @Token, @Status, @SchoolCode) AS UPDATE FLTSchoolInfo SET SchoolName = @SchoolName, SchoolType = @SchoolType, RegionID = @RegionID, SecurityToken = @Token, Status = @Status WHERE SchoolCode = @SchoolCode;
+CREATE PROCEDURE Morgan_FLTSubject_FetchByCode (@Code) AS SELECT * FROM FLTSubject WHERE SubjectCode = @Code;
+CREATE PROCEDURE Morgan_FLTSubject_Update (@SubjectName, @Group, @Abbr, @Status, @SubjecCode) AS UPDATE FLTSubject SET SubjectName = @SubjectName, [Group] = @Group, Abbreviation = @Abbr, Status = @Status WHERE SubjectCode = @SubjecCode;
+CREATE PROCEDURE Morgan_FLTSubject_Insert (@SubjecCode, @SubjectName, @Group, @Abbr, @Status) AS INSERT INTO FLTSubject (SubjectCode, SubjectName, [Group], Abbreviation, Status) VALUES (@SubjecCode, @SubjectName, @Group, @Abbr, @Status);
+CREATE PROCEDURE Paper_DeleteAll AS DELETE FROM Paper;
+CREATE PROCEDURE Paper_Insert (@SubjectCode, @PaperCode, @PaperName, @PaperNumber) AS INSERT INTO Paper (SubjectCode, PaperCode, PaperName, PaperNumber) VALUES (@SubjectCode, @PaperCode, @PaperName, @PaperNumber);
+CREATE PROCEDURE FLTSchoolsOfChoice_FetchByCode (@SchoolCode) AS SELECT * FROM FLTSchoolOfChoice WHERE SchoolCode = @SchoolCode;
+CREATE PROCEDURE FLTSchoolOfChoice_Insert (@SchoolCode, @SchoolName, @Status, @Category) AS INSERT INTO FLTSchoolOfChoice (SchoolCode, SchoolName, Status, Category) VALUES (@SchoolCode, @SchoolName, @Status, @Category);
+CREATE PROCEDURE FLTSchoolOfChoice_Update (@SchoolName, @Status, @Category, @SchoolCode) AS UPDATE FLTSchoolOfChoice SET SchoolName = @SchoolName, Status = @Status, Category = @Category WHERE SchoolCode = @SchoolCode;
+CREATE PROCEDURE Disability_Delete AS DELETE FROM Disability;
+CREATE PROCEDURE Disability_Insert (@DisabilityID, @Code, @Disability, @Status) AS INSERT INTO Disability (DisabilityID, Code, Disability, Status) VALUES (@DisabilityID, @Code, @Disability, @Status);
+CREATE PROCEDURE Settings_DeleteAll AS DELETE FROM FLTSystemSettings;
+CREATE PROCEDURE FLTSubject_DeleteAll AS DELETE FROM FLTSubject;
+CREATE PROCEDURE FLTSchoolOfChoice_DeleteAll AS DELETE FROM FLTSchoolOfChoice;
+CREATE PROCEDURE FLTCandidateCA_DeleteAll AS DELETE FROM FLTCandidateCA;
+CREATE PROCEDURE FLTCandidate_DeleteAll AS DELETE FROM FLTCandidate;
+CREATE PROCEDURE FLTCandidateSubject_DeleteAll AS DELETE FROM FLTCandidateSubject;
+CREATE PROCEDURE FLTCandidateMaster_Delete AS DELETE FROM FLTCandidateMaster;

@@ -268,7 +268,7 @@ namespace FENDABEX.NPSE.Client
                 string photosFolder = Common.GetPhotoFolder();
                 // The folder is deleted and recreated on every run, so files left by an earlier
                 // restore never count during validation.
-                string tmpFolder = string.Format(@"c:\ixdaToApp");
+                string tmpFolder = Path.Combine(Path.GetTempPath(), "ixdaToApp");
 
                 //clean tmp folder
                 if (System.IO.Directory.Exists(tmpFolder)) System.IO.Directory.Delete(tmpFolder, true);
@@ -425,6 +425,7 @@ namespace FENDABEX.NPSE.Client
                 progressbar.Maximum = arrfile1.Length;
                 progressbar.Step = 1;
                 lblmsg.Text = "Restoring candidate passport.........";
+                Directory.CreateDirectory(photosFolder);
                 // The database is already replaced at this point. A -700 here leaves the new
                 // database with only the photos copied so far.
                 foreach (var item in arrfile1)
@@ -540,7 +541,7 @@ namespace FENDABEX.NPSE.Client
                                         {
                                             File.Delete(fileName);
                                         }
-                                        pictureSize.Save(fileName);
+                                        pictureSize.Save(Path.GetFullPath(fileName));
 
                                         //update photo
                                         if (OperationsDB.FLTCandidate_PhotoUpdateAndCandidateNo(candidateID, string.Format("{0}.jpg", passport), tran) != 1)

@@ -355,7 +355,7 @@ namespace FENDABEX.NPSE.Client
                             stud.Fullname = string.Format("{0} {1} {2}",stud.LastName,stud.FirstName, stud.MiddleName);
 
                             // Any Role value other than 1 gets the Data Capture label.
-                            if (stud.Role == 1) stud.Rolename = "Administartor";
+                            if (stud.Role == 1) stud.Rolename = "Administrator";
                             else stud.Rolename = "Data Capture";
 
                             stud.Status = Common.GetIntegerValue(dr["Status"].ToString());

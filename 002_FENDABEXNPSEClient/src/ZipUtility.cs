@@ -14,9 +14,9 @@ namespace FENDABEX.NPSE.Client
         /// <summary>
         /// Zips the CandidatePhoto folder under "CandidatePhoto" and the database at the archive
         /// root. The file name depends only on the school code, so every run targets the same file.
-        /// Errors are logged, not thrown.
+        /// Returns the file written, or null when it fails (the error is logged).
         /// </summary>
-        public static void BackupDB()
+        public static string BackupDB()
         {
             try
             {
@@ -35,10 +35,11 @@ namespace FENDABEX.NPSE.Client
                     string zipbackupfile = schoolBackupDir + "NPSE_" + schinfo.SchoolCode + "_backup.zip";
 
                     zip.Save(zipbackupfile);
+                    return zipbackupfile;
                 }
                 
             }
-            catch (Exception ex) { ErrorMgt.WriteLog(ex); }
+            catch (Exception ex) { ErrorMgt.WriteLog(ex); return null; }
         }
 
     }

@@ -21,5 +21,10 @@ namespace FENDABEX.CALTANOR.Client
             }
             return _form;
         }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
     }
 }

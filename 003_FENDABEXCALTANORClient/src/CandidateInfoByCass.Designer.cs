@@ -17,14 +17,124 @@ namespace FENDABEX.CALTANOR.Client
 
         private void InitializeComponent()
         {
+            this.label1 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.txtCassRef = new System.Windows.Forms.TextBox();
+            this.txtStartYear = new System.Windows.Forms.TextBox();
+            this.txtEndYear = new System.Windows.Forms.TextBox();
+            this.txtSchoolCode = new System.Windows.Forms.TextBox();
+            this.btnDownload = new System.Windows.Forms.Button();
+            this.txtDetails = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(20, 23);
+            this.label1.Name = "label1";
+            this.label1.Text = "CASS Reference";
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(20, 58);
+            this.label2.Name = "label2";
+            this.label2.Text = "School Code";
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(20, 93);
+            this.label3.Name = "label3";
+            this.label3.Text = "Start Year";
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(20, 128);
+            this.label4.Name = "label4";
+            this.label4.Text = "End Year";
+            // 
+            // txtCassRef
+            // 
+            this.txtCassRef.Location = new System.Drawing.Point(130, 20);
+            this.txtCassRef.Name = "txtCassRef";
+            this.txtCassRef.Size = new System.Drawing.Size(150, 20);
+            this.txtCassRef.TabIndex = 0;
+            // 
+            // txtStartYear
+            // 
+            this.txtStartYear.Location = new System.Drawing.Point(130, 90);
+            this.txtStartYear.Name = "txtStartYear";
+            this.txtStartYear.Size = new System.Drawing.Size(150, 20);
+            this.txtStartYear.TabIndex = 2;
+            // 
+            // txtEndYear
+            // 
+            this.txtEndYear.Location = new System.Drawing.Point(130, 125);
+            this.txtEndYear.Name = "txtEndYear";
+            this.txtEndYear.Size = new System.Drawing.Size(150, 20);
+            this.txtEndYear.TabIndex = 3;
+            // 
+            // txtSchoolCode
+            // 
+            this.txtSchoolCode.Location = new System.Drawing.Point(130, 55);
+            this.txtSchoolCode.Name = "txtSchoolCode";
+            this.txtSchoolCode.Size = new System.Drawing.Size(150, 20);
+            this.txtSchoolCode.TabIndex = 1;
+            // 
+            // btnDownload
+            // 
+            this.btnDownload.Location = new System.Drawing.Point(130, 160);
+            this.btnDownload.Name = "btnDownload";
+            this.btnDownload.Size = new System.Drawing.Size(100, 30);
+            this.btnDownload.TabIndex = 4;
+            this.btnDownload.Text = "Download";
+            this.btnDownload.Click += new System.EventHandler(this.btnDownload_Click);
+            // 
+            // txtDetails
+            // 
+            this.txtDetails.Location = new System.Drawing.Point(20, 200);
+            this.txtDetails.Multiline = true;
+            this.txtDetails.Name = "txtDetails";
+            this.txtDetails.ReadOnly = true;
+            this.txtDetails.Size = new System.Drawing.Size(400, 130);
+            this.txtDetails.TabIndex = 5;
+            // 
+            // CandidateInfoByCass
+            // 
+            this.AcceptButton = this.btnDownload;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(500, 300);
+            this.ClientSize = new System.Drawing.Size(440, 350);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.txtCassRef);
+            this.Controls.Add(this.txtStartYear);
+            this.Controls.Add(this.txtEndYear);
+            this.Controls.Add(this.txtSchoolCode);
+            this.Controls.Add(this.btnDownload);
+            this.Controls.Add(this.txtDetails);
             this.Name = "CandidateInfoByCass";
             this.Text = "Download Individual Candidate";
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion
+
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.TextBox txtCassRef;
+        private System.Windows.Forms.TextBox txtStartYear;
+        private System.Windows.Forms.TextBox txtEndYear;
+        private System.Windows.Forms.TextBox txtSchoolCode;
+        private System.Windows.Forms.Button btnDownload;
+        private System.Windows.Forms.TextBox txtDetails;
     }
 }

@@ -16,5 +16,6 @@ namespace FENDABEX.CALTANOR.Client
         public string CandidateName { get; set; }
         public string NIN { get; set; }
         public string CassRef { get; set; }
+        public string Session { get; set; }
     }
 }

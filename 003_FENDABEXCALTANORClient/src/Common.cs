@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 
 namespace FENDABEX.CALTANOR.Client
@@ -8,6 +9,21 @@ namespace FENDABEX.CALTANOR.Client
     /// </summary>
     public class Common
     {
+                public static string OpenFileAs(string FileName)
+                {
+                    string fileName = null;
+                    string filePath = null;
+                    var saveFileDialog = new OpenFileDialog();
+                    DialogResult saveFileResult = DialogResult.None;
+                    saveFileDialog.FileName = FileName;
+                    saveFileResult = saveFileDialog.ShowDialog();
+                    saveFileDialog.CheckFileExists = false;
+                    fileName = saveFileDialog.FileName;
+                    filePath = Path.GetFullPath(fileName);
+
+                    return filePath;
+                }
+
                 /// <summary>
                 /// Cancelling returns an empty string, never null.
                 /// </summary>
@@ -30,6 +46,19 @@ namespace FENDABEX.CALTANOR.Client
                     }
 
                     return filepath;
+                }
+
+                public static string GetPhotoFolder()
+                {
+                    return string.Format("{0}\\CandidatePhoto", AppPath());
+                }
+
+                /// <summary>
+                /// Folder holding the running executable; the photo folder is built from it.
+                /// </summary>
+                public static string AppPath()
+                {
+                    return Path.GetDirectoryName(Application.ExecutablePath);
                 }
 
                 /// <summary>

@@ -19,7 +19,12 @@ CREATE TABLE FLTCandidateMaster (ID INTEGER PRIMARY KEY AUTOINCREMENT, SchoolID 
 CREATE PROCEDURE SelectIdentity AS SELECT last_insert_rowid();
 
 -- Users: Status 1 is active; Role 1 is administrator.
+CREATE PROCEDURE FLTUsers_Insert (@FirstName, @MiddleName, @LastName, @Username, @Password, @Status, @Role, @PasswordReset) AS INSERT INTO FLTUsers (FirstName, MiddleName, LastName, Username, [Password], Status, Role, PasswordReset) VALUES (@FirstName, @MiddleName, @LastName, @Username, @Password, @Status, @Role, @PasswordReset);
+CREATE PROCEDURE FLTUsers_Update (@FirstName, @MiddleName, @LastName, @Username, @Password, @Status, @Role, @PasswordReset, @ID) AS UPDATE FLTUsers SET FirstName = @FirstName, MiddleName = @MiddleName, LastName = @LastName, Username = @Username, [Password] = @Password, Status = @Status, Role = @Role, PasswordReset = @PasswordReset WHERE ID = @ID;
 CREATE PROCEDURE FLTUsers_FetchByID (@ID) AS SELECT * FROM FLTUsers WHERE @ID = 0 OR ID = @ID ORDER BY ID;
+CREATE PROCEDURE FLTUsers_FetchByUsername (@Username) AS SELECT * FROM FLTUsers WHERE Username = @Username;
+CREATE PROCEDURE FLTUsers_Select (@Username, @Password) AS SELECT * FROM FLTUsers WHERE Username = @Username AND [Password] = @Password AND Status = 1;
+CREATE PROCEDURE FLTUsers_UpdatePassword (@Password, @ID) AS UPDATE FLTUsers SET [Password] = @Password WHERE ID = @ID;
 
 -- This school, and the schools list.
 CREATE PROCEDURE FLTSchoolInfo_Fetch AS SELECT * FROM FLTSchoolInfo;
@@ -63,6 +68,7 @@ CREATE PROCEDURE Applicant_Update (@fullName, @sex, @dateOfBirth, @subjectYear1,
 CREATE PROCEDURE FLTCandidate_DeleteAll AS DELETE FROM FLTCandidate;
 CREATE PROCEDURE FLTCandidate_Count AS SELECT COALESCE(MAX(CAST(SerialNo AS INTEGER)), 0) + 1 AS TotalCount FROM FLTCandidate;
 CREATE PROCEDURE FLTCandidate_FetchByID (@ID) AS SELECT * FROM FLTCandidate WHERE @ID = 0 OR ID = @ID ORDER BY ID;
+CREATE PROCEDURE FLTCandidate_FetchSession AS SELECT * FROM FLTCandidate ORDER BY ID;
 CREATE PROCEDURE FLTCandidate_FetchNoIndex AS SELECT * FROM FLTCandidate WHERE COALESCE(IndexNumber, '') = '' ORDER BY ID;
 CREATE PROCEDURE FLTCandidate_FetchInvalid AS SELECT * FROM FLTCandidate WHERE Status = 2 ORDER BY ID;
 CREATE PROCEDURE Raltevan_FLTCandidate_FetchPending AS SELECT * FROM FLTCandidate WHERE Status <> 1 ORDER BY ID;

@@ -1,7 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Text;
+using System.Windows.Forms;
+using System.IO;
 using System.Data.OleDb;
+using System.Threading;
 using System.Data;
+using ICSharpCode.SharpZipLib.Zip;
 
 namespace FENDABEX.CALTANOR.Client
 {
@@ -16,6 +21,47 @@ namespace FENDABEX.CALTANOR.Client
             try
             {
                 return OperationsDB.FLTUsers_Fetch(ID);
+            }
+            catch (Exception ex)
+            {
+                ErrorMgt.WriteLog(ex);
+                return null;
+            }
+        }
+
+        public static int CreatePassword(UsersInfo cinf)
+        {
+            try
+            {
+                return OperationsDB.FLTUsers_Insert(cinf);
+            }
+            catch (Exception ex)
+            {
+                ErrorMgt.WriteLog(ex);
+                return -99;
+            }
+
+        }
+
+        public static int ManageUsers(UsersInfo cinf)
+        {
+            try
+            {
+                return OperationsDB.ManageUser(cinf);
+            }
+            catch (Exception ex)
+            {
+                ErrorMgt.WriteLog(ex);
+                return -99;
+            }
+
+        }
+
+        public static UsersInfo FLTUsers_FetchByUsername(string username)
+        {
+            try
+            {
+                return OperationsDB.FLTUsers_FetchByUsername(username);
             }
             catch (Exception ex)
             {
@@ -61,6 +107,236 @@ namespace FENDABEX.CALTANOR.Client
                 ErrorMgt.WriteLog(ex);
                 return null;
             }
+        }
+
+        /// <summary>
+        /// Restores the database and passport photos from a zip backup. Returns 1 on success, -500
+        /// when the zip lacks IXDATO_CALTANOR.mdb, -600 when it has no .jpg, -100 when the installed
+        /// database cannot be read, -300 when the session check fails, -400 when the database copy
+        /// fails, -700 when a photo copy fails, and -99 on any other error.
+        /// </summary>
+        public static int RestoreDatabase(ProgressBar progressbar, Label lblmsg, string backuppath)
+        {
+            int result = 0;
+            try
+            {
+                string photoFolder = Common.GetPhotoFolder();
+                string zipfile = Path.Combine(Path.GetTempPath(), "solsatecSLApp");
+                // The extraction folder is emptied first so files left from an earlier restore
+                // cannot satisfy the checks below.
+                if (Directory.Exists(zipfile))
+                    Directory.Delete(zipfile, true);
+
+                Directory.CreateDirectory(zipfile);
+
+                lblmsg.Text = "Extracting zip file.........";
+
+                ZipInputStream s = new ZipInputStream(File.OpenRead(backuppath));
+                ZipEntry e = null;
+                StringBuilder sb = new StringBuilder();
+
+                progressbar.Maximum = 2;
+                progressbar.Step = 1;
+
+                while ((e = s.GetNextEntry()) != null)
+                {
+                    // GetFileName drops any folder part of the entry name, so all files land flat
+                    // in the extraction folder and same-named files from different zip folders
+                    // overwrite each other. Directory entries yield an empty name and are skipped.
+                    string filename = Path.GetFileName(e.Name);
+                    if (filename != string.Empty)
+                    {
+                        string fullname = string.Format(@"{0}\{1}", zipfile, filename);
+
+                        using (FileStream streamWriter = File.Create(fullname))
+                        {
+                            int size = 2048;
+                            byte[] data = new byte[2048];
+                            while (true)
+                            {
+                                // Read returns bytes of the current entry only and 0 at its end,
+                                // which ends this copy loop before the next entry is fetched.
+                                size = s.Read(data, 0, data.Length);
+                                if (size > 0)
+                                {
+                                    streamWriter.Write(data, 0, size);
+                                }
+                                else
+                                {
+                                    break;
+                                }
+                            }
+                        }
+                    }
+
+                    progressbar.PerformStep();
+                }
+
+                s.Close();
+
+                lblmsg.Text = "Extracting zip file, DONE !!!.........";
+
+                Thread.Sleep(2000);
+
+                bool hasdb = false;
+                bool hasphoto = false;
+
+                lblmsg.Text = "Validating zip files.........";
+
+                DirectoryInfo di = new DirectoryInfo(zipfile);
+                FileInfo[] rgFiles = di.GetFiles();
+
+                progressbar.Maximum = rgFiles.Length;
+                progressbar.Step = 1;
+
+                foreach (FileInfo fi in rgFiles)
+                {
+                    // Both comparisons are case-sensitive, so only an exact IXDATO_CALTANOR.mdb and
+                    // lower-case .jpg extensions count.
+                    if (fi.Extension == ".mdb" && fi.Name == "IXDATO_CALTANOR.mdb")
+                        hasdb = true;
+
+                    if (fi.Extension == ".jpg")
+                        hasphoto = true;
+
+                    progressbar.PerformStep();
+                }
+
+                lblmsg.Text = "Validating zip files, DONE !!!.........";
+
+                // Both checks run before anything is overwritten, so a rejected zip leaves the
+                // installed database and photos as they were.
+                if (!hasdb)
+                    return -500;
+
+                if (!hasphoto)
+                    return -600;
+
+                Thread.Sleep(2000);
+
+                SystemSettingsInfo settings = new SystemSettingsInfo();
+
+                // The session is read from the installed database before it is replaced.
+                CandidatesInfo cinfo = OperationsDB.GetCandidateSession();
+
+                #region validate apps
+
+                lblmsg.Text = "Connecting to the current database.........";
+
+                // Settings are read from the database beside the executable, before the restore
+                // touches it.
+                string dbfileSL = string.Format(@"{0}\IXDATO_CALTANOR.mdb", Path.GetDirectoryName(Application.ExecutablePath));
+
+                string connsl = string.Format(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source='{0}';Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER", dbfileSL);
+                var connSL = new OleDbConnection(connsl);
+
+                try
+                {
+                    connSL.Open();
+
+                    settings = FLTSystemSettings_Fetch(connSL);
+
+                }
+                catch (Exception ex)
+                {
+                    ErrorMgt.WriteLog(ex);
+                    return -100;
+                }
+                finally
+                {
+                    connSL.Close();
+                }
+
+
+                ProxyClient.SystemSetting ohelp = new ProxyClient.SystemSetting();
+
+                using (ProxyClient.FENDABEXServiceClient obj = new ProxyClient.FENDABEXServiceClient())
+                {
+                    // This call needs the service to be reachable; a failure falls to the outer
+                    // catch and returns -99.
+                    ohelp = obj.GetCurrentSession();
+                }
+
+                // The session check applies only when the installed database already holds a
+                // candidate; with none, any backup is accepted. It compares the service's current
+                // session with the installed one, not with the backup's.
+                if (Common.GetIntegerValue(cinfo.ID) > 0)
+                {
+                    if (ohelp.CurrentCALTANORSession != cinfo.Session)
+                    {
+                        return -300; // client session do not match.
+                    }
+                }
+
+                #endregion
+
+                lblmsg.Text = "Restoring system database.........";
+
+                string dbfileToOverWrite = string.Format(@"{0}\IXDATO_CALTANOR.mdb", Common.AppPath());
+                string dbfileToExtract = string.Format(@"{0}\IXDATO_CALTANOR.mdb", zipfile);
+
+                if (File.Exists(dbfileToExtract))
+                {
+                    try
+                    {
+                        // The database is copied before the photos, so a later photo failure
+                        // (-700) returns with the database already replaced.
+                        File.Copy(dbfileToExtract, dbfileToOverWrite, true);
+                    }
+                    catch (Exception ex)
+                    {
+                        ErrorMgt.WriteLog(ex);
+                        return -400;
+                    }
+
+                }
+
+                lblmsg.Text = "Restoring system database done!!!.........";
+
+                DirectoryInfo di1 = new DirectoryInfo(zipfile);
+                FileInfo[] rgFiles1 = di1.GetFiles();
+
+                progressbar.Maximum = rgFiles1.Length;
+                progressbar.Step = 1;
+
+                lblmsg.Text = "Restoring candidate passport.........";
+                Directory.CreateDirectory(photoFolder);
+
+                foreach (FileInfo fi in rgFiles1)
+                {
+                    try
+                    {
+                        if (fi.Extension == ".jpg")
+                        {
+                            string photoFileToExtract = string.Format(@"{0}\{1}", zipfile, fi.Name);
+                            string photoFileToOverWrite = string.Format(@"{0}\{1}", photoFolder, fi.Name);
+                            // Photos with the same name are overwritten; photos not in the backup
+                            // are left in place.
+                            File.Copy(photoFileToExtract, photoFileToOverWrite, true);
+                        }
+
+                        progressbar.PerformStep();
+
+                    }
+                    catch (Exception ex)
+                    {
+                        ErrorMgt.WriteLog(ex);
+                        return -700;
+                    }
+                }
+
+                lblmsg.Text = "Restoring candidate passport done.........";
+
+                result = 1;
+
+                return result;
+            }
+            catch (Exception ex)
+            {
+                ErrorMgt.WriteLog(ex);
+                return -99;
+            }
+
         }
 
         public static DataSet FLTCandidate_Count()

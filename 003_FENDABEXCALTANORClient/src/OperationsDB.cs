@@ -96,7 +96,7 @@ namespace FENDABEX.CALTANOR.Client
                             stud.Fullname = string.Format("{0} {1} {2}",stud.LastName,stud.FirstName, stud.MiddleName);
 
                             // Any Role value other than 1 gets the Data Capture label.
-                            if (stud.Role == 1) stud.Rolename = "Administartor";
+                            if (stud.Role == 1) stud.Rolename = "Administrator";
                             else stud.Rolename = "Data Capture";
 
                             stud.Status = Common.GetIntegerValue(dr["Status"].ToString());
@@ -109,6 +109,138 @@ namespace FENDABEX.CALTANOR.Client
                         }
                     }
                     return users;
+
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    return null;
+                }
+            }
+
+        }
+        //FLTUsers_Insert
+        public static int FLTUsers_Insert(UsersInfo inf)
+        {
+            // Returns the new user's ID, or -99 after any failure is logged.
+            DateTime CurrentDate = DateTime.Now;
+
+            OleDbCommand command = new OleDbCommand();
+            command = AppConnection.GetConnection().CreateCommand();
+            int retVal = 0;
+
+            try
+            {
+                command.CommandType = CommandType.StoredProcedure;
+                command.CommandText = "FLTUsers_Insert";
+
+                // The OLE DB provider binds stored-procedure parameters by position, not by name.
+                // This add order must therefore match the query's parameter list, and the names
+                // serve only as labels.
+                command.Parameters.Add(new OleDbParameter("@FirstName", inf.FirstName));
+                command.Parameters.Add(new OleDbParameter("@MiddleName", inf.MiddleName));
+                command.Parameters.Add(new OleDbParameter("@LastName", inf.LastName));
+                command.Parameters.Add(new OleDbParameter("@Username", inf.Username));
+                command.Parameters.Add(new OleDbParameter("@Password", inf.Password));
+                command.Parameters.Add(new OleDbParameter("@Status", inf.Status));
+                command.Parameters.Add(new OleDbParameter("@Role", inf.Role));
+                command.Parameters.Add(new OleDbParameter("@PasswordReset", inf.PasswordReset));
+
+                int rowseffected = command.ExecuteNonQuery();
+                // SelectIdentity runs on the same command, and so on the connection that just did
+                // the insert. Clear removes the eight insert values, so none are passed to it. Its
+                // scalar is returned as the new user's ID.
+                command.CommandText = "SelectIdentity";
+                command.Parameters.Clear();
+
+                retVal = Convert.ToInt32(command.ExecuteScalar().ToString());
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                retVal = -99;
+            }
+            AppConnection.GetConnection().Close();
+            return retVal;
+
+        }
+        //ManageUser        
+        public static int ManageUser(UsersInfo inf)
+        {
+            // Returns 1 once the update runs, whether or not a row matched inf.ID, and -99 on
+            // failure.
+            DateTime CurrentDate = DateTime.Now;
+
+            OleDbCommand command = new OleDbCommand();
+            command = AppConnection.GetConnection().CreateCommand();
+            int retVal = 0;
+
+            try
+            {
+                command.CommandType = CommandType.StoredProcedure;
+                command.CommandText = "FLTUsers_Update";
+
+                command.Parameters.Add(new OleDbParameter("@FirstName", inf.FirstName));
+                command.Parameters.Add(new OleDbParameter("@MiddleName", inf.MiddleName));
+                command.Parameters.Add(new OleDbParameter("@LastName", inf.LastName));
+                command.Parameters.Add(new OleDbParameter("@Username", inf.Username));
+                command.Parameters.Add(new OleDbParameter("@Password", inf.Password));
+                command.Parameters.Add(new OleDbParameter("@Status", inf.Status));
+                command.Parameters.Add(new OleDbParameter("@Role", inf.Role));
+                command.Parameters.Add(new OleDbParameter("@PasswordReset", inf.PasswordReset));
+                // @ID is added after the eight values and must stay in that position for
+                // positional binding.
+                command.Parameters.Add(new OleDbParameter("@ID", inf.ID));
+
+                int rowseffected = command.ExecuteNonQuery();
+                retVal = 1;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                retVal = -99;
+            }
+            AppConnection.GetConnection().Close();
+            return retVal;
+
+        }
+        //FLTUsers_FetchByUsername
+        public static UsersInfo FLTUsers_FetchByUsername(string username)
+        {
+
+            // When no user matches, an empty UsersInfo is returned, not null. Null means the query
+            // failed. Fullname, Rolename and Statusname are not filled in here.
+            OleDbConnection connection = AppConnection.GetConnection();
+            UsersInfo stud = new UsersInfo();
+
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand cmd = new OleDbCommand("FLTUsers_FetchByUsername", connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
+                    cmd.Parameters.Add(new OleDbParameter("@Username", username));
+                    cmd.Connection = connection;
+                    OleDbDataReader dr = cmd.ExecuteReader();
+
+                    using (dr)
+                    {
+
+                        while (dr.Read())
+                        {                            
+
+                            stud.ID = Common.GetIntegerValue(dr["ID"].ToString());
+                            stud.FirstName = Common.GetStringValue(dr["FirstName"].ToString());
+                            stud.LastName = Common.GetStringValue(dr["LastName"].ToString());
+                            stud.MiddleName = Common.GetStringValue(dr["MiddleName"].ToString());
+                            stud.Username = Common.GetStringValue(dr["Username"].ToString());
+                            stud.Password = Common.GetStringValue(dr["Password"].ToString());
+                            stud.Role = Common.GetIntegerValue(dr["Role"].ToString());
+                            stud.Status = Common.GetIntegerValue(dr["Status"].ToString());
+
+                        }
+                    }
+                    return stud;
 
                 }
                 catch (Exception exp)
@@ -208,6 +340,56 @@ namespace FENDABEX.CALTANOR.Client
                     return null;
                 }
             }
+        }
+        //FLTCandidate_FetchSession
+        public static CandidatesInfo GetCandidateSession()
+        {
+
+            // Takes no parameters. If several rows come back, only the last is kept. With no rows
+            // or on error, an empty CandidatesInfo is returned, never null.
+            OleDbConnection connection = AppConnection.GetConnection();
+            CandidatesInfo stud = new CandidatesInfo();
+
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand cmd = new OleDbCommand("FLTCandidate_FetchSession", connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
+
+                    OleDbDataReader dr = cmd.ExecuteReader();
+
+                    using (dr)
+                    {
+
+                        while (dr.Read())
+                        {
+
+                            stud.ID = Common.GetIntegerValue(dr["ID"]);
+                            stud.SchoolID = Common.GetIntegerValue(dr["SchoolID"]);
+                            stud.CandidateNumber = Common.GetStringValue(dr["CandidateNumber"]);
+                            stud.Sex = Common.GetIntegerValue(dr["Sex"]);
+                            stud.DateOfBirth = Common.GetStringValue(dr["DateOfBirth"]);
+                            stud.Passport = Common.GetStringValue(dr["Passport"]);
+                            stud.RegDate = Common.GetStringValue(dr["RegDate"]);
+                            stud.DateLastModified = dr["DateLastModified"].ToString();
+                            stud.NumberOfAttempt = Common.GetIntegerValue(dr["NoOfAttempt"]);
+                            stud.Disability = Common.GetIntegerValue(dr["Disability"]);
+                            stud.Status = Common.GetIntegerValue(dr["Status"]);
+                            stud.CandidateName = Common.GetStringValue(dr["CandidateName"]);
+                            stud.Session = Common.GetStringValue(dr["Session"]);
+                        }
+                    }
+                    return stud;
+
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    return stud;
+                }
+            }
+
         }
         //FLTCandidate_Count
         public static DataSet FLTCandidate_Count()

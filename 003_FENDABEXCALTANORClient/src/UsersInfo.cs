@@ -10,6 +10,7 @@ namespace FENDABEX.CALTANOR.Client
         public string Password { get; set; }
         public int Status { get; set; }
         public int Role { get; set; }
+        public int PasswordReset { get; set; }
         public string Fullname { get; set; }
         public string Rolename { get; set; }
         public string Statusname { get; set; }

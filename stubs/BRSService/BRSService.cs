@@ -87,8 +87,7 @@ namespace BRSService
                 return new Downloads { ResponseCode = "002", ResponseMessage = "Invalid security token" };
             if (A(s, "Exam") != exam)
                 return new Downloads { ResponseCode = "003", ResponseMessage = string.Format("School {0} is not registered for {1}", A(s, "Code"), exam) };
-            Subject[] subjects = Data.Elements("Subject").Where(x => A(x, "Exam") == exam)
-                .Select(x => new Subject { SubjectCode = A(x, "Code"), SubjectName = A(x, "Name"), SubjectType = I(x, "Type"), Status = I(x, "Status") }).ToArray();
+            Subject[] subjects = Subjects<Subject>(exam);
             return new Downloads
             {
                 ResponseCode = Ok,
@@ -98,16 +97,28 @@ namespace BRSService
                     .Select(p => new SubjectPaper { SubjectCode = A(p, "Subject"), PaperCode = A(p, "Code"), PaperName = A(p, "Name"), CodeNumber = A(p, "Number") }).ToArray(),
                 Disabilities = Data.Elements("Disability").Select(d => new Disability { ID = I(d, "ID"), Code = A(d, "Code"), Name = A(d, "Name"), Status = I(d, "Status") }).ToArray(),
                 BECESchools = exam == "BECE" ? ToSchool(s) : null,
-                BECESubjects = exam == "BECE" ? subjects : null,
-                BECESchoolOfChoice = exam == "BECE" ? Data.Elements("SchoolChoice")
-                    .Select(c => new BECE_SchoolChoice { SchoolCode = A(c, "Code"), SchoolName = A(c, "Name"), Status = I(c, "Status"), Category = I(c, "Category") }).ToArray() : null,
+                BECESubjects = exam == "BECE" ? Subjects<Subject_BECE>(exam) : null,
+                BECESchoolOfChoice = exam == "BECE" ? Choices<BECE_SchoolChoice>(exam) : null,
                 NPSESchools = exam == "NPSE" ? ToSchool(s) : null,
-                NPSESubjects = exam == "NPSE" ? subjects : null,
+                NPSESubjects = exam == "NPSE" ? Subjects<Subject_NPSE>(exam) : null,
+                NPSESchoolOfChoice = exam == "NPSE" ? Choices<NPSE_SchoolChoice>(exam) : null,
                 CALTANORShools = exam == "CALTANOR" ? ToSchool(s) : null,
-                CALTANORSubjects = exam == "CALTANOR" ? subjects : null,
+                CALTANORSubjects = exam == "CALTANOR" ? Subjects<Subject_CALTANOR>(exam) : null,
                 CALTANORApplicants = exam == "CALTANOR" ? Data.Elements("Applicant").Where(x => A(x, "School") == A(s, "Code"))
                     .Select(x => new CALTANOR_Applicant { ID = I(x, "ID"), FullName = A(x, "FullName"), DOB = A(x, "DOB"), Gender = A(x, "Sex"), SerialNo = A(x, "Serial") }).ToArray() : null
             };
+        }
+
+        private static T[] Subjects<T>(string exam) where T : Subject, new()
+        {
+            return Data.Elements("Subject").Where(x => A(x, "Exam") == exam)
+                .Select(x => new T { SubjectCode = A(x, "Code"), SubjectName = A(x, "Name"), SubjectType = I(x, "Type"), Status = I(x, "Status") }).ToArray();
+        }
+
+        private static T[] Choices<T>(string exam) where T : BECE_SchoolChoice, new()
+        {
+            return Data.Elements("SchoolChoice").Where(x => A(x, "Exam") == exam)
+                .Select(c => new T { SchoolCode = A(c, "Code"), SchoolName = A(c, "Name"), Status = I(c, "Status"), Category = I(c, "Category") }).ToArray();
         }
 
         public Downloads DownloadBECESettings(string token)

@@ -24,9 +24,9 @@ namespace BRSService
         [OperationContract] string DownloadApplicant(string casRef, string schoolCode, string startYear, string endYear);
     }
 
-    // Contracts are flat (no base classes), so members travel in the order the clients' proxies
-    // expect; a type's own name doesn't travel, so one class serves each exam's schools, subjects and
-    // downloads.
+    // Contracts hold their members themselves, so they travel in the order the clients' proxies
+    // expect. A type's own name travels only for the items of an array, so one class serves each
+    // exam's school and downloads, while each exam's subjects and schools of choice are named.
     [DataContract(Namespace = Ns.BRSWCF)]
     public class SchoolInfo
     {
@@ -79,7 +79,6 @@ namespace BRSService
         [DataMember] public string ExamCentreName { get; set; }
     }
 
-    /// <summary>Subject_BECE, Subject_NPSE and Subject_CALTANOR.</summary>
     [DataContract(Namespace = Ns.BRSWCF)]
     public class Subject
     {
@@ -88,6 +87,10 @@ namespace BRSService
         [DataMember] public int SubjectType { get; set; }
         [DataMember] public int Status { get; set; }
     }
+
+    [DataContract(Namespace = Ns.BRSWCF)] public class Subject_BECE : Subject { }
+    [DataContract(Namespace = Ns.BRSWCF)] public class Subject_NPSE : Subject { }
+    [DataContract(Namespace = Ns.BRSWCF)] public class Subject_CALTANOR : Subject { }
 
     [DataContract(Namespace = Ns.BRSWCF)]
     public class SubjectPaper
@@ -106,6 +109,8 @@ namespace BRSService
         [DataMember] public int Status { get; set; }
         [DataMember] public int Category { get; set; }
     }
+
+    [DataContract(Namespace = Ns.BRSWCF)] public class NPSE_SchoolChoice : BECE_SchoolChoice { }
 
     [DataContract(Namespace = Ns.BRSWCF)]
     public class Disability
@@ -136,12 +141,13 @@ namespace BRSService
         [DataMember] public SubjectPaper[] SubjectPapers { get; set; }
         [DataMember] public Disability[] Disabilities { get; set; }
         [DataMember] public School BECESchools { get; set; }
-        [DataMember] public Subject[] BECESubjects { get; set; }
+        [DataMember] public Subject_BECE[] BECESubjects { get; set; }
         [DataMember] public BECE_SchoolChoice[] BECESchoolOfChoice { get; set; }
         [DataMember] public School NPSESchools { get; set; }
-        [DataMember] public Subject[] NPSESubjects { get; set; }
+        [DataMember] public Subject_NPSE[] NPSESubjects { get; set; }
+        [DataMember] public NPSE_SchoolChoice[] NPSESchoolOfChoice { get; set; }
         [DataMember] public School CALTANORShools { get; set; }
-        [DataMember] public Subject[] CALTANORSubjects { get; set; }
+        [DataMember] public Subject_CALTANOR[] CALTANORSubjects { get; set; }
         [DataMember] public CALTANOR_Applicant[] CALTANORApplicants { get; set; }
     }
 

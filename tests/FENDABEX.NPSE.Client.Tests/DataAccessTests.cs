@@ -5,7 +5,7 @@ using Xunit;
 
 public class DataAccessTests : UiTest
 {
-    private static void Sql(string text)
+    internal static void Sql(string text)
     {
         using (DbConnection conn = AppConnection.GetConnection())
         {

@@ -101,6 +101,12 @@ public abstract class UiTest : IDisposable
                     name.Text = answer;
                 All<Button>(f).First(b => answer == "Cancel" ? b.Text == "Cancel" : (b.Text == "Open" || b.Text == "Save" || b.Text == "OK")).PerformClick();
             }
+            else if (f.Modal && f.Visible)
+            {
+                // Any other dialog (an unhandled exception, a folder browser) would block the test.
+                Messages.Add("Unexpected " + f.GetType().Name + ": " + f.Text);
+                f.Close();
+            }
         }
     }
 

@@ -1,48 +1,69 @@
 namespace FENDABEX.NPSE.Client.ProxyClient
 {
+    using System;
+    using System.Threading;
+
     /// <summary>
     /// Client of the registration web service; the endpoint comes from App.config.
     /// </summary>
     public class FENDABEXServiceClient : System.ServiceModel.ClientBase<IBRSService>, IBRSService
     {
+        /// <summary>
+        /// Calls the service without the caller's synchronization context: under Mono the web
+        /// request would otherwise post its completion to the UI thread that is waiting for it.
+        /// </summary>
+        private T Call<T>(Func<IBRSService, T> call)
+        {
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return call(Channel);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
         public CALTANORDownloads DownloadCALTANORSettings(string token)
         {
-            return Channel.DownloadCALTANORSettings(token);
+            return Call(channel => channel.DownloadCALTANORSettings(token));
         }
 
         public BECEDownloads DownloadBECESettings(string token)
         {
-            return Channel.DownloadBECESettings(token);
+            return Call(channel => channel.DownloadBECESettings(token));
         }
 
         public NPSEDownloads DownloadNPSESettings(string token)
         {
-            return Channel.DownloadNPSESettings(token);
+            return Call(channel => channel.DownloadNPSESettings(token));
         }
 
         public UploadResponse UploadCandidates(string token, CandidateUpload candidatesToUpload, string examType)
         {
-            return Channel.UploadCandidates(token, candidatesToUpload, examType);
+            return Call(channel => channel.UploadCandidates(token, candidatesToUpload, examType));
         }
 
         public UploadResponse UploadCandidatesCASS(string token, CandidateCASS[] candidateCASSToUpload, string examType)
         {
-            return Channel.UploadCandidatesCASS(token, candidateCASSToUpload, examType);
+            return Call(channel => channel.UploadCandidatesCASS(token, candidateCASSToUpload, examType));
         }
 
         public UploadResponse UploadCandidatesCASSPerCandidate(string token, CandidateCASS[] candidateCASSToUpload, string examType)
         {
-            return Channel.UploadCandidatesCASSPerCandidate(token, candidateCASSToUpload, examType);
+            return Call(channel => channel.UploadCandidatesCASSPerCandidate(token, candidateCASSToUpload, examType));
         }
 
         public SchoolInfo SystemActivation(string schoolCode, string token, string schoolType)
         {
-            return Channel.SystemActivation(schoolCode, token, schoolType);
+            return Call(channel => channel.SystemActivation(schoolCode, token, schoolType));
         }
 
         public SystemSetting GetCurrentSession()
         {
-            return Channel.GetCurrentSession();
+            return Call(channel => channel.GetCurrentSession());
         }
     }
 }

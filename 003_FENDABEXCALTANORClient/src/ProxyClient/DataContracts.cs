@@ -1,5 +1,6 @@
 namespace FENDABEX.CALTANOR.Client.ProxyClient
 {
+    using System;
     using System.Runtime.Serialization;
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
@@ -18,21 +19,40 @@ namespace FENDABEX.CALTANOR.Client.ProxyClient
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
     public class SystemSetting
     {
+        [DataMember] public string CurrentCALTANORSession { get; set; }
+        [DataMember] public DateTime CALTANORRegStart { get; set; }
+        [DataMember] public DateTime CALTANORRegEnd { get; set; }
+        [DataMember] public DateTime CALTANORCASSEnd { get; set; }
+        [DataMember] public int CALTANORMaxSubject { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
     public class School_Caltanor
     {
+        [DataMember] public string SchoolCode { get; set; }
+        [DataMember] public string SchoolName { get; set; }
+        [DataMember] public int SchoolType { get; set; }
+        [DataMember] public int RegionID { get; set; }
+        [DataMember] public string SecurityToken { get; set; }
+        [DataMember] public int Status { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
     public class Subject_CALTANOR
     {
+        [DataMember] public string SubjectCode { get; set; }
+        [DataMember] public string SubjectName { get; set; }
+        [DataMember] public int SubjectType { get; set; }
+        [DataMember] public int Status { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
     public class SubjectPaper
     {
+        [DataMember] public string SubjectCode { get; set; }
+        [DataMember] public string PaperCode { get; set; }
+        [DataMember] public string PaperName { get; set; }
+        [DataMember] public string CodeNumber { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]

@@ -1,0 +1,34 @@
+using System.Data;
+
+namespace FENDABEX.CALTANOR.Client
+{
+    public class LoginBll
+    {
+        /// <summary>
+        /// Check User Login(M1.01)
+        /// </summary>
+        /// <param name="Username">Username</param>
+        /// <param name="Password">Password</param>
+        /// <returns>DataSet</returns>
+        public static DataSet FetchUser(string Username, string Password)
+        {
+
+            // Credentials go to LoginDal exactly as given, without trimming or checks, and any
+            // exception it throws is not caught here.
+            DataSet dsLogin = LoginDal.FetchUser(Username, Password);
+            return dsLogin;
+        }
+
+        /// <summary>
+        /// Update New Password(M3.01)
+        /// </summary>
+        /// <param name="ID">Id</param>
+        /// <param name="Password">Password</param>
+        public static int UserPassword_Update(int ID, string Password)
+        {
+            // The DAL's int is returned unchanged.
+            int retValue = LoginDal.UserPassword_Update(ID, Password);
+            return retValue;
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using FENDABEX.CALTANOR.Client;
+using Xunit;
+
+public class DatabaseUtilitiesTests : UiTest
+{
+    private readonly string backups = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+
+    public override void Dispose()
+    {
+        base.Dispose();
+        Directory.Delete(backups, true);
+    }
+
+    /// <summary>An activated school with its session and two candidates (no client code registers yet), the second with a photo; returns its ID.</summary>
+    private int Register(out string photo)
+    {
+        SystemActivationBll.InsertSchoolInfo(backups, "C001", "Unity Senior Secondary School", 1, "CALT-6H2W-2026", 4, 1);
+        WCFDB.InsertSession("2026/2027", DateTime.Today, DateTime.Today.AddDays(30), DateTime.Today.AddDays(60), "", 9);
+        DataAccessTests.Seed("INSERT INTO FLTCandidate (ID, CandidateName, Passport, Session) VALUES (1, 'Ama Mensah', '', '2026/2027'), (2, 'Kofi Boateng', 'kofi.jpg', '2026/2027')");
+        photo = Path.Combine(AppPath, "CandidatePhoto", "kofi.jpg");
+        Directory.CreateDirectory(Path.GetDirectoryName(photo));
+        new Bitmap(40, 40).Save(photo, ImageFormat.Jpeg);
+        return 2;
+    }
+
+    private Form Open(Form1 main)
+    {
+        main.Show();
+        Menu(main, "databaseUtilitiesToolStripMenuItem").PerformClick();
+        return main.MdiChildren.OfType<DatabaseUtilities>().Single();
+    }
+
+    [Fact]
+    public void RestoringTheBackupBringsBackADeletedCandidateAndPhoto()
+    {
+        string photo;
+        int id = Register(out photo);
+        string zip = Path.Combine(backups, "CALTANOR_C001_backup.zip");
+
+        using (new StandIn())
+        using (Form1 main = new Form1())
+        {
+            Form form = Open(main);
+            Get<Button>(form, "btnBackup").PerformClick();
+            Assert.Equal("Database Backup: The database has been backed up to " + backups + "\\CALTANOR_C001_backup.zip", Messages.Last());
+
+            DataAccessTests.Seed("DELETE FROM FLTCandidate WHERE ID = 2");
+            File.Delete(photo);
+            Answers.Enqueue(zip);
+            Get<Button>(form, "btnRestore").PerformClick();
+
+            Assert.Equal("Database Restore: The database and the candidate photos have been restored", Messages.Last());
+            Assert.Equal("Kofi Boateng", Operations.FLTCandidate_FetchByID(id).Tables[0].Rows[0]["CandidateName"]);
+            Assert.True(File.Exists(photo));
+        }
+    }
+
+    [Fact]
+    public void ZipWithoutTheDatabaseIsRefusedAndChangesNothing()
+    {
+        string photo;
+        Register(out photo);
+        string zip = Path.Combine(backups, "photos.zip");
+        using (Ionic.Zip.ZipFile other = new Ionic.Zip.ZipFile())
+        {
+            other.AddEntry("stray.jpg", new byte[] { 1 });
+            other.Save(zip);
+        }
+        byte[] database = File.ReadAllBytes(Path.Combine(AppPath, "IXDATO_CALTANOR.mdb"));
+
+        using (Form1 main = new Form1())
+        {
+            Answers.Enqueue(zip);
+            Get<Button>(Open(main), "btnRestore").PerformClick();
+
+            Assert.Equal("Error: The selected file is not a backup: it holds no IXDATO_CALTANOR.mdb", Messages.Last());
+            Assert.Equal(database, File.ReadAllBytes(Path.Combine(AppPath, "IXDATO_CALTANOR.mdb")));
+            Assert.False(File.Exists(Path.Combine(AppPath, "CandidatePhoto", "stray.jpg")));
+        }
+    }
+}
