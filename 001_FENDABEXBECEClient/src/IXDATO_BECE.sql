@@ -68,12 +68,12 @@ CREATE PROCEDURE Disability_Delete AS DELETE FROM Disability;
 CREATE PROCEDURE Disability_Insert (@DisabilityID, @Code, @Disability, @Status) AS INSERT INTO Disability (DisabilityID, Code, Disability, Status) VALUES (@DisabilityID, @Code, @Disability, @Status);
 CREATE PROCEDURE Disability_Fetch AS SELECT * FROM Disability ORDER BY DisabilityID;
 
--- Candidates: SerialNo keeps the number given at registration; Status 0 is pending upload,
--- 1 uploaded, 2 refused by the service.
+-- Candidates: SerialNo keeps the number given at registration, CandidateNumber the index number
+-- once generated; Status 0 is pending upload, 1 uploaded, 2 refused by the service.
 CREATE PROCEDURE FLTCandidate_Insert (@SchoolID, @Sex, @DateOfBirth, @CandidateName, @Passport, @RegDate, @DateLastModified, @ModificationCount, @Disability, @NoOfAttempt, @SerialNo, @Status, @Session, @SchoolChoiceCode, @SchoolChoiceID, @SchoolChoiceCode2, @SchoolChoiceID2, @SchoolChoiceCode3, @SchoolChoiceID3) AS INSERT INTO FLTCandidate (SchoolID, Sex, DateOfBirth, CandidateName, Passport, RegDate, DateLastModified, ModificationCount, Disability, NoOfAttempt, SerialNo, CandidateNumber, Status, Session, SchoolOfChoiceCode, SchoolOfChoiceID, SchoolOfChoiceCode2, SchoolOfChoiceID2, SchoolOfChoiceCode3, SchoolOfChoiceID3) VALUES (@SchoolID, @Sex, @DateOfBirth, @CandidateName, @Passport, @RegDate, @DateLastModified, @ModificationCount, @Disability, @NoOfAttempt, @SerialNo, @SerialNo, @Status, @Session, @SchoolChoiceCode, @SchoolChoiceID, @SchoolChoiceCode2, @SchoolChoiceID2, @SchoolChoiceCode3, @SchoolChoiceID3);
 CREATE PROCEDURE FLTCandidate_Update (@Sex, @DateOfBirth, @CandidateName, @Disability, @NoOfAttempt, @DateLastModified, @ModificationCount, @Status, @SchoolOfChoiceCode, @SchoolOfChoiceID, @SchoolOfChoiceCode2, @SchoolOfChoiceID2, @SchoolOfChoiceCode3, @SchoolOfChoiceID3, @ID) AS UPDATE FLTCandidate SET Sex = @Sex, DateOfBirth = @DateOfBirth, CandidateName = @CandidateName, Disability = @Disability, NoOfAttempt = @NoOfAttempt, DateLastModified = @DateLastModified, ModificationCount = @ModificationCount, Status = @Status, SchoolOfChoiceCode = @SchoolOfChoiceCode, SchoolOfChoiceID = @SchoolOfChoiceID, SchoolOfChoiceCode2 = @SchoolOfChoiceCode2, SchoolOfChoiceID2 = @SchoolOfChoiceID2, SchoolOfChoiceCode3 = @SchoolOfChoiceCode3, SchoolOfChoiceID3 = @SchoolOfChoiceID3 WHERE ID = @ID;
 CREATE PROCEDURE FLTCandidate_PhotoUpdateAndCandidateNo (@Passport, @ID) AS UPDATE FLTCandidate SET Passport = @Passport WHERE ID = @ID;
-CREATE PROCEDURE FLTCandidate_UpdateIndex (@IndexNumber, @ID) AS UPDATE FLTCandidate SET IndexNumber = @IndexNumber WHERE ID = @ID;
+CREATE PROCEDURE FLTCandidate_UpdateIndex (@IndexNumber, @ID) AS UPDATE FLTCandidate SET IndexNumber = @IndexNumber, CandidateNumber = @IndexNumber WHERE ID = @ID;
 CREATE PROCEDURE FLTCandidate_DeleteByID (@ID) AS DELETE FROM FLTCandidate WHERE ID = @ID;
 CREATE PROCEDURE FLTCandidate_DeleteAll AS DELETE FROM FLTCandidate;
 CREATE PROCEDURE FLTCandidate_Count AS SELECT COALESCE(MAX(CAST(SerialNo AS INTEGER)), 0) + 1 AS TotalCount FROM FLTCandidate;
@@ -101,12 +101,13 @@ CREATE PROCEDURE FLTCandidateSubject_FetchDistinct AS SELECT DISTINCT s.Abbrevia
 CREATE PROCEDURE FLTCandidateSubject_Count AS SELECT s.SubjectCode, s.SubjectName, COUNT(*) AS Total FROM FLTCandidateSubject cs INNER JOIN FLTSubject s ON s.SubjectCode = cs.SubjectCode GROUP BY s.SubjectCode, s.SubjectName ORDER BY s.SubjectCode;
 CREATE PROCEDURE FLTCandidateSubject_FetchBySubjectCode (@SubjectCode) AS SELECT c.CandidateNumber, c.CandidateName, c.DateOfBirth FROM FLTCandidateSubject cs INNER JOIN FLTCandidate c ON c.ID = cs.CandidateID WHERE cs.SubjectCode = @SubjectCode ORDER BY c.ID;
 
--- Continuous assessment: Status 2 has no score yet, 0 is captured, 1 uploaded.
+-- Continuous assessment: Status 2 has no score yet, 0 is captured, 1 uploaded, 3 refused by the
+-- service; the pending rows carry their candidate's ID, by which UpdateStatus marks them.
 CREATE PROCEDURE FLTCandidateCA_Insert (@CandidateID, @SubjectCode, @ScoreYear1, @Status) AS INSERT INTO FLTCandidateCA (CandidateID, SubjectCode, ScoreYear1, Status) VALUES (@CandidateID, @SubjectCode, @ScoreYear1, @Status);
 CREATE PROCEDURE FLTCandidateCA_DeleteByCandidateIDAndSubjectCode (@CandidateID, @SubjectCode) AS DELETE FROM FLTCandidateCA WHERE CandidateID = @CandidateID AND (@SubjectCode = '0' OR SubjectCode = @SubjectCode);
 CREATE PROCEDURE FLTCandidateCA_DeleteAll AS DELETE FROM FLTCandidateCA;
 CREATE PROCEDURE FLTCandidateCA_FetchInvalid AS SELECT ca.*, c.CandidateNumber FROM FLTCandidateCA ca INNER JOIN FLTCandidate c ON c.ID = ca.CandidateID WHERE ca.Status = 3 ORDER BY ca.ID;
-CREATE PROCEDURE Morgan_FLTCandidateCA_FetchPending AS SELECT ca.ID, c.CandidateNumber, ca.SubjectCode, ca.ScoreYear1 FROM FLTCandidateCA ca INNER JOIN FLTCandidate c ON c.ID = ca.CandidateID WHERE ca.Status = 0 ORDER BY ca.ID;
+CREATE PROCEDURE Morgan_FLTCandidateCA_FetchPending AS SELECT ca.CandidateID AS ID, c.CandidateNumber, ca.SubjectCode, ca.ScoreYear1 FROM FLTCandidateCA ca INNER JOIN FLTCandidate c ON c.ID = ca.CandidateID WHERE ca.Status = 0 ORDER BY ca.ID;
 CREATE PROCEDURE Morgan_FLTCandidateCA_FetchTransferred AS SELECT ca.*, c.CandidateNumber FROM FLTCandidateCA ca INNER JOIN FLTCandidate c ON c.ID = ca.CandidateID WHERE ca.Status = 1 ORDER BY ca.ID;
 CREATE PROCEDURE Morgan_FLTCandidateCA_FetchBySubjectCode (@SubjectCode) AS SELECT ca.ID, c.CandidateNumber, c.CandidateName, ca.ScoreYear1, ca.Status FROM FLTCandidateCA ca INNER JOIN FLTCandidate c ON c.ID = ca.CandidateID WHERE ca.SubjectCode = @SubjectCode ORDER BY c.ID;
 CREATE PROCEDURE Morgan_FLTCandidateCA_UpdateStatus (@Status, @CandidateID) AS UPDATE FLTCandidateCA SET Status = @Status WHERE CandidateID = @CandidateID;

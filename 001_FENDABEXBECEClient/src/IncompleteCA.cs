@@ -213,13 +213,12 @@ namespace FENDABEX.BECE.Client
             ModifyCell.Value = "Modify";
         }
         /// <summary>
-        /// Accepts anything double.TryParse accepts for the current culture, including decimals
-        /// such as "85.5".
+        /// Accepts whole numbers only: "85.5" is refused.
         /// </summary>
         private bool IsNumber(string result)
         {
-            double d = 0;
-            return double.TryParse(result, out d);
+            int d = 0;
+            return int.TryParse(result, out d);
         }
 
         private int Save()

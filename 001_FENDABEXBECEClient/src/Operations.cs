@@ -675,7 +675,7 @@ namespace FENDABEX.BECE.Client
             return result;
         }
 
-        public static int PrintCertificate(ProgressBar progressbar, Label lblmsg)
+        public static int PrintCertificate(ProgressBar progressbar, Label lblmsg, string folderToSave)
         {
             string folder = string.Empty;
             int result = 0;
@@ -686,12 +686,11 @@ namespace FENDABEX.BECE.Client
             {
                 lblmsg.Text = "Please wait.........";
 
-                string folderToSave = Common.BrowseFolder();
-
                 // Returns 2 when no folder is chosen, before any file or folder is created; other
                 // results are 1 printed, 0 no candidates, -99 failure.
                 if (folderToSave == "")
                     return 2;
+                Constants.Session = OperationsDB.FLTSystemSettings_Fetch(null).Session;
 
                 // "/" is a path separator, so it is replaced in the session before the session
                 // becomes part of the folder and file names.
@@ -1091,8 +1090,8 @@ namespace FENDABEX.BECE.Client
 
         private static string GetGender(string v)
         {
-            // "1" maps to M; any other value, including empty, maps to F.
-            return (v == "1") ? "M" : "F";
+            // Odd codes (1, 3, 5, 7) are the male categories.
+            return Common.GetGenderCodeByID(Common.GetIntegerValue(v));
         }
 
         private static System.Drawing.Image GenerateFooter()

@@ -134,8 +134,8 @@ namespace FENDABEX.BECE.Client
                 // on every pass.
                 subject3 = System.IO.File.ReadAllText(template, System.Text.Encoding.UTF8);
                 subject3 = subject3.Replace("{SESSION}", systemInfo.Session);
-                // Only 1 prints MALE; every other value, including 3, 5 and 7, prints FEMALE.
-                subject3 = subject3.Replace("{SEX}", (cand.Sex == 1) ? "MALE" : "FEMALE");
+                // Odd codes (1, 3, 5, 7) are the male categories.
+                subject3 = subject3.Replace("{SEX}", (Common.GetGenderCodeByID(cand.Sex) == "M") ? "MALE" : "FEMALE");
                 subject3 = subject3.Replace("{NAME}", cand.CandidateName);
                 subject3 = subject3.Replace("{INDEXNO}", cand.CandidateNumber);
                 subject3 = subject3.Replace("{DOB}", cand.DateOfBirth);
@@ -176,8 +176,8 @@ namespace FENDABEX.BECE.Client
         }
 
         /// <summary>
-        /// Returns "code - name" for the first school whose code matches. An unknown code is
-        /// returned unchanged, and null stays null.
+        /// Returns the "code-name" that FetchSchoolOfChoice gives the first school whose code
+        /// matches. An unknown code is returned unchanged, and null stays null.
         /// </summary>
         private static string GetSchoolChoice(string schoolOfChoice, List<SchoolInfo> schoolChoice)
         {
@@ -185,7 +185,7 @@ namespace FENDABEX.BECE.Client
             var sch = schoolChoice.Where(x => x.SchoolCode == schoolOfChoice).FirstOrDefault();
             if (sch != null)
             {
-                choice = sch.SchoolCode + " - " + sch.SchoolName;
+                choice = sch.SchoolName;
             }
             return choice;
         }

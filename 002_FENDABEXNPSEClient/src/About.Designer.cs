@@ -1,3 +1,7 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace FENDABEX.NPSE.Client
 {
     partial class About
@@ -17,47 +21,32 @@ namespace FENDABEX.NPSE.Client
 
         private void InitializeComponent()
         {
-            this.lblTitle = new System.Windows.Forms.Label();
-            this.lblExam = new System.Windows.Forms.Label();
-            this.lblText = new System.Windows.Forms.Label();
-            this.btnOK = new System.Windows.Forms.Button();
+            this.lblTitle = new Label();
+            this.lblExam = new Label();
+            this.lblText = new Label();
+            this.btnOK = new Button();
             this.SuspendLayout();
-            // 
-            // lblTitle
-            // 
             this.lblTitle.AutoSize = true;
-            this.lblTitle.Location = new System.Drawing.Point(20, 20);
+            this.lblTitle.Location = new Point(20, 20);
             this.lblTitle.Name = "lblTitle";
             this.lblTitle.Text = "NPSE Batch Registration System";
-            // 
-            // lblExam
-            // 
             this.lblExam.AutoSize = true;
-            this.lblExam.Location = new System.Drawing.Point(20, 50);
+            this.lblExam.Location = new Point(20, 50);
             this.lblExam.Name = "lblExam";
             this.lblExam.Text = "Examination: NPSE";
-            // 
-            // lblText
-            // 
             this.lblText.AutoSize = true;
-            this.lblText.Location = new System.Drawing.Point(20, 80);
+            this.lblText.Location = new Point(20, 80);
             this.lblText.Name = "lblText";
             this.lblText.Text = "Registers the school's candidates and their subjects, captures their\ncontinuous assessment and uploads both to the examination body.";
-            // 
-            // btnOK
-            // 
-            this.btnOK.Location = new System.Drawing.Point(165, 140);
+            this.btnOK.Location = new Point(165, 140);
             this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new System.Drawing.Size(100, 30);
+            this.btnOK.Size = new Size(100, 30);
             this.btnOK.TabIndex = 0;
             this.btnOK.Text = "OK";
-            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
-            // 
-            // About
-            // 
+            this.btnOK.Click += new EventHandler(this.btnOK_Click);
             this.AcceptButton = this.btnOK;
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(430, 190);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(430, 190);
             this.Controls.Add(this.lblTitle);
             this.Controls.Add(this.lblExam);
             this.Controls.Add(this.lblText);
@@ -70,9 +59,9 @@ namespace FENDABEX.NPSE.Client
 
         #endregion
 
-        private System.Windows.Forms.Label lblTitle;
-        private System.Windows.Forms.Label lblExam;
-        private System.Windows.Forms.Label lblText;
-        private System.Windows.Forms.Button btnOK;
+        private Label lblTitle;
+        private Label lblExam;
+        private Label lblText;
+        private Button btnOK;
     }
 }

@@ -649,7 +649,9 @@ namespace FENDABEX.NPSE.Client
         /// </summary>
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Application.Exit();
+            // Application.Exit closes this form too; calling it again from here would re-enter it.
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                Application.Exit();
         }
 
         private void analyticsToolStripMenuItem_Click(object sender, EventArgs e)

@@ -34,22 +34,28 @@ CREATE PROCEDURE FLTSystemSettings_Update (@RegStartDate, @RegEndDate, @CAUpload
 
 -- Subjects and schools of choice.
 CREATE PROCEDURE FLTSubject_Fetch AS SELECT * FROM FLTSubject;
+CREATE PROCEDURE Morgan_FLTSubject_Fetch AS SELECT * FROM FLTSubject ORDER BY SubjectCode;
 CREATE PROCEDURE FLTSchoolsOfChoice_Fetch AS SELECT * FROM FLTSchoolOfChoice ORDER BY SchoolCode;
 
--- Candidates: SerialNo keeps the number given at registration; Status 0 is pending upload,
--- 1 uploaded, 2 refused by the service.
+-- Candidates: SerialNo keeps the number given at registration, CandidateNumber the index number
+-- once generated; Status 0 is pending upload, 1 uploaded, 2 refused by the service.
 CREATE PROCEDURE FLTCandidate_Insert (@SchoolID, @Sex, @DateOfBirth, @CandidateName, @Passport, @RegDate, @DateLastModified, @ModificationCount, @Disability, @NoOfAttempt, @SerialNo, @Status, @Session, @SchoolChoiceCode, @SchoolChoiceID, @SchoolChoiceCode2, @SchoolChoiceID2, @SchoolChoiceCode3, @SchoolChoiceID3) AS INSERT INTO FLTCandidate (SchoolID, Sex, DateOfBirth, CandidateName, Passport, RegDate, DateLastModified, ModificationCount, Disability, NoOfAttempt, SerialNo, CandidateNumber, Status, Session, SchoolOfChoiceCode, SchoolOfChoiceID, SchoolOfChoiceCode2, SchoolOfChoiceID2, SchoolOfChoiceCode3, SchoolOfChoiceID3) VALUES (@SchoolID, @Sex, @DateOfBirth, @CandidateName, @Passport, @RegDate, @DateLastModified, @ModificationCount, @Disability, @NoOfAttempt, @SerialNo, @SerialNo, @Status, @Session, @SchoolChoiceCode, @SchoolChoiceID, @SchoolChoiceCode2, @SchoolChoiceID2, @SchoolChoiceCode3, @SchoolChoiceID3);
 CREATE PROCEDURE FLTCandidate_Update (@Sex, @DateOfBirth, @CandidateName, @Disability, @NoOfAttempt, @DateLastModified, @ModificationCount, @Status, @SchoolOfChoiceCode, @SchoolOfChoiceID, @SchoolOfChoiceCode2, @SchoolOfChoiceID2, @SchoolOfChoiceCode3, @SchoolOfChoiceID3, @ID) AS UPDATE FLTCandidate SET Sex = @Sex, DateOfBirth = @DateOfBirth, CandidateName = @CandidateName, Disability = @Disability, NoOfAttempt = @NoOfAttempt, DateLastModified = @DateLastModified, ModificationCount = @ModificationCount, Status = @Status, SchoolOfChoiceCode = @SchoolOfChoiceCode, SchoolOfChoiceID = @SchoolOfChoiceID, SchoolOfChoiceCode2 = @SchoolOfChoiceCode2, SchoolOfChoiceID2 = @SchoolOfChoiceID2, SchoolOfChoiceCode3 = @SchoolOfChoiceCode3, SchoolOfChoiceID3 = @SchoolOfChoiceID3 WHERE ID = @ID;
 CREATE PROCEDURE FLTCandidate_PhotoUpdateAndCandidateNo (@Passport, @ID) AS UPDATE FLTCandidate SET Passport = @Passport WHERE ID = @ID;
+CREATE PROCEDURE FLTCandidate_UpdateIndex (@IndexNumber, @ID) AS UPDATE FLTCandidate SET IndexNumber = @IndexNumber, CandidateNumber = @IndexNumber WHERE ID = @ID;
 CREATE PROCEDURE FLTCandidate_DeleteByID (@ID) AS DELETE FROM FLTCandidate WHERE ID = @ID;
 CREATE PROCEDURE FLTCandidate_Count AS SELECT COALESCE(MAX(CAST(SerialNo AS INTEGER)), 0) + 1 AS TotalCount FROM FLTCandidate;
 CREATE PROCEDURE FLTCandidate_FetchByID (@ID) AS SELECT * FROM FLTCandidate WHERE @ID = 0 OR ID = @ID ORDER BY ID;
 CREATE PROCEDURE FLTCandidate_Search (@search) AS SELECT * FROM FLTCandidate WHERE CandidateName LIKE '%' || @search || '%' OR CandidateNumber LIKE '%' || @search || '%' ORDER BY ID;
 CREATE PROCEDURE FLTCandidate_FetchSession AS SELECT * FROM FLTCandidate ORDER BY ID;
 CREATE PROCEDURE FLTCandidate_FetchNoIndex AS SELECT * FROM FLTCandidate WHERE COALESCE(IndexNumber, '') = '' ORDER BY ID;
+CREATE PROCEDURE FLTCandidate_FetchForIndexGeneration AS SELECT ID FROM FLTCandidate WHERE COALESCE(IndexNumber, '') = '' ORDER BY ID;
+CREATE PROCEDURE FLTCandidate_FetchInvalid AS SELECT * FROM FLTCandidate WHERE Status = 2 ORDER BY ID;
 CREATE PROCEDURE FLTCandidate_GenderAnalysis AS SELECT CASE Sex % 2 WHEN 1 THEN 'Male' ELSE 'Female' END AS Gender, COUNT(*) AS Total FROM FLTCandidate GROUP BY Sex % 2 ORDER BY Sex % 2 DESC;
 CREATE PROCEDURE FLTCandidate_FetchRecordByGender (@Gender) AS SELECT CandidateNumber, CandidateName, DateOfBirth, Sex FROM FLTCandidate WHERE Sex % 2 = @Gender % 2 ORDER BY ID;
 CREATE PROCEDURE Morgan_FLTCandidate_FetchNonPending AS SELECT * FROM FLTCandidate WHERE Status = 1 ORDER BY ID;
+CREATE PROCEDURE Morgan_FLTCandidate_FetchForPush AS SELECT * FROM FLTCandidate WHERE Status <> 1 ORDER BY ID;
+CREATE PROCEDURE Morgan_FLTCandidate_UpdateStatus (@Status, @CandidateID) AS UPDATE FLTCandidate SET Status = @Status WHERE ID = @CandidateID;
 
 -- Candidates' subjects.
 CREATE PROCEDURE FLTCandidateSubject_Insert (@CandidateID, @SubjectCode) AS INSERT INTO FLTCandidateSubject (CandidateID, SubjectCode) VALUES (@CandidateID, @SubjectCode);
@@ -58,11 +64,17 @@ CREATE PROCEDURE FLTCandidateSubject_FetchByCandidateID (@CandidateID) AS SELECT
 CREATE PROCEDURE FLTCandidateSubject_Count AS SELECT s.SubjectCode, s.SubjectName, COUNT(*) AS Total FROM FLTCandidateSubject cs INNER JOIN FLTSubject s ON s.SubjectCode = cs.SubjectCode GROUP BY s.SubjectCode, s.SubjectName ORDER BY s.SubjectCode;
 CREATE PROCEDURE FLTCandidateSubject_FetchBySubjectCode (@SubjectCode) AS SELECT c.CandidateNumber, c.CandidateName, c.DateOfBirth FROM FLTCandidateSubject cs INNER JOIN FLTCandidate c ON c.ID = cs.CandidateID WHERE cs.SubjectCode = @SubjectCode ORDER BY c.ID;
 
--- Continuous assessment: Status 2 has no score yet, 0 is captured, 1 uploaded; subject code '0'
--- deletes all of a candidate's rows.
+-- Continuous assessment: Status 2 has no score yet, 0 is captured, 1 uploaded, 3 refused by the
+-- service; subject code '0' deletes all of a candidate's rows. The pending rows carry their
+-- candidate's ID, by which UpdateStatus marks them.
 CREATE PROCEDURE FLTCandidateCA_Insert (@CandidateID, @SubjectCode, @ScoreYear1, @Status) AS INSERT INTO FLTCandidateCA (CandidateID, SubjectCode, ScoreYear1, Status) VALUES (@CandidateID, @SubjectCode, @ScoreYear1, @Status);
 CREATE PROCEDURE FLTCandidateCA_DeleteByCandidateIDAndSubjectCode (@CandidateID, @SubjectCode) AS DELETE FROM FLTCandidateCA WHERE CandidateID = @CandidateID AND (@SubjectCode = '0' OR SubjectCode = @SubjectCode);
 CREATE PROCEDURE Morgan_FLTCandidateCA_FetchIncompleteCount AS SELECT ca.SubjectCode, s.SubjectName, COUNT(*) AS [Counter] FROM FLTCandidateCA ca LEFT JOIN FLTSubject s ON s.SubjectCode = ca.SubjectCode WHERE ca.Status = 2 GROUP BY ca.SubjectCode, s.SubjectName ORDER BY ca.SubjectCode;
+CREATE PROCEDURE Morgan_FLTCandidateCA_FetchPending AS SELECT ca.CandidateID AS ID, c.CandidateNumber, ca.SubjectCode, ca.ScoreYear1 FROM FLTCandidateCA ca INNER JOIN FLTCandidate c ON c.ID = ca.CandidateID WHERE ca.Status = 0 ORDER BY ca.ID;
+CREATE PROCEDURE Morgan_FLTCandidateCA_FetchBySubjectCode (@SubjectCode) AS SELECT ca.ID, c.CandidateNumber, c.CandidateName, ca.ScoreYear1, ca.Status FROM FLTCandidateCA ca INNER JOIN FLTCandidate c ON c.ID = ca.CandidateID WHERE ca.SubjectCode = @SubjectCode ORDER BY c.ID;
+CREATE PROCEDURE Morgan_FLTCandidateCA_UpdateStatus (@Status, @CandidateID) AS UPDATE FLTCandidateCA SET Status = @Status WHERE CandidateID = @CandidateID;
+CREATE PROCEDURE Morgan_FLTCandidateCA_Update (@ScoreYr1, @Status, @ID) AS UPDATE FLTCandidateCA SET ScoreYear1 = @ScoreYr1, Status = @Status WHERE ID = @ID;
+CREATE PROCEDURE Morgan_FLTCandidateCA_FetchIncomplete (@SubjectCode) AS SELECT ca.ID, c.CandidateNumber, c.CandidateName, ca.ScoreYear1 FROM FLTCandidateCA ca INNER JOIN FLTCandidate c ON c.ID = ca.CandidateID WHERE ca.Status = 2 AND ca.SubjectCode = @SubjectCode ORDER BY c.ID;
 
 -- The master list of candidates to register; pending while no candidate has the same name and
 -- date of birth.
@@ -88,3 +100,5 @@ CREATE PROCEDURE FLTCandidateCA_DeleteAll AS DELETE FROM FLTCandidateCA;
 CREATE PROCEDURE FLTCandidate_DeleteAll AS DELETE FROM FLTCandidate;
 CREATE PROCEDURE FLTCandidateSubject_DeleteAll AS DELETE FROM FLTCandidateSubject;
 CREATE PROCEDURE FLTCandidateMaster_Delete AS DELETE FROM FLTCandidateMaster;
+CREATE PROCEDURE Disability_Fetch AS SELECT * FROM Disability ORDER BY DisabilityID;
+CREATE PROCEDURE Morgan_FLTCandidate_FetchByNameAndDOB (@name, @dob) AS SELECT * FROM FLTCandidate WHERE UPPER(CandidateName) = UPPER(@name) AND DateOfBirth = @dob;

@@ -616,7 +616,7 @@ namespace FENDABEX.NPSE.Client
                             {
                                 File.Delete(fileName);
                             }
-                            pictureSize.Save(fileName);
+                            pictureSize.Save(Path.GetFullPath(fileName));
                         }
 
                         //commit

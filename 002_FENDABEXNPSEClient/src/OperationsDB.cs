@@ -840,6 +840,74 @@ namespace FENDABEX.NPSE.Client
             }
 
         }
+        public static List<int> FetchCandidatesForIndexGeneration()
+        {
+
+            // The result of GetConnection is used without calling Open. It is disposed when the
+            // using block ends.
+            OleDbConnection connection = AppConnection.GetConnection();
+            List<int> users = new List<int>();
+
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand cmd = new OleDbCommand("FLTCandidate_FetchForIndexGeneration", connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
+
+                    OleDbDataReader dr = cmd.ExecuteReader();
+
+                    using (dr)
+                    {
+
+                        while (dr.Read())
+                        {
+                            users.Add(Common.GetIntegerValue(dr["ID"].ToString()));
+                        }
+                    }
+                    return users;
+
+                }
+                catch (Exception exp)
+                {
+                    // On error, the IDs collected before the failure are returned instead of null.
+                    ErrorMgt.WriteLog(exp);
+                    return users;
+                }
+            }
+        }
+        //FLTCandidate_UpdateIndex
+        
+        public static int FLTCandidate_UpdateIndex(string IndexNo, int ID)
+        {
+            // The raw connection is opened here. The finally block closes it and the using block
+            // disposes it. Returns 1 even when no candidate has this ID.
+            OleDbConnection connection = AppConnection.GetRawConnection();
+            connection.Open();
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand Updatecommand = new OleDbCommand("FLTCandidate_UpdateIndex", connection);
+                    Updatecommand.CommandType = CommandType.StoredProcedure;
+
+                    Updatecommand.Parameters.Add(new OleDbParameter("@IndexNumber", IndexNo));
+                    Updatecommand.Parameters.Add(new OleDbParameter("@ID", ID));
+                    int rowseffected = Updatecommand.ExecuteNonQuery();
+                    return 1;
+
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    return -99;
+                }
+                finally
+                {
+                    connection.Close();
+                }
+            }
+        }
         //FetchCandidateWithoutIndex
 
         public static DataTable FetchCandidateWithoutIndex()

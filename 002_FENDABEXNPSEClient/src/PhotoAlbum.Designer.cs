@@ -1,3 +1,7 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace FENDABEX.NPSE.Client
 {
     partial class PhotoAlbum
@@ -17,14 +21,41 @@ namespace FENDABEX.NPSE.Client
 
         private void InitializeComponent()
         {
+            this.btnGenerate = new Button();
+            this.progressBar1 = new ProgressBar();
+            this.lblStatus = new Label();
             this.SuspendLayout();
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(500, 300);
+            this.btnGenerate.Location = new Point(20, 20);
+            this.btnGenerate.Name = "btnGenerate";
+            this.btnGenerate.Size = new Size(200, 30);
+            this.btnGenerate.TabIndex = 0;
+            this.btnGenerate.Text = "Generate Photo Album";
+            this.btnGenerate.Click += new EventHandler(this.btnGenerate_Click);
+            this.progressBar1.Location = new Point(20, 65);
+            this.progressBar1.Name = "progressBar1";
+            this.progressBar1.Size = new Size(540, 20);
+            this.progressBar1.TabIndex = 1;
+            this.lblStatus.Location = new Point(20, 95);
+            this.lblStatus.Name = "lblStatus";
+            this.lblStatus.Size = new Size(540, 40);
+            // 
+            // PhotoAlbum
+            // 
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(580, 145);
+            this.Controls.Add(this.btnGenerate);
+            this.Controls.Add(this.progressBar1);
+            this.Controls.Add(this.lblStatus);
             this.Name = "PhotoAlbum";
             this.Text = "Generate Photo Album";
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion
+
+        private Button btnGenerate;
+        private ProgressBar progressBar1;
+        private Label lblStatus;
     }
 }

@@ -153,8 +153,9 @@ namespace FENDABEX.NPSE.Client
         }
 
         /// <summary>
-        /// Returns "code - name" when the code is in the list, otherwise the raw code. A null code
-        /// stays null, and the later Replace then removes the token.
+        /// Returns the "code-name" that FetchSchoolOfChoice gives when the code is in the list,
+        /// otherwise the raw code. A null code stays null, and the later Replace then removes the
+        /// token.
         /// </summary>
         private static string GetSchoolChoice(string schoolOfChoice, List<SchoolInfo> schoolChoice)
         {
@@ -162,7 +163,7 @@ namespace FENDABEX.NPSE.Client
             var school = schoolChoice.Where(k => k.SchoolCode == schoolOfChoice).FirstOrDefault();
             if (school != null)
             {
-                choice = school.SchoolCode + " - " + school.SchoolName;
+                choice = school.SchoolName;
             }
             return choice;
         }
@@ -223,6 +224,7 @@ namespace FENDABEX.NPSE.Client
         allAdmissionNotice = allAdmissionNotice.Replace("{SCHOOL_OF_CHOICE1}", schoolChoice1);
         allAdmissionNotice = allAdmissionNotice.Replace("{SCHOOL_OF_CHOICE2}",schoolChoice2);
         allAdmissionNotice = allAdmissionNotice.Replace("{SCHOOL_OF_CHOICE3}", schoolChoice3);
+        allAdmissionNotice = allAdmissionNotice.Replace("{SUBJECTS}", GetSubjects(cand.ID, candidateSubjects));
 
                         var allsubjects = candidateSubjects.Where(x=>x.CandidateID==cand.ID);
 

@@ -131,6 +131,205 @@ namespace FENDABEX.NPSE.Client
             }
         }
 
+        /// <summary>
+        /// Returns the candidates the procedure reports as invalid. Failures are rethrown.
+        /// </summary>
+        public static DataTable FetchInvalidCandidates()
+        {
+            OleDbConnection conn = AppConnection.GetConnection();
+            using (conn)
+            {
+                try
+                {
+                    OleDbCommand command = new OleDbCommand("FLTCandidate_FetchInvalid", conn);
+                    command.CommandType = CommandType.StoredProcedure;
+                    OleDbDataAdapter adapter = new OleDbDataAdapter(command);
+
+                    DataSet ds = new DataSet();
+                    adapter.Fill(ds);
+
+                    return ds.Tables[0];
+                }
+                catch (Exception ex)
+                {
+                    throw ex;
+                }
+                finally
+                {
+                    conn.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Builds the list of candidates to push. Errors are logged and the rows read so far are
+        /// returned.
+        /// </summary>
+        public static List<CandidatesInfo> FetchCandidateForPush()
+        {
+            OleDbConnection conn = AppConnection.GetConnection();
+            List<CandidatesInfo> objList = new List<CandidatesInfo>();
+            using (conn)
+            {
+                try
+                {
+                    OleDbCommand command = new OleDbCommand("Morgan_FLTCandidate_FetchForPush", conn);
+                    command.CommandType = CommandType.StoredProcedure;
+                    OleDbDataReader reader = command.ExecuteReader();
+                    using (reader)
+                    {
+                        while (reader.Read())
+                        {
+                            CandidatesInfo p = new CandidatesInfo();
+                            p.ID = Common.GetIntegerValue(reader["ID"]);
+                            p.SchoolID = Common.GetIntegerValue(reader["SchoolID"]);
+                            p.CandidateNumber = Common.GetStringValue(reader["CandidateNumber"]);
+                            p.Sex = Common.GetIntegerValue(reader["Sex"]);
+                            p.DateOfBirth = Common.GetStringValue(reader["DateOfBirth"]);
+                            p.Passport = Common.GetStringValue(reader["Passport"]);
+                            p.RegDate = Common.GetStringValue(reader["RegDate"]);
+
+                            // This column is read with ToString rather than the Common helper. A
+                            // database null therefore becomes an empty string, and a date value
+                            // becomes its text in the current culture.
+                            p.DateLastModified = reader["DateLastModified"].ToString();
+
+                            // The NoOfAttempt column feeds NumberOfAttempt.
+                            p.NumberOfAttempt = Common.GetIntegerValue(reader["NoOfAttempt"]);
+                            p.Disability = Common.GetIntegerValue(reader["Disability"]);
+                            p.Status = Common.GetIntegerValue(reader["Status"]);
+                            p.CandidateName = Common.GetStringValue(reader["CandidateName"]);
+                            // The three choice columns hold school codes, not names.
+                            p.SchoolOfChoice = Common.GetStringValue(reader["SchoolOfChoiceCode"]);
+                            p.SchoolOfChoice2 = Common.GetStringValue(reader["SchoolOfChoiceCode2"]);
+                            p.SchoolOfChoice3 = Common.GetStringValue(reader["SchoolOfChoiceCode3"]);
+
+                            objList.Add(p);
+                        }
+
+                    }
+
+                    return objList;
+                }
+                catch (Exception ex)
+                {
+                    ErrorMgt.WriteLog(ex);
+                    return objList;
+                }
+                finally
+                {
+                    conn.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns the subjects of one candidate for pushing. Errors are logged and the rows read
+        /// so far are returned.
+        /// </summary>
+        public static List<FLTCandidateSubject> FetchCandidateSubjectsForPush(int CandidateID)
+        {
+            OleDbConnection conn = AppConnection.GetConnection();
+            List<FLTCandidateSubject> objList = new List<FLTCandidateSubject>();
+            using (conn)
+            {
+                try
+                {
+                    OleDbCommand command = new OleDbCommand("FLTCandidateSubject_FetchByCandidateID", conn);
+                    command.CommandType = CommandType.StoredProcedure;
+                    command.Parameters.Add(new OleDbParameter("@CandidateID", CandidateID));
+                    OleDbDataReader reader = command.ExecuteReader();
+                    using (reader)
+                    {
+                        while (reader.Read())
+                        {
+                            FLTCandidateSubject p = new FLTCandidateSubject();
+                            // Converting the text form throws when ID is null, because null reads
+                            // as empty text. The exception is logged, and the list holds only the
+                            // rows read before it.
+                            p.ID = Convert.ToInt32(reader["ID"].ToString());
+                            p.CandidateID = Common.GetIntegerValue(reader["CandidateID"]);
+                            p.SubjectCode = Common.GetStringValue(reader["SubjectCode"]);
+
+                            objList.Add(p);
+                        }
+
+                    }
+
+                    return objList;
+                }
+                catch (Exception ex)
+                {
+                    ErrorMgt.WriteLog(ex);
+                    return objList;
+                }
+            }           
+        }
+
+        /// <summary>
+        /// Sets the status of a candidate whose id arrives as text. Returns 1 on success and
+        /// rethrows failures.
+        /// </summary>
+        internal static int UpdateCandidateStatus(string id, int status)
+        {
+            DateTime now1 = DateTime.Now;
+            OleDbCommand command = new OleDbCommand();
+            OleDbConnection conn = AppConnection.GetRawConnection();
+            if (conn.State != ConnectionState.Open)
+                conn.Open();
+            command = conn.CreateCommand();
+            int retVal = 0;
+            try
+            {
+                command.CommandType = CommandType.StoredProcedure;
+                command.CommandText = "Morgan_FLTCandidate_UpdateStatus";
+                command.Parameters.Add(new OleDbParameter("@Status", status));
+                command.Parameters.Add(new OleDbParameter("@CandidateID", Common.GetIntegerValue(id)));
+                command.ExecuteNonQuery();
+                retVal = 1;
+            }
+            catch (Exception ex)
+            {
+                throw ex;                
+            }
+            finally
+            {
+                conn.Close();
+            }
+            return retVal;
+        }
+
+        /// <summary>
+        /// Returns all subjects as a table. Failures are rethrown.
+        /// </summary>
+        public static DataTable FetchSubjects()
+        {
+            OleDbConnection conn = AppConnection.GetConnection();
+            using (conn)
+            {
+                try
+                {
+                    OleDbCommand command = new OleDbCommand("Morgan_FLTSubject_Fetch", conn);
+                    command.CommandType = CommandType.StoredProcedure;
+                    OleDbDataAdapter adapter = new OleDbDataAdapter(command);
+
+                    DataSet ds = new DataSet();
+                    adapter.Fill(ds);
+
+                    return ds.Tables[0];
+                }
+                catch (Exception ex)
+                {
+                    throw ex;                    
+                }
+                finally
+                {
+                    conn.Close();
+                }
+            }
+        }
+
+
         #region Candidate CA
 
         /// <summary>
@@ -145,6 +344,178 @@ namespace FENDABEX.NPSE.Client
                 {
                     OleDbCommand command = new OleDbCommand("Morgan_FLTCandidateCA_FetchIncompleteCount", conn);
                     command.CommandType = CommandType.StoredProcedure;
+                    OleDbDataAdapter adapter = new OleDbDataAdapter(command);
+
+                    DataSet ds = new DataSet();
+                    adapter.Fill(ds);
+
+                    return ds.Tables[0];
+                }
+                catch (Exception ex)
+                {
+                    throw ex;
+                }
+                finally
+                {
+                    conn.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns the pending CA rows, reading only the first-year score. Errors are logged and
+        /// the rows read so far are returned.
+        /// </summary>
+        internal static List<CandidateCAInfo> FetchPendingCA()
+        {
+            OleDbConnection conn = AppConnection.GetConnection();
+            List<CandidateCAInfo> objList = new List<CandidateCAInfo>();
+            using (conn)
+            {
+                try
+                {
+                    OleDbCommand command = new OleDbCommand("Morgan_FLTCandidateCA_FetchPending", conn);
+                    command.CommandType = CommandType.StoredProcedure;
+                    OleDbDataReader reader = command.ExecuteReader();
+                    using (reader)
+                    {
+                        while (reader.Read())
+                        {
+                            CandidateCAInfo p = new CandidateCAInfo();
+                            p.ID = Convert.ToInt32(reader["ID"].ToString());
+                            p.CandidateNumber = Common.GetStringValue(reader["CandidateNumber"]);
+                            p.SubjectCode = Common.GetStringValue(reader["SubjectCode"]);
+                            // The score stays as text; no numeric check happens here.
+                            p.Year1Score = Common.GetStringValue(reader["ScoreYear1"]);
+
+                            objList.Add(p);
+                        }
+
+                    }
+
+                    return objList;
+                }
+                catch (Exception ex)
+                {
+                    ErrorMgt.WriteLog(ex);
+                    return objList;
+                }
+            }           
+        }
+
+        /// <summary>
+        /// Returns the CA rows for one subject code. Failures are rethrown.
+        /// </summary>
+        internal static DataTable FetchCandidateCABySubjectCode(string SubjectCode)
+        {
+            OleDbConnection conn = AppConnection.GetConnection();
+            using (conn)
+            {
+                try
+                {
+                    OleDbCommand command = new OleDbCommand("Morgan_FLTCandidateCA_FetchBySubjectCode", conn);
+                    command.CommandType = CommandType.StoredProcedure;
+                    command.Parameters.Add(new OleDbParameter("@SubjectCode", SubjectCode));
+                    OleDbDataAdapter adapter = new OleDbDataAdapter(command);
+
+                    DataSet ds = new DataSet();
+                    adapter.Fill(ds);
+
+                    return ds.Tables[0];
+                }
+                catch (Exception ex)
+                {
+                    throw ex;
+                }
+                finally
+                {
+                    conn.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sets the CA status for a candidate whose id arrives as text. Returns 1 on success and
+        /// rethrows failures.
+        /// </summary>
+        internal static int UpdateCandidateCAStatus(string id, int status)
+        {
+            DateTime now1 = DateTime.Now;
+            OleDbCommand command = new OleDbCommand();
+            OleDbConnection conn = AppConnection.GetRawConnection();
+            // The connection is opened only when it is not already open, so one handed back open
+            // is used as is. The finally block closes it either way.
+            if (conn.State != ConnectionState.Open)
+                conn.Open();
+            command = conn.CreateCommand();
+            int retVal = 0;
+            try
+            {
+                command.CommandType = CommandType.StoredProcedure;
+                command.CommandText = "Morgan_FLTCandidateCA_UpdateStatus";
+                command.Parameters.Add(new OleDbParameter("@Status", status));
+                // Status is bound first. The id text is converted by Common.GetIntegerValue before
+                // binding.
+                command.Parameters.Add(new OleDbParameter("@CandidateID", Common.GetIntegerValue(id)));
+                command.ExecuteNonQuery();
+                retVal = 1;
+            }
+            catch (Exception ex)
+            {
+                throw ex;                
+            }
+            finally
+            {
+                conn.Close();
+            }
+            return retVal;
+        }
+
+        /// <summary>
+        /// Writes the first-year score and status of one CA row, identified by its id. Nothing is
+        /// returned, and failures are rethrown.
+        /// </summary>
+        internal static void UpdateCandidateCA(int caID, string yr1, int status)
+        {
+            DateTime now1 = DateTime.Now;
+            OleDbCommand command = new OleDbCommand();
+            OleDbConnection conn = AppConnection.GetRawConnection();
+            if (conn.State != ConnectionState.Open)
+                conn.Open();
+            command = conn.CreateCommand();
+            try
+            {
+                command.CommandType = CommandType.StoredProcedure;
+                command.CommandText = "Morgan_FLTCandidateCA_Update";                
+                // Bound in the order score, status, id.
+                command.Parameters.Add(new OleDbParameter("@ScoreYr1", yr1));
+                command.Parameters.Add(new OleDbParameter("@Status", status));
+                command.Parameters.Add(new OleDbParameter("@ID", caID));
+                command.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            finally
+            {
+                conn.Close();
+            }
+        }
+
+        /// <summary>
+        /// Returns the incomplete CA rows for one subject code. Failures are rethrown.
+        /// </summary>
+        internal static DataTable FetchIncompleteCA(string SubjectCode)
+        {
+            OleDbConnection conn = AppConnection.GetConnection();
+            using (conn)
+            {
+                try
+                {
+                    OleDbCommand command = new OleDbCommand("Morgan_FLTCandidateCA_FetchIncomplete", conn);
+                    command.CommandType = CommandType.StoredProcedure;
+                    command.Parameters.Add(new OleDbParameter("@SubjectCode", SubjectCode));
                     OleDbDataAdapter adapter = new OleDbDataAdapter(command);
 
                     DataSet ds = new DataSet();
@@ -793,6 +1164,82 @@ namespace FENDABEX.NPSE.Client
             finally
             {
                 conn.Close();
+            }
+        }
+    
+
+        /// <summary>
+        /// Reads all disabilities. Errors are logged and the rows read so far are returned.
+        /// </summary>
+        internal static List<FENDABEX.NPSE.Client.ProxyClient.Disability> FetchDisabilities()
+        {
+            OleDbConnection conn = AppConnection.GetConnection();
+            List<FENDABEX.NPSE.Client.ProxyClient.Disability> objList = new List<FENDABEX.NPSE.Client.ProxyClient.Disability>();
+            using (conn)
+            {
+                try
+                {
+                    OleDbCommand command = new OleDbCommand("Disability_Fetch", conn);
+                    command.CommandType = CommandType.StoredProcedure;
+                    OleDbDataReader reader = command.ExecuteReader();
+                    using (reader)
+                    {
+                        while (reader.Read())
+                        {
+                            FENDABEX.NPSE.Client.ProxyClient.Disability p = new FENDABEX.NPSE.Client.ProxyClient.Disability();
+                            // The DisabilityID column fills ID. A null there throws and ends the
+                            // list at that row.
+                            p.ID = Convert.ToInt32(reader["DisabilityID"].ToString());
+                            p.Code = Common.GetStringValue(reader["Code"]);
+                            p.Disability1 = Common.GetStringValue(reader["Disability"]);
+                            p.Status = Common.GetIntegerValue(reader["Status"]);
+
+                            objList.Add(p);
+                        }
+
+                    }
+
+                    return objList;
+                }
+                catch (Exception ex)
+                {
+                    ErrorMgt.WriteLog(ex);
+                    return objList;
+                }
+            }           
+        }
+
+        /// <summary>
+        /// Looks up candidates by name and date of birth, both passed as text exactly as given. No
+        /// date parsing happens here, and failures are rethrown.
+        /// </summary>
+        public static DataTable FetchCandidateByNameAndDOB(string name, string dob)
+        {
+            OleDbConnection conn = AppConnection.GetConnection();
+            using (conn)
+            {
+                try
+                {
+                    OleDbCommand command = new OleDbCommand("Morgan_FLTCandidate_FetchByNameAndDOB", conn);
+                    command.CommandType = CommandType.StoredProcedure;
+
+                    command.Parameters.Add(new OleDbParameter("@name", name));
+                    command.Parameters.Add(new OleDbParameter("@dob", dob));
+                    OleDbDataAdapter adapter = new OleDbDataAdapter(command);
+
+                    DataSet ds = new DataSet();
+                    adapter.Fill(ds);
+
+                    return ds.Tables[0];
+                }
+                catch (Exception ex)
+                {
+                    throw ex;
+                }
+                finally
+                {
+                    conn.Close();
+                }
             }
         }
     }

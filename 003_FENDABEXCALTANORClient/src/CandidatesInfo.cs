@@ -17,5 +17,7 @@ namespace FENDABEX.CALTANOR.Client
         public string NIN { get; set; }
         public string CassRef { get; set; }
         public string Session { get; set; }
+        public string SerialNo { get; set; }
+        public int ModificationCount { get; set; }
     }
 }

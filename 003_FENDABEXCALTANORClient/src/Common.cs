@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
@@ -88,6 +89,61 @@ namespace FENDABEX.CALTANOR.Client
                     }
                     catch { }
                     return val;
+                }
+
+                /// <summary>
+                /// Fits the picture inside a box, 120 by 120 when a size is null, keeping its
+                /// aspect ratio. Any failure, such as a stream that is not an image, returns null.
+                /// </summary>
+                public static Bitmap ResizePicture(System.IO.Stream Picture, int? PicWidth, int? PicHeight)
+                {
+                    Bitmap output = null;
+                    int width = 120;
+                    int Height = 120;
+                    try
+                    {
+                        width = (PicWidth == null) ? 120 : PicWidth.Value;
+                        Height = (PicHeight == null) ? 120 : PicHeight.Value;
+
+                        Bitmap b = new Bitmap(Picture);
+                        System.Drawing.Imaging.ImageFormat format = b.RawFormat;
+                        decimal percentWidth;
+                        int newWidth = 0, newHeight = 0;
+                        if (b.Width <= width && b.Height <= Height)
+                        {
+                            output = b;
+                        }
+                        else
+                        {
+
+                            if (b.Width > b.Height)
+                            {
+                                percentWidth =width / (decimal)b.Width;
+                                newWidth = (int)width;
+                                decimal d = (b.Height * percentWidth);
+                                newHeight = (int)d;
+                            }
+                            else
+                            {
+                                percentWidth = Height / (decimal)b.Height;
+                                newHeight = (int)Height;
+                                decimal d = (b.Width * percentWidth);
+                                newWidth = (int)d;
+                            }
+
+                            output = new Bitmap(newWidth, newHeight);
+                            Graphics g = Graphics.FromImage(output);
+                            g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                            g.FillRectangle(Brushes.White, 0, 0, newWidth, newHeight);
+                            g.DrawImage(b, 0, 0, newWidth, newHeight);
+                            b.Dispose();
+                        }
+                        return output;
+                    }
+                    catch (Exception ex)
+                    {
+                         return null;
+                    }
                 }
     }
 }

@@ -1,3 +1,7 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace FENDABEX.CALTANOR.Client
 {
     partial class DatabaseUtilities
@@ -17,47 +21,32 @@ namespace FENDABEX.CALTANOR.Client
 
         private void InitializeComponent()
         {
-            this.btnBackup = new System.Windows.Forms.Button();
-            this.btnRestore = new System.Windows.Forms.Button();
-            this.progressBar1 = new System.Windows.Forms.ProgressBar();
-            this.lblStatus = new System.Windows.Forms.Label();
+            this.btnBackup = new Button();
+            this.btnRestore = new Button();
+            this.progressBar1 = new ProgressBar();
+            this.lblStatus = new Label();
             this.SuspendLayout();
-            // 
-            // btnBackup
-            // 
-            this.btnBackup.Location = new System.Drawing.Point(20, 20);
+            this.btnBackup.Location = new Point(20, 20);
             this.btnBackup.Name = "btnBackup";
-            this.btnBackup.Size = new System.Drawing.Size(150, 30);
+            this.btnBackup.Size = new Size(150, 30);
             this.btnBackup.TabIndex = 0;
             this.btnBackup.Text = "Backup Database";
-            this.btnBackup.Click += new System.EventHandler(this.btnBackup_Click);
-            // 
-            // btnRestore
-            // 
-            this.btnRestore.Location = new System.Drawing.Point(190, 20);
+            this.btnBackup.Click += new EventHandler(this.btnBackup_Click);
+            this.btnRestore.Location = new Point(190, 20);
             this.btnRestore.Name = "btnRestore";
-            this.btnRestore.Size = new System.Drawing.Size(150, 30);
+            this.btnRestore.Size = new Size(150, 30);
             this.btnRestore.TabIndex = 1;
             this.btnRestore.Text = "Restore Database...";
-            this.btnRestore.Click += new System.EventHandler(this.btnRestore_Click);
-            // 
-            // progressBar1
-            // 
-            this.progressBar1.Location = new System.Drawing.Point(20, 70);
+            this.btnRestore.Click += new EventHandler(this.btnRestore_Click);
+            this.progressBar1.Location = new Point(20, 70);
             this.progressBar1.Name = "progressBar1";
-            this.progressBar1.Size = new System.Drawing.Size(320, 20);
+            this.progressBar1.Size = new Size(320, 20);
             this.progressBar1.TabIndex = 2;
-            // 
-            // lblStatus
-            // 
             this.lblStatus.AutoSize = true;
-            this.lblStatus.Location = new System.Drawing.Point(20, 100);
+            this.lblStatus.Location = new Point(20, 100);
             this.lblStatus.Name = "lblStatus";
-            // 
-            // DatabaseUtilities
-            // 
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(360, 130);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(360, 130);
             this.Controls.Add(this.btnBackup);
             this.Controls.Add(this.btnRestore);
             this.Controls.Add(this.progressBar1);
@@ -70,9 +59,9 @@ namespace FENDABEX.CALTANOR.Client
 
         #endregion
 
-        private System.Windows.Forms.Button btnBackup;
-        private System.Windows.Forms.Button btnRestore;
-        private System.Windows.Forms.ProgressBar progressBar1;
-        private System.Windows.Forms.Label lblStatus;
+        private Button btnBackup;
+        private Button btnRestore;
+        private ProgressBar progressBar1;
+        private Label lblStatus;
     }
 }

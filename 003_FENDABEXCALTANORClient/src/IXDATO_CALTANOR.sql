@@ -63,14 +63,23 @@ CREATE PROCEDURE Applicant_Fetch (@RefNo) AS SELECT * FROM Applicant WHERE cassR
 CREATE PROCEDURE Insert_Into_Applicant (@fullName, @sex, @dateOfBirth, @subjectYear1, @subjectYear2, @subjectYear3, @subjectYear4, @scoresYear1, @scoresYear2, @scoresYear3, @scoresYear4, @cassRefNo, @pCode) AS INSERT INTO Applicant (fullName, sex, dateOfBirth, subjectYear1, subjectYear2, subjectYear3, subjectYear4, scoresYear1, scoresYear2, scoresYear3, scoresYear4, cassRefNo, pCode) VALUES (@fullName, @sex, @dateOfBirth, @subjectYear1, @subjectYear2, @subjectYear3, @subjectYear4, @scoresYear1, @scoresYear2, @scoresYear3, @scoresYear4, @cassRefNo, @pCode);
 CREATE PROCEDURE Applicant_Update (@fullName, @sex, @dateOfBirth, @subjectYear1, @subjectYear2, @subjectYear3, @subjectYear4, @scoresYear1, @scoresYear2, @scoresYear3, @scoresYear4, @cassRefNo, @pCode) AS UPDATE Applicant SET fullName = @fullName, sex = @sex, dateOfBirth = @dateOfBirth, subjectYear1 = @subjectYear1, subjectYear2 = @subjectYear2, subjectYear3 = @subjectYear3, subjectYear4 = @subjectYear4, scoresYear1 = @scoresYear1, scoresYear2 = @scoresYear2, scoresYear3 = @scoresYear3, scoresYear4 = @scoresYear4, pCode = @pCode WHERE cassRefNo = @cassRefNo;
 
--- Candidates: SerialNo keeps the number given at registration; Status 0 is pending upload,
--- 1 uploaded, 2 refused by the service.
+-- Candidates: SerialNo keeps the number given at registration, CandidateNumber the index number
+-- once generated; Status 0 is pending upload, 1 uploaded, 2 refused by the service.
 CREATE PROCEDURE FLTCandidate_DeleteAll AS DELETE FROM FLTCandidate;
+CREATE PROCEDURE FLTCandidate_Insert (@SchoolID, @Sex, @DateOfBirth, @CandidateName, @Passport, @RegDate, @DateLastModified, @ModificationCount, @Disability, @NoOfAttempt, @SerialNo, @Status, @Session, @NIN, @CassRef) AS INSERT INTO FLTCandidate (SchoolID, Sex, DateOfBirth, CandidateName, Passport, RegDate, DateLastModified, ModificationCount, Disability, NoOfAttempt, SerialNo, CandidateNumber, Status, Session, NIN, CassRef) VALUES (@SchoolID, @Sex, @DateOfBirth, @CandidateName, @Passport, @RegDate, @DateLastModified, @ModificationCount, @Disability, @NoOfAttempt, @SerialNo, @SerialNo, @Status, @Session, @NIN, @CassRef);
+CREATE PROCEDURE FLTCandidate_Update (@Sex, @DateOfBirth, @CandidateName, @Disability, @NoOfAttempt, @DateLastModified, @ModificationCount, @Status, @NIN, @ID) AS UPDATE FLTCandidate SET Sex = @Sex, DateOfBirth = @DateOfBirth, CandidateName = @CandidateName, Disability = @Disability, NoOfAttempt = @NoOfAttempt, DateLastModified = @DateLastModified, ModificationCount = @ModificationCount, Status = @Status, NIN = @NIN WHERE ID = @ID;
+CREATE PROCEDURE FLTCandidate_PhotoUpdateAndCandidateNo (@Passport, @ID) AS UPDATE FLTCandidate SET Passport = @Passport WHERE ID = @ID;
+CREATE PROCEDURE FLTCandidate_DeleteByID (@ID) AS DELETE FROM FLTCandidate WHERE ID = @ID;
+CREATE PROCEDURE FLTCandidate_Search (@search) AS SELECT * FROM FLTCandidate WHERE CandidateName LIKE '%' || @search || '%' OR CandidateNumber LIKE '%' || @search || '%' ORDER BY ID;
 CREATE PROCEDURE FLTCandidate_Count AS SELECT COALESCE(MAX(CAST(SerialNo AS INTEGER)), 0) + 1 AS TotalCount FROM FLTCandidate;
 CREATE PROCEDURE FLTCandidate_FetchByID (@ID) AS SELECT * FROM FLTCandidate WHERE @ID = 0 OR ID = @ID ORDER BY ID;
 CREATE PROCEDURE FLTCandidate_FetchSession AS SELECT * FROM FLTCandidate ORDER BY ID;
 CREATE PROCEDURE FLTCandidate_FetchNoIndex AS SELECT * FROM FLTCandidate WHERE COALESCE(IndexNumber, '') = '' ORDER BY ID;
+CREATE PROCEDURE FLTCandidate_FetchForIndexGeneration AS SELECT ID FROM FLTCandidate WHERE COALESCE(IndexNumber, '') = '' ORDER BY ID;
+CREATE PROCEDURE FLTCandidate_UpdateIndex (@IndexNumber, @ID) AS UPDATE FLTCandidate SET IndexNumber = @IndexNumber, CandidateNumber = @IndexNumber WHERE ID = @ID;
 CREATE PROCEDURE FLTCandidate_FetchInvalid AS SELECT * FROM FLTCandidate WHERE Status = 2 ORDER BY ID;
+CREATE PROCEDURE FLTCandidate_GenderAnalysis AS SELECT CASE Sex % 2 WHEN 1 THEN 'Male' ELSE 'Female' END AS Gender, COUNT(*) AS Total FROM FLTCandidate GROUP BY Sex % 2 ORDER BY Sex % 2 DESC;
+CREATE PROCEDURE FLTCandidate_FetchRecordByGender (@Gender) AS SELECT CandidateNumber, CandidateName, DateOfBirth, Sex FROM FLTCandidate WHERE Sex % 2 = @Gender % 2 ORDER BY ID;
 CREATE PROCEDURE Raltevan_FLTCandidate_FetchPending AS SELECT * FROM FLTCandidate WHERE Status <> 1 ORDER BY ID;
 CREATE PROCEDURE Raltevan_FLTCandidate_FetchNonPending AS SELECT * FROM FLTCandidate WHERE Status = 1 ORDER BY ID;
 CREATE PROCEDURE Raltevan_FLTCandidate_FetchForPush AS SELECT * FROM FLTCandidate WHERE Status <> 1 ORDER BY ID;
@@ -79,11 +88,17 @@ CREATE PROCEDURE Raltevan_FLTCandidate_FetchByNameAndDOB (@name, @dob) AS SELECT
 
 -- Candidates' subjects.
 CREATE PROCEDURE FLTCandidateSubject_DeleteAll AS DELETE FROM FLTCandidateSubject;
+CREATE PROCEDURE FLTCandidateSubject_Insert (@CandidateID, @SubjectCode) AS INSERT INTO FLTCandidateSubject (CandidateID, SubjectCode) VALUES (@CandidateID, @SubjectCode);
+CREATE PROCEDURE FLTCandidateSubject_DeleteByCandidateID (@CandidateID) AS DELETE FROM FLTCandidateSubject WHERE CandidateID = @CandidateID;
 CREATE PROCEDURE FLTCandidateSubject_FetchByCandidateID (@CandidateID) AS SELECT cs.ID, cs.CandidateID, cs.SubjectCode, s.SubjectName, s.Abbreviation FROM FLTCandidateSubject cs LEFT JOIN FLTSubject s ON s.SubjectCode = cs.SubjectCode WHERE @CandidateID = 0 OR cs.CandidateID = @CandidateID ORDER BY cs.CandidateID, cs.SubjectCode;
+CREATE PROCEDURE FLTCandidateSubject_Count AS SELECT s.SubjectCode, s.SubjectName, COUNT(*) AS Total FROM FLTCandidateSubject cs INNER JOIN FLTSubject s ON s.SubjectCode = cs.SubjectCode GROUP BY s.SubjectCode, s.SubjectName ORDER BY s.SubjectCode;
+CREATE PROCEDURE FLTCandidateSubject_FetchBySubjectCode (@SubjectCode) AS SELECT c.CandidateNumber, c.CandidateName, c.DateOfBirth FROM FLTCandidateSubject cs INNER JOIN FLTCandidate c ON c.ID = cs.CandidateID WHERE cs.SubjectCode = @SubjectCode ORDER BY c.ID;
 
 -- Continuous assessment, three yearly scores and their aggregate: Status 2 has no score yet,
 -- 0 is captured, 1 uploaded, 3 refused by the service.
 CREATE PROCEDURE FLTCandidateCA_DeleteAll AS DELETE FROM FLTCandidateCA;
+CREATE PROCEDURE FLTCandidateCA_Insert (@CandidateID, @SubjectCode, @ScoreYear1, @Status) AS INSERT INTO FLTCandidateCA (CandidateID, SubjectCode, ScoreYear1, Status) VALUES (@CandidateID, @SubjectCode, @ScoreYear1, @Status);
+CREATE PROCEDURE FLTCandidateCA_DeleteByCandidateIDAndSubjectCode (@CandidateID, @SubjectCode) AS DELETE FROM FLTCandidateCA WHERE CandidateID = @CandidateID AND (@SubjectCode = '0' OR SubjectCode = @SubjectCode);
 CREATE PROCEDURE FLTCandidateCA_FetchInvalid AS SELECT ca.*, c.CandidateNumber FROM FLTCandidateCA ca INNER JOIN FLTCandidate c ON c.ID = ca.CandidateID WHERE ca.Status = 3 ORDER BY ca.ID;
 CREATE PROCEDURE Raltevan_FLTCandidateCA_FetchPending AS SELECT ca.ID, c.CandidateNumber, ca.SubjectCode, ca.ScoreYear1, ca.ScoreYear2, ca.ScoreYear3, ca.Aggregate FROM FLTCandidateCA ca INNER JOIN FLTCandidate c ON c.ID = ca.CandidateID WHERE ca.Status = 0 ORDER BY ca.ID;
 CREATE PROCEDURE Raltevan_FLTCandidateCA_FetchTransferred AS SELECT ca.*, c.CandidateNumber FROM FLTCandidateCA ca INNER JOIN FLTCandidate c ON c.ID = ca.CandidateID WHERE ca.Status = 1 ORDER BY ca.ID;

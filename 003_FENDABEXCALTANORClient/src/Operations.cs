@@ -6,6 +6,7 @@ using System.IO;
 using System.Data.OleDb;
 using System.Threading;
 using System.Data;
+using System.Drawing;
 using ICSharpCode.SharpZipLib.Zip;
 
 namespace FENDABEX.CALTANOR.Client
@@ -370,6 +371,262 @@ namespace FENDABEX.CALTANOR.Client
             }
 
             return result;
+        }
+
+        public static List<CandidatesInfo> FLTCandidate_Search(string qry)
+        {
+            try
+            {
+                return OperationsDB.FLTCandidate_Search(qry);
+            }
+            catch (Exception ex)
+            {
+                ErrorMgt.WriteLog(ex);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Inserts a candidate with subjects and marks in one transaction. Returns the new ID, 0
+        /// when a step reports anything other than 1, or -99 on an exception after rolling back.
+        /// </summary>
+        public static int FLTCandidateCA_Insert(CandidatesInfo c, List<string> subjects, List<CAInfo> _candidateCA, Stream photoFIle)
+        {
+            int result = 0;
+            SystemSettingsInfo settings = OperationsDB.FLTSystemSettings_Fetch(null);
+            OleDbConnection conn = AppConnection.GetConnection();
+
+            using (conn)
+            {
+                OleDbTransaction trans = conn.BeginTransaction();
+
+                try
+                {
+                    //create passport guid
+                    string imageGUID = Guid.NewGuid().ToString();
+                    c.Passport = imageGUID;
+                    c.Session = settings.Session;
+
+                    int userIDinserted = OperationsDB.FLTCandidate_Insert(c, trans);
+                    if (userIDinserted != -99 && userIDinserted != 0)
+                    {
+                        if (OperationsDB.FLTCandidateSubject_DeleteByCandidateID(userIDinserted, trans) == 1)
+                        {
+                            if (OperationsDB.FLTCandidateSubject_Insert(userIDinserted, subjects, trans) == 1)
+                            {
+                                if (OperationsDB.FLTCandidateCA_Insert(userIDinserted, _candidateCA, trans) == 1)
+                                {
+                                    if (photoFIle != null)
+                                    {
+                                        //save image
+                                        Bitmap img = Common.ResizePicture(photoFIle, 120, 120);
+                                        string photoFolder = Common.GetPhotoFolder();
+                                        if (!Directory.Exists(photoFolder))
+                                        {
+                                            Directory.CreateDirectory(photoFolder);
+                                        }
+
+                                        string saveFileName = string.Format("{0}\\{1}.jpg", photoFolder, imageGUID);
+                                        if (File.Exists(saveFileName))
+                                        {
+                                            File.Delete(saveFileName);
+                                        }
+
+                                        img.Save(Path.GetFullPath(saveFileName));
+
+                                        //update candidate photo and candidate no
+                                        if (OperationsDB.FLTCandidate_PhotoUpdateAndCandidateNo(userIDinserted, string.Format("{0}.jpg", imageGUID), trans) != 1)
+                                        {
+                                            trans.Rollback();
+                                            result = 0;
+                                            return result;
+                                        }
+
+                                    }
+
+                                    trans.Commit();
+                                    result = userIDinserted;
+                                }
+                                else
+                                {
+                                    trans.Rollback();
+                                    result = 0; //unable to save user
+                                }
+
+                            }
+                            else
+                            {
+                                trans.Rollback();
+                                result = 0; //unable to save user
+                            }
+                        }
+                        else
+                        {
+                            trans.Rollback();
+                            result = 0; //unable to save user
+                        }
+
+                    }
+                    else
+                    {
+                        trans.Rollback();
+                        result = 0; //unable to save user
+                    }
+
+                    return result;
+                }
+                catch (Exception ex)
+                {
+                    trans.Rollback();
+                    ErrorMgt.WriteLog(ex);
+                    return -99;
+                }
+
+            }
+        }
+
+        /// <summary>
+        /// Follows the same sequence and result codes as the insert, but keeps the candidate's
+        /// existing passport name.
+        /// </summary>
+        public static int FLTCandidateCA_Update(CandidatesInfo c, List<string> subjects, List<CAInfo> _candidateCA, Stream photoFIle)
+        {
+            int result = 0;
+            OleDbConnection conn = AppConnection.GetConnection();
+
+            using (conn)
+            {
+                OleDbTransaction trans = conn.BeginTransaction();
+
+                try
+                {
+                    int userIDupdated = OperationsDB.FLTCandidate_Update(c, trans);
+                    if (userIDupdated != -99 && userIDupdated != 0)
+                    {
+                        if (OperationsDB.FLTCandidateSubject_DeleteByCandidateID(userIDupdated, trans) == 1)
+                        {
+                            if (OperationsDB.FLTCandidateSubject_Insert(userIDupdated, subjects, trans) == 1)
+                            {
+
+                                if (OperationsDB.FLTCandidateCA_Insert(userIDupdated, _candidateCA, trans) == 1)
+                                {
+                                    if (photoFIle != null)
+                                    {
+                                        //save image
+                                        Bitmap img = Common.ResizePicture(photoFIle, 200, 200);
+                                        string photoFolder = Common.GetPhotoFolder();
+                                        if (!Directory.Exists(photoFolder))
+                                        {
+                                            Directory.CreateDirectory(photoFolder);
+                                        }
+
+                                        string saveFileName = string.Format("{0}\\{1}", photoFolder, c.Passport);
+                                        if (File.Exists(saveFileName))
+                                        {
+                                            File.Delete(saveFileName);
+                                        }
+
+                                        img.Save(Path.GetFullPath(saveFileName));
+                                    }
+
+                                    trans.Commit();
+                                    result = userIDupdated;
+                                }
+                                else
+                                {
+                                    trans.Rollback();
+                                    result = 0; //unable to save user
+                                }
+
+                            }
+                            else
+                            {
+                                trans.Rollback();
+                                result = 0; //unable to save user
+                            }
+                        }
+                        else
+                        {
+                            trans.Rollback();
+                            result = 0; //unable to save user
+                        }
+
+                    }
+                    else
+                    {
+                        trans.Rollback();
+                        result = 0; //unable to save user
+                    }
+
+                    return result;
+                }
+                catch (Exception ex)
+                {
+                    trans.Rollback();
+                    ErrorMgt.WriteLog(ex);
+                    return -99;
+                }
+
+            }
+        }
+
+        /// <summary>
+        /// Deletes the candidate, then its subjects, then its marks, in one transaction. Returns 1
+        /// only when all three report 1, and commits only then; an exception is swallowed after a
+        /// rollback and gives 0.
+        /// </summary>
+        public static int Candidate_Delete(int candID)
+        {
+            int result = 0;
+
+            //update the database
+            OleDbConnection conn = AppConnection.GetConnection();
+
+            using (conn)
+            {
+                OleDbTransaction trans = conn.BeginTransaction();
+                try
+                {
+                    //delete candidates
+                    if (OperationsDB.FLTCandidate_DeleteByID(candID, trans) == 1)
+                    {
+                        //now delete candidate subjects
+                        if (OperationsDB.FLTCandidateSubject_DeleteByCandidateID(candID, trans) == 1)
+                        {
+                            //delete CA
+                            if (OperationsDB.FLTCandidateCA_Delete(candID, "0", trans) == 1)
+                            {
+                                trans.Commit();
+                                result = 1;
+                            }
+                        }
+                    }
+
+                }
+                catch
+                {
+                    trans.Rollback();
+                }
+                finally
+                {
+                    conn.Close();
+                }
+
+                return result;
+            }
+        }
+
+        public static List<CandidatesInfo> FLTCandidate_FetchListByID(int ID)
+        {
+            try
+            {
+                return OperationsDB.FLTCandidate_FetchListByID(ID);
+            }
+            catch (Exception ex)
+            {
+                ErrorMgt.WriteLog(ex);
+                return null;
+            }
         }
     }
 }

@@ -442,6 +442,74 @@ namespace FENDABEX.CALTANOR.Client
             }
 
         }
+        public static List<int> FetchCandidatesForIndexGeneration()
+        {
+
+            // The result of GetConnection is used without calling Open. It is disposed when the
+            // using block ends.
+            OleDbConnection connection = AppConnection.GetConnection();
+            List<int> users = new List<int>();
+
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand cmd = new OleDbCommand("FLTCandidate_FetchForIndexGeneration", connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
+
+                    OleDbDataReader dr = cmd.ExecuteReader();
+
+                    using (dr)
+                    {
+
+                        while (dr.Read())
+                        {
+                            users.Add(Common.GetIntegerValue(dr["ID"].ToString()));
+                        }
+                    }
+                    return users;
+
+                }
+                catch (Exception exp)
+                {
+                    // On error, the IDs collected before the failure are returned instead of null.
+                    ErrorMgt.WriteLog(exp);
+                    return users;
+                }
+            }
+        }
+        //FLTCandidate_UpdateIndex
+        
+        public static int FLTCandidate_UpdateIndex(string IndexNo, int ID)
+        {
+            // The raw connection is opened here. The finally block closes it and the using block
+            // disposes it. Returns 1 even when no candidate has this ID.
+            OleDbConnection connection = AppConnection.GetRawConnection();
+            connection.Open();
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand Updatecommand = new OleDbCommand("FLTCandidate_UpdateIndex", connection);
+                    Updatecommand.CommandType = CommandType.StoredProcedure;
+
+                    Updatecommand.Parameters.Add(new OleDbParameter("@IndexNumber", IndexNo));
+                    Updatecommand.Parameters.Add(new OleDbParameter("@ID", ID));
+                    int rowseffected = Updatecommand.ExecuteNonQuery();
+                    return 1;
+
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    return -99;
+                }
+                finally
+                {
+                    connection.Close();
+                }
+            }
+        }
         public static DataTable FetchCandidateWithoutIndex()
         {
             // Returns only the first table. On error, null is returned.
@@ -464,6 +532,440 @@ namespace FENDABEX.CALTANOR.Client
                     return null;
                 }
 
+            }
+
+        }
+
+        //FLTCandidate_Search
+        public static List<CandidatesInfo> FLTCandidate_Search(string search)
+        {
+
+            OleDbConnection connection = AppConnection.GetConnection();
+            List<CandidatesInfo> users = new List<CandidatesInfo>();
+
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand cmd = new OleDbCommand("FLTCandidate_Search", connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
+                    cmd.Parameters.Add(new OleDbParameter("@search", search));
+
+                    OleDbDataReader dr = cmd.ExecuteReader();
+
+                    using (dr)
+                    {
+
+                        while (dr.Read())
+                        {
+                            CandidatesInfo stud = new CandidatesInfo();
+
+                            stud.ID = Common.GetIntegerValue(dr["ID"]);
+                            stud.SchoolID = Common.GetIntegerValue(dr["SchoolID"]);
+                            stud.CandidateNumber = Common.GetStringValue(dr["CandidateNumber"]);
+                            stud.Sex = Common.GetIntegerValue(dr["Sex"]);
+                            stud.DateOfBirth = Common.GetStringValue(dr["DateOfBirth"]);
+                            stud.Passport = Common.GetStringValue(dr["Passport"]);
+                            stud.RegDate = Common.GetStringValue(dr["RegDate"]);
+                            stud.DateLastModified = dr["DateLastModified"].ToString();
+                            stud.ModificationCount = Common.GetIntegerValue(dr["ModificationCount"]);
+                            stud.NumberOfAttempt = Common.GetIntegerValue(dr["NoOfAttempt"]);
+                            stud.Disability = Common.GetIntegerValue(dr["Disability"]);
+                            stud.Status = Common.GetIntegerValue(dr["Status"]);
+                            stud.CandidateName = Common.GetStringValue(dr["CandidateName"]);
+                            stud.NIN = Common.GetStringValue(dr["NIN"]);
+
+                            users.Add(stud);
+                        }
+                    }
+                    return users;
+
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    return users;
+                }
+            }
+
+        }
+
+        //FLTCandidateCA_Delete
+        public static int FLTCandidateCA_Delete(int CandidateID, string subjectcode, OleDbTransaction trans)
+        {
+            try
+            {
+                OleDbCommand command = new OleDbCommand("FLTCandidateCA_DeleteByCandidateIDAndSubjectCode", trans.Connection, trans);
+                command.CommandType = CommandType.StoredProcedure;
+                command.Parameters.Add(new OleDbParameter("@CandidateID", CandidateID));
+                command.Parameters.Add(new OleDbParameter("@SubjectCode", subjectcode));
+                int rowseffected = command.ExecuteNonQuery();
+                return 1;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                return -99;
+            }
+        }
+
+        //FLTCandidateCA_Insert
+        public static int FLTCandidateCA_Insert(int CandidateID, List<CAInfo> _candidateCA, OleDbTransaction trans)
+        {
+            int retVal = 0;
+            OleDbConnection connection = AppConnection.GetConnection();
+
+            try
+            {
+                List<FLTCandidateSubject> existingcandidatesub = FLTCandidateSubject_FetchByCandidateID(CandidateID);
+
+                bool isSubject = false;
+                int i = 0;
+                foreach (FLTCandidateSubject existcasub in existingcandidatesub)
+                {
+                    i = 0;
+                    for (i = 0; i < _candidateCA.Count; i++)
+                    {
+                        CAInfo cainfo = new CAInfo();
+                        cainfo = _candidateCA[i];
+                        if (cainfo.SubjectCode == existcasub.SubjectCode)
+                        {
+                            isSubject = true;
+                            break;
+                        }
+
+                    }
+                    if (isSubject == false)
+                    {
+                        retVal = FLTCandidateCA_Delete(CandidateID, existcasub.SubjectCode, trans);
+                        if (retVal < 1) return -99;
+                    }
+
+                    isSubject = false;
+                }
+
+                i = 0;
+
+                for (i = 0; i < _candidateCA.Count; i++)
+                {
+                    CAInfo cainfo = new CAInfo();
+                    cainfo = _candidateCA[i];
+                    OleDbCommand cmd = null;
+
+                    if (trans == null)
+                        cmd = new OleDbCommand("FLTCandidateCA_Insert", connection);
+                    else
+                        cmd = new OleDbCommand("FLTCandidateCA_Insert", trans.Connection, trans);
+
+                    foreach (FLTCandidateSubject sub in existingcandidatesub)
+                    {
+                        if (cainfo.SubjectCode == sub.SubjectCode)
+                        {
+                            isSubject = true;
+                            break;
+                        }
+                    }
+                    if (isSubject == false)
+                    {
+                        cmd.CommandType = CommandType.StoredProcedure;
+                        cmd.Parameters.Add(new OleDbParameter("@CandidateID", CandidateID));
+                        cmd.Parameters.Add(new OleDbParameter("@SubjectCode", cainfo.SubjectCode));
+                        cmd.Parameters.Add(new OleDbParameter("@ScoreYear1", Common.GetStringValue(cainfo.ScoreYear1)));
+                        cmd.Parameters.Add(new OleDbParameter("@Status", cainfo.Status));
+                        retVal = cmd.ExecuteNonQuery();
+                    }
+                    isSubject = false;
+                }
+                retVal = 1;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                retVal = -99;
+            }
+            return retVal;
+        }
+
+        //FLTCandidate_DeleteByID
+        public static int FLTCandidate_DeleteByID(int CandidateID, OleDbTransaction trans)
+        {
+            try
+            {
+                OleDbCommand command = new OleDbCommand("FLTCandidate_DeleteByID", trans.Connection, trans);
+                command.CommandType = CommandType.StoredProcedure;
+                command.Parameters.Add(new OleDbParameter("@ID", CandidateID));
+                int rowseffected = command.ExecuteNonQuery();
+                return 1;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                return -99;
+            }
+        }
+
+        /// <summary>
+        /// Inserts candidate to the database, returns the newly inserted rows ID
+        /// </summary>
+        //FLTCandidate_Insert
+        public static int FLTCandidate_Insert(CandidatesInfo _candidate, OleDbTransaction trans)
+        {
+            int retVal = 0;
+            OleDbConnection connection = AppConnection.GetConnection();
+            try
+            {
+                OleDbCommand command = null;
+
+                if (trans == null)
+                    command = new OleDbCommand("FLTCandidate_Insert", connection);
+                else
+                    command = new OleDbCommand("FLTCandidate_Insert", trans.Connection, trans);
+
+                command.CommandType = CommandType.StoredProcedure;
+
+                command.Parameters.Add(new OleDbParameter("@SchoolID", _candidate.SchoolID));
+                command.Parameters.Add(new OleDbParameter("@Sex", _candidate.Sex));
+                command.Parameters.Add(new OleDbParameter("@DateOfBirth", _candidate.DateOfBirth));
+                command.Parameters.Add(new OleDbParameter("@CandidateName", _candidate.CandidateName.ToUpper()));
+                command.Parameters.Add(new OleDbParameter("@Passport", _candidate.Passport));
+                command.Parameters.Add(new OleDbParameter("@RegDate", _candidate.RegDate));
+                command.Parameters.Add(new OleDbParameter("@DateLastModified", _candidate.DateLastModified));
+                command.Parameters.Add(new OleDbParameter("@ModificationCount", _candidate.ModificationCount));
+                command.Parameters.Add(new OleDbParameter("@Disability", _candidate.Disability));
+                command.Parameters.Add(new OleDbParameter("@NoOfAttempt", _candidate.NumberOfAttempt));
+                command.Parameters.Add(new OleDbParameter("@SerialNo", _candidate.SerialNo));
+                command.Parameters.Add(new OleDbParameter("@Status", _candidate.Status));
+                command.Parameters.Add(new OleDbParameter("@Session", _candidate.Session));
+                command.Parameters.Add(new OleDbParameter("@NIN", _candidate.NIN));
+                command.Parameters.Add(new OleDbParameter("@CassRef", _candidate.CassRef));
+                int rowseffected = command.ExecuteNonQuery();
+
+                command.CommandText = "SelectIdentity";
+                command.Parameters.Clear();
+                retVal = Common.GetIntegerValue(command.ExecuteScalar());
+
+                return retVal;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                return -99;
+            }
+        }
+
+        //FLTCandidate_Update
+        public static int FLTCandidate_Update(CandidatesInfo _candidate, OleDbTransaction trans)
+        {
+            OleDbConnection connection = AppConnection.GetConnection();
+
+            try
+            {
+                OleDbCommand command = null;
+
+                if (trans == null)
+                    command = new OleDbCommand("FLTCandidate_Update", connection);
+                else
+                    command = new OleDbCommand("FLTCandidate_Update", trans.Connection, trans);
+
+
+                command.CommandType = CommandType.StoredProcedure;
+
+                command.Parameters.Add(new OleDbParameter("@Sex", _candidate.Sex));
+                command.Parameters.Add(new OleDbParameter("@DateOfBirth", _candidate.DateOfBirth));
+                command.Parameters.Add(new OleDbParameter("@CandidateName", _candidate.CandidateName));
+                command.Parameters.Add(new OleDbParameter("@Disability", _candidate.Disability));
+                command.Parameters.Add(new OleDbParameter("@NoOfAttempt", _candidate.NumberOfAttempt));
+                command.Parameters.Add(new OleDbParameter("@DateLastModified", _candidate.DateLastModified));
+                command.Parameters.Add(new OleDbParameter("@ModificationCount", _candidate.ModificationCount));
+                command.Parameters.Add(new OleDbParameter("@Status", _candidate.Status));
+                command.Parameters.Add(new OleDbParameter("@NIN", _candidate.NIN));
+                command.Parameters.Add(new OleDbParameter("@ID", _candidate.ID));
+                int rowseffected = command.ExecuteNonQuery();
+
+                return _candidate.ID;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                return -99;
+            }
+
+        }
+
+        //FLTCandidateSubject_DeleteByCandidateID
+        public static int FLTCandidateSubject_DeleteByCandidateID(int CandidateID, OleDbTransaction trans)
+        {
+            try
+            {
+                OleDbCommand command = new OleDbCommand("FLTCandidateSubject_DeleteByCandidateID", trans.Connection, trans);
+                command.CommandType = CommandType.StoredProcedure;
+                command.Parameters.Add(new OleDbParameter("@CandidateID", CandidateID));
+                int rowseffected = command.ExecuteNonQuery();
+                return 1;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                return -99;
+            }
+        }
+
+        //FLTCandidate_PhotoUpdateAndCandidateNo
+        public static int FLTCandidate_PhotoUpdateAndCandidateNo(int CandidateID, string Photoname, OleDbTransaction trans)
+        {
+            int retVal = 0;
+
+            OleDbConnection connection = AppConnection.GetConnection();
+            try
+            {
+                OleDbCommand command = null;
+
+                if (trans == null)
+                {
+                    command = new OleDbCommand("FLTCandidate_PhotoUpdateAndCandidateNo", connection);
+                }
+                else
+                {
+                    command = new OleDbCommand("FLTCandidate_PhotoUpdateAndCandidateNo", trans.Connection, trans);
+                }
+               
+                command.CommandType = CommandType.StoredProcedure;
+                command.Parameters.Add(new OleDbParameter("@Passport", Photoname));
+                command.Parameters.Add(new OleDbParameter("@ID", CandidateID));
+                retVal = command.ExecuteNonQuery();
+                return 1;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                return -99;
+            }
+ 
+        }
+
+        //FLTCandidateSubject_Insert
+        public static int FLTCandidateSubject_Insert(int CandidateID, List<string> _candidateComponents, OleDbTransaction trans)
+        {
+            int retVal = 0;
+            OleDbConnection connection = AppConnection.GetConnection();
+            try
+            {
+                foreach (string com in _candidateComponents)
+                {
+                    OleDbCommand command = null;
+
+                    if (trans == null)
+                        command = new OleDbCommand("FLTCandidateSubject_Insert", connection);
+                    else
+                        command = new OleDbCommand("FLTCandidateSubject_Insert", trans.Connection, trans);
+
+                    command.CommandType = CommandType.StoredProcedure;
+                    command.Parameters.Add(new OleDbParameter("@CandidateID", CandidateID));
+                    command.Parameters.Add(new OleDbParameter("@SubjectCode", com.ToString()));
+                    retVal = command.ExecuteNonQuery();
+                }
+                return 1;
+            }
+            catch (Exception exp)
+            {
+                ErrorMgt.WriteLog(exp);
+                return -99;
+            }
+        }
+
+        //FLTCandidate_FetchListByID
+        public static List<CandidatesInfo> FLTCandidate_FetchListByID(int ID)
+        {
+            OleDbConnection connection = AppConnection.GetConnection();
+            List<CandidatesInfo> studs = new List<CandidatesInfo>();
+
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand command = new OleDbCommand("FLTCandidate_FetchByID", connection);
+                    command.CommandType = CommandType.StoredProcedure;
+
+                    command.Parameters.Add(new OleDbParameter("@ID", ID));
+
+                    OleDbDataReader dr = command.ExecuteReader();
+
+                    using (dr)
+                    {
+
+                        while (dr.Read())
+                        {
+                            CandidatesInfo stud = new CandidatesInfo();
+
+                            stud.ID = Common.GetIntegerValue(dr["ID"]);
+                            stud.SchoolID = Common.GetIntegerValue(dr["SchoolID"]);
+                            stud.CandidateNumber = Common.GetStringValue(dr["CandidateNumber"]);
+                            stud.Sex = Common.GetIntegerValue(dr["Sex"]);
+                            stud.DateOfBirth = Common.GetStringValue(dr["DateOfBirth"]);
+                            stud.Passport = Common.GetStringValue(dr["Passport"]);
+                            stud.RegDate = Common.GetStringValue(dr["RegDate"]);
+                            stud.DateLastModified = dr["DateLastModified"].ToString();
+                            stud.ModificationCount = Common.GetIntegerValue(dr["ModificationCount"]);
+                            stud.NumberOfAttempt = Common.GetIntegerValue(dr["NoOfAttempt"]);
+                            stud.Disability = Common.GetIntegerValue(dr["Disability"]);
+                            stud.Status = Common.GetIntegerValue(dr["Status"]);
+                            stud.CandidateName = Common.GetStringValue(dr["CandidateName"]);
+                            stud.SerialNo = Common.GetStringValue(dr["SerialNo"]);
+                            stud.NIN = Common.GetStringValue(dr["NIN"]);
+                            stud.CassRef = Common.GetStringValue(dr["CassRef"]);
+                            studs.Add(stud);
+
+                        }
+                    }
+                    return studs;
+
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    return studs;
+                }
+            }
+        }
+
+        //FLTCandidateSubject_FetchByCandidateID
+        public static List<FLTCandidateSubject> FLTCandidateSubject_FetchByCandidateID(int CandidateID)
+        {
+            OleDbConnection connection = AppConnection.GetConnection();
+
+            List<FLTCandidateSubject> compnts = new List<FLTCandidateSubject>();
+
+            using (connection)
+            {
+                try
+                {
+                    OleDbCommand command = new OleDbCommand("FLTCandidateSubject_FetchByCandidateID", connection);
+                    command.CommandType = CommandType.StoredProcedure;
+                    command.Parameters.Add(new OleDbParameter("@CandidateID", CandidateID));
+
+                    OleDbDataReader dr = command.ExecuteReader();
+
+                    using (dr)
+                    {
+                        while (dr.Read())
+                        {
+                            FLTCandidateSubject fltcan = new FLTCandidateSubject();
+                            fltcan.ID = Convert.ToInt32(dr["ID"].ToString());
+                            fltcan.CandidateID = Common.GetIntegerValue(dr["CandidateID"]);
+                            fltcan.SubjectCode = Common.GetStringValue(dr["SubjectCode"]);
+                            fltcan.SubjectName = Common.GetStringValue(dr["SubjectName"]);
+                            fltcan.Abbreviation = Common.GetStringValue(dr["Abbreviation"]);
+                            compnts.Add(fltcan);
+
+                        }
+                        return compnts;
+                    }
+                }
+                catch (Exception exp)
+                {
+                    ErrorMgt.WriteLog(exp);
+                    return compnts;
+                }
             }
 
         }

@@ -1,3 +1,5 @@
+using System;
+
 namespace FENDABEX.CALTANOR.Client
 {
     /// <summary>
@@ -15,5 +17,18 @@ namespace FENDABEX.CALTANOR.Client
         public static string SchoolCode = "";
         public static string SchoolName = "";
         public static bool fisrttimeuser = false;
+    }
+       /// <summary>
+       /// Standard call result. Error and RetVal start null.
+       /// </summary>
+       public class OperationResult
+    {
+
+        private string _Error = null;
+        private Object _RetVal = null;
+
+        public string Error { get { return _Error; } set { _Error = value; } }
+        public Object RetVal { get { return _RetVal; } set { _RetVal = value; } }
+
     }
 }

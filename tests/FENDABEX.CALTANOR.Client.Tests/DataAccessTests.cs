@@ -1,21 +1,10 @@
-using System.Data.Common;
+using System.Collections.Generic;
 using System.Linq;
 using FENDABEX.CALTANOR.Client;
 using Xunit;
 
 public class DataAccessTests : UiTest
 {
-    /// <summary>Puts rows in the client's database that no client code writes yet.</summary>
-    internal static void Seed(string sql)
-    {
-        using (DbConnection conn = AppConnection.GetConnection())
-        {
-            DbCommand cmd = conn.CreateCommand();
-            cmd.CommandText = sql;
-            cmd.ExecuteNonQuery();
-        }
-    }
-
     [Fact]
     public void ApplicantWithAKnownCassRefIsUpdatedNotAddedAgain()
     {
@@ -37,8 +26,7 @@ public class DataAccessTests : UiTest
     [Fact]
     public void CapturedCaIsStoredWithItsAggregateAndAwaitsUpload()
     {
-        Seed("INSERT INTO FLTCandidate (ID, CandidateNumber, CandidateName, Status) VALUES (1, '001', 'Kofi Boateng', 0)");
-        Seed("INSERT INTO FLTCandidateCA (ID, CandidateID, SubjectCode, Status) VALUES (1, 1, 'MTH', 2)");
+        Operations.FLTCandidateCA_Insert(new CandidatesInfo { CandidateName = "Kofi Boateng", SerialNo = "001" }, new List<string> { "MTH" }, new List<CAInfo> { new CAInfo { SubjectCode = "MTH", Status = 2 } }, null);
         Assert.Single(WCFDB.FetchIncompleteCACount().Rows);
 
         WCFDB.UpdateCandidateCA(1, "70", "65", "62", 0);

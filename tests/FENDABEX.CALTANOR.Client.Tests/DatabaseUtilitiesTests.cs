@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -17,16 +18,18 @@ public class DatabaseUtilitiesTests : UiTest
         Directory.Delete(backups, true);
     }
 
-    /// <summary>An activated school with its session and two candidates (no client code registers yet), the second with a photo; returns its ID.</summary>
+    /// <summary>An activated school with its session and two candidates, the second with a photo; returns its ID.</summary>
     private int Register(out string photo)
     {
         SystemActivationBll.InsertSchoolInfo(backups, "C001", "Unity Senior Secondary School", 1, "CALT-6H2W-2026", 4, 1);
         WCFDB.InsertSession("2026/2027", DateTime.Today, DateTime.Today.AddDays(30), DateTime.Today.AddDays(60), "", 9);
-        DataAccessTests.Seed("INSERT INTO FLTCandidate (ID, CandidateName, Passport, Session) VALUES (1, 'Ama Mensah', '', '2026/2027'), (2, 'Kofi Boateng', 'kofi.jpg', '2026/2027')");
-        photo = Path.Combine(AppPath, "CandidatePhoto", "kofi.jpg");
-        Directory.CreateDirectory(Path.GetDirectoryName(photo));
-        new Bitmap(40, 40).Save(photo, ImageFormat.Jpeg);
-        return 2;
+        Operations.FLTCandidateCA_Insert(new CandidatesInfo { CandidateName = "Ama Mensah" }, new List<string>(), new List<CAInfo>(), null);
+        MemoryStream jpg = new MemoryStream();
+        new Bitmap(40, 40).Save(jpg, ImageFormat.Jpeg);
+        jpg.Position = 0;
+        int id = Operations.FLTCandidateCA_Insert(new CandidatesInfo { CandidateName = "Kofi Boateng" }, new List<string>(), new List<CAInfo>(), jpg);
+        photo = Path.Combine(AppPath, "CandidatePhoto", WCFDB.FetchCandidateForPush().Single(c => c.ID == id).Passport);
+        return id;
     }
 
     private Form Open(Form1 main)
@@ -50,13 +53,13 @@ public class DatabaseUtilitiesTests : UiTest
             Get<Button>(form, "btnBackup").PerformClick();
             Assert.Equal("Database Backup: The database has been backed up to " + backups + "\\CALTANOR_C001_backup.zip", Messages.Last());
 
-            DataAccessTests.Seed("DELETE FROM FLTCandidate WHERE ID = 2");
+            Operations.Candidate_Delete(id);
             File.Delete(photo);
             Answers.Enqueue(zip);
             Get<Button>(form, "btnRestore").PerformClick();
 
             Assert.Equal("Database Restore: The database and the candidate photos have been restored", Messages.Last());
-            Assert.Equal("Kofi Boateng", Operations.FLTCandidate_FetchByID(id).Tables[0].Rows[0]["CandidateName"]);
+            Assert.Equal("KOFI BOATENG", Operations.FLTCandidate_FetchByID(id).Tables[0].Rows[0]["CandidateName"]);
             Assert.True(File.Exists(photo));
         }
     }

@@ -73,16 +73,24 @@ namespace FENDABEX.NPSE.Client.ProxyClient
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
     public class UploadResponse
     {
+        [DataMember] public string ResponseCode { get; set; }
+        [DataMember] public string ResponseMessage { get; set; }
+        [DataMember] public string[] Accepted { get; set; }
+        [DataMember] public string[] Refused { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
     public class CandidateUpload
     {
+        [DataMember] public CandidateEntry[] Candidates { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
     public class CandidateCASS
     {
+        [DataMember] public string CandidateNumber { get; set; }
+        [DataMember] public string SubjectCode { get; set; }
+        [DataMember] public string Score { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
@@ -127,5 +135,21 @@ namespace FENDABEX.NPSE.Client.ProxyClient
         [DataMember] public string SchoolName { get; set; }
         [DataMember] public int Status { get; set; }
         [DataMember] public int Category { get; set; }
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class CandidateEntry
+    {
+        [DataMember] public string CandidateNumber { get; set; }
+        [DataMember] public string CandidateName { get; set; }
+        [DataMember] public int Sex { get; set; }
+        [DataMember] public string DateOfBirth { get; set; }
+        [DataMember] public int Disability { get; set; }
+        [DataMember] public int NoOfAttempt { get; set; }
+        [DataMember] public string Session { get; set; }
+        [DataMember] public string SchoolOfChoice1 { get; set; }
+        [DataMember] public string SchoolOfChoice2 { get; set; }
+        [DataMember] public string SchoolOfChoice3 { get; set; }
+        [DataMember] public string[] Subjects { get; set; }
     }
 }

@@ -87,11 +87,15 @@ namespace FENDABEX.CALTANOR.Client.ProxyClient
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
     public class UploadResponse
     {
+        [DataMember] public string ResponseCode { get; set; }
+        [DataMember] public string ResponseMessage { get; set; }
+        [DataMember] public string[] Accepted { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
     public class CandidateUpload
     {
+        [DataMember] public CandidateEntry[] Candidates { get; set; }
     }
 
     [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
@@ -110,5 +114,20 @@ namespace FENDABEX.CALTANOR.Client.ProxyClient
         [DataMember] public int RegionID { get; set; }
         [DataMember] public string SecurityToken { get; set; }
         [DataMember] public int Status { get; set; }
+    }
+
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/BRSWCF")]
+    public class CandidateEntry
+    {
+        [DataMember] public string CandidateNumber { get; set; }
+        [DataMember] public string CandidateName { get; set; }
+        [DataMember] public int Sex { get; set; }
+        [DataMember] public string DateOfBirth { get; set; }
+        [DataMember] public int Disability { get; set; }
+        [DataMember] public int NoOfAttempt { get; set; }
+        [DataMember] public string Session { get; set; }
+        [DataMember] public string NIN { get; set; }
+        [DataMember] public string CassRef { get; set; }
+        [DataMember] public string[] Subjects { get; set; }
     }
 }
