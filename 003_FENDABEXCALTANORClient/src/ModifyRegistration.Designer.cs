@@ -37,6 +37,9 @@ namespace FENDABEX.CALTANOR.Client
             this.clbSubjects = new CheckedListBox();
             this.btnSave = new Button();
             this.btnDelete = new Button();
+            this.picPhoto = new PictureBox();
+            this.btnPhoto = new Button();
+            ((System.ComponentModel.ISupportInitialize)(this.picPhoto)).BeginInit();
             this.SuspendLayout();
             this.label1.AutoSize = true;
             this.label1.Location = new Point(20, 20);
@@ -113,6 +116,16 @@ namespace FENDABEX.CALTANOR.Client
             // ModifyRegistration
             // 
             this.AutoScaleMode = AutoScaleMode.Font;
+            this.picPhoto.BorderStyle = BorderStyle.FixedSingle;
+            this.picPhoto.SizeMode = PictureBoxSizeMode.Zoom;
+            this.picPhoto.Location = new Point(860, 55);
+            this.picPhoto.Name = "picPhoto";
+            this.picPhoto.Size = new Size(120, 120);
+            this.btnPhoto.Location = new Point(860, 180);
+            this.btnPhoto.Name = "btnPhoto";
+            this.btnPhoto.Size = new Size(120, 25);
+            this.btnPhoto.Text = "Photo...";
+            this.btnPhoto.Click += new EventHandler(this.btnPhoto_Click);
             this.ClientSize = new Size(1020, 470);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txtSearch);
@@ -130,8 +143,11 @@ namespace FENDABEX.CALTANOR.Client
             this.Controls.Add(this.clbSubjects);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnDelete);
+            this.Controls.Add(this.picPhoto);
+            this.Controls.Add(this.btnPhoto);
             this.Name = "ModifyRegistration";
             this.Text = "Modify Registration";
+            ((System.ComponentModel.ISupportInitialize)(this.picPhoto)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -154,5 +170,7 @@ namespace FENDABEX.CALTANOR.Client
         private CheckedListBox clbSubjects;
         private Button btnSave;
         private Button btnDelete;
+        private PictureBox picPhoto;
+        private Button btnPhoto;
     }
 }

@@ -2,19 +2,21 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
 namespace FENDABEX.CALTANOR.Client
 {
     /// <summary>
-    /// Finds registered candidates by name or number, and changes the NIN, disability or subjects of
-    /// the one picked, or deletes it.
+    /// Finds registered candidates by name or number, and changes the NIN, disability, subjects or
+    /// photo of the one picked, or deletes it.
     /// </summary>
     public partial class ModifyRegistration : Form
     {
         private static ModifyRegistration _form;
         private CandidatesInfo candidate = null;
+        private string photoFile = null;
 
         public ModifyRegistration()
         {
@@ -68,6 +70,33 @@ namespace FENDABEX.CALTANOR.Client
             List<string> codes = WCFDB.FetchCandidateSubjectsForPush(candidate.ID).Select(s => s.SubjectCode).ToList();
             for (int i = 0; i < clbSubjects.Items.Count; i++)
                 clbSubjects.SetItemChecked(i, codes.Contains((string)((DataRowView)clbSubjects.Items[i])["SubjectCode"]));
+            photoFile = null;
+            string photo = Path.Combine(Common.GetPhotoFolder(), candidate.Passport);
+            picPhoto.Image = File.Exists(photo) ? Common.ResizePicture(new MemoryStream(File.ReadAllBytes(photo)), picPhoto.Width, picPhoto.Height) : null;
+        }
+
+        private void btnPhoto_Click(object sender, EventArgs e)
+        {
+            string file;
+            try
+            {
+                file = Common.OpenFileAs("");
+            }
+            catch (ArgumentException)
+            {
+                return; // cancelled
+            }
+            if (!File.Exists(file))
+                return;
+
+            System.Drawing.Bitmap photo = Common.ResizePicture(new MemoryStream(File.ReadAllBytes(file)), picPhoto.Width, picPhoto.Height);
+            if (photo == null)
+            {
+                MessageBox.Show("The selected file is not a picture", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            photoFile = file;
+            picPhoto.Image = photo;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -97,7 +126,12 @@ namespace FENDABEX.CALTANOR.Client
                 candidate.ModificationCount++;
 
                 List<CAInfo> ca = codes.Select(code => new CAInfo { SubjectCode = code, ScoreYear1 = "", Status = 2 }).ToList();
-                if (Operations.FLTCandidateCA_Update(candidate, codes, ca, null) > 0)
+                int result;
+                using (Stream photo = (photoFile == null) ? null : File.OpenRead(photoFile))
+                {
+                    result = Operations.FLTCandidateCA_Update(candidate, codes, ca, photo);
+                }
+                if (result > 0)
                     MessageBox.Show(string.Format("Candidate {0} has been updated", candidate.CandidateNumber), "Modify Registration", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 else
                     MessageBox.Show("Error occurred when saving the candidate", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -91,8 +91,13 @@ public class RegistrationTests : UiTest
             Get<Button>(form, "btnSearch").PerformClick();
             Get<TextBox>(form, "txtNIN").Text = "NIN-1B";
             Get<CheckedListBox>(form, "clbSubjects").SetItemChecked(2, true);
+            string stored = Path.Combine(AppPath, "CandidatePhoto", WCFDB.FetchCandidateForPush()[0].Passport);
+            File.Delete(stored);
+            Answers.Enqueue(photo);
+            Get<Button>(form, "btnPhoto").PerformClick();
             Get<Button>(form, "btnSave").PerformClick();
 
+            Assert.True(File.Exists(stored));
             CandidatesInfo changed = WCFDB.FetchCandidateForPush()[0];
             Assert.Equal("001 NIN-1B 3", changed.CandidateNumber + " " + changed.NIN + " " + WCFDB.FetchCandidateSubjectsForPush(changed.ID).Count);
             Assert.Single(WCFDB.FetchIncompleteCA("SCI").Rows);
