@@ -13,7 +13,7 @@ namespace BRSService
     public static class Program
     {
         public const string Address = "http://127.0.0.1:8733/BRSService.svc";
-        public static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
+        private static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
 
         public static XDocument Data { get; private set; }
 
@@ -25,13 +25,12 @@ namespace BRSService
         }
 
         /// <summary>Loads the data file and starts listening.</summary>
-        public static ServiceHost Open()
+        private static void Open()
         {
             Data = XDocument.Load(Path.Combine(Folder, "BRSData.xml"));
             ServiceHost host = new ServiceHost(typeof(BRSService));
             host.AddServiceEndpoint(typeof(IBRSService), new BasicHttpBinding { MaxReceivedMessageSize = 16 * 1024 * 1024 }, Address);
             host.Open();
-            return host;
         }
 
         private static string UploadsFile { get { return Path.Combine(Folder, "Uploads.xml"); } }
