@@ -62,8 +62,9 @@ namespace FENDABEX.BECE.Client
             cboSex.SelectedIndex = -1;
             cboDisability.SelectedIndex = 0;
             nudAttempts.Value = 1;
+            // Twice: on a data-bound list the first -1 may only move it back to its first item.
             foreach (ComboBox cbo in new[] { cboChoice1, cboChoice2, cboChoice3 })
-                cbo.SelectedIndex = -1;
+                cbo.SelectedIndex = cbo.SelectedIndex = -1;
             for (int i = 0; i < clbSubjects.Items.Count; i++)
                 clbSubjects.SetItemChecked(i, Constants.Subject_Group_Compulsory.Contains(((FLTSubjectInfo)clbSubjects.Items[i]).Group));
             photoFile = null;

@@ -107,7 +107,7 @@ CREATE PROCEDURE FLTCandidateCA_Insert (@CandidateID, @SubjectCode, @ScoreYear1,
 CREATE PROCEDURE FLTCandidateCA_DeleteByCandidateIDAndSubjectCode (@CandidateID, @SubjectCode) AS DELETE FROM FLTCandidateCA WHERE CandidateID = @CandidateID AND (@SubjectCode = '0' OR SubjectCode = @SubjectCode);
 CREATE PROCEDURE FLTCandidateCA_DeleteAll AS DELETE FROM FLTCandidateCA;
 CREATE PROCEDURE FLTCandidateCA_FetchInvalid AS SELECT ca.*, c.CandidateNumber FROM FLTCandidateCA ca INNER JOIN FLTCandidate c ON c.ID = ca.CandidateID WHERE ca.Status = 3 ORDER BY ca.ID;
-CREATE PROCEDURE Morgan_FLTCandidateCA_FetchPending AS SELECT ca.CandidateID AS ID, c.CandidateNumber, ca.SubjectCode, ca.ScoreYear1 FROM FLTCandidateCA ca INNER JOIN FLTCandidate c ON c.ID = ca.CandidateID WHERE ca.Status = 0 ORDER BY ca.ID;
+CREATE PROCEDURE Morgan_FLTCandidateCA_FetchPending AS SELECT ca.CandidateID AS ID, c.CandidateNumber, ca.SubjectCode, ca.ScoreYear1 FROM FLTCandidateCA ca INNER JOIN FLTCandidate c ON c.ID = ca.CandidateID WHERE ca.Status IN (0, 3) ORDER BY ca.ID;
 CREATE PROCEDURE Morgan_FLTCandidateCA_FetchTransferred AS SELECT ca.*, c.CandidateNumber FROM FLTCandidateCA ca INNER JOIN FLTCandidate c ON c.ID = ca.CandidateID WHERE ca.Status = 1 ORDER BY ca.ID;
 CREATE PROCEDURE Morgan_FLTCandidateCA_FetchBySubjectCode (@SubjectCode) AS SELECT ca.ID, c.CandidateNumber, c.CandidateName, ca.ScoreYear1, ca.Status FROM FLTCandidateCA ca INNER JOIN FLTCandidate c ON c.ID = ca.CandidateID WHERE ca.SubjectCode = @SubjectCode ORDER BY c.ID;
 CREATE PROCEDURE Morgan_FLTCandidateCA_UpdateStatus (@Status, @CandidateID) AS UPDATE FLTCandidateCA SET Status = @Status WHERE CandidateID = @CandidateID;

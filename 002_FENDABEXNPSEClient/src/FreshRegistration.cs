@@ -58,8 +58,9 @@ namespace FENDABEX.NPSE.Client
             dtpDateOfBirth.Value = DateTime.Today;
             cboSex.SelectedIndex = -1;
             cboDisability.SelectedIndex = 0;
+            // Twice: on a data-bound list the first -1 may only move it back to its first item.
             foreach (ComboBox cbo in new[] { cboChoice1, cboChoice2, cboChoice3 })
-                cbo.SelectedIndex = -1;
+                cbo.SelectedIndex = cbo.SelectedIndex = -1;
             photoFile = null;
             picPhoto.Image = null;
         }

@@ -24,15 +24,19 @@ public class RegistrationTests : UiTest
             bmp.Save(photo);
     }
 
-    /// <summary>Opens Fresh Registration from the menu and registers a candidate with the given subjects.</summary>
-    private Form Register(Form1 main, string name, DateTime dob, int subjects)
+    /// <summary>
+    /// Registers a candidate with the given subjects and schools of choice on Fresh Registration,
+    /// opened from the menu unless it is still open from the last one.
+    /// </summary>
+    private Form Register(Form1 main, string name, DateTime dob, int subjects, int choices = 3)
     {
-        Menu(main, "freshRegistrationToolStripMenuItem").PerformClick();
+        if (!main.MdiChildren.OfType<FreshRegistration>().Any())
+            Menu(main, "freshRegistrationToolStripMenuItem").PerformClick();
         Form form = main.MdiChildren.OfType<FreshRegistration>().Single();
         Get<TextBox>(form, "txtCandidateName").Text = name;
         Get<DateTimePicker>(form, "dtpDateOfBirth").Value = dob;
         Get<ComboBox>(form, "cboSex").SelectedIndex = 2;
-        for (int i = 1; i <= 3; i++)
+        for (int i = 1; i <= choices; i++)
             Get<ComboBox>(form, "cboChoice" + i).SelectedIndex = i - 1;
         CheckedListBox list = Get<CheckedListBox>(form, "clbSubjects");
         for (int i = 0; i < list.Items.Count; i++)
@@ -76,6 +80,7 @@ public class RegistrationTests : UiTest
             Register(main, "Kofi Boateng", new DateTime(2011, 5, 2), 7);
             Register(main, "Kofi Boateng", DateTime.Today.AddYears(-5), 8);
             Register(main, "Kofi Boateng", new DateTime(2011, 5, 2), 8);
+            Register(main, "Ama Mensah", new DateTime(2012, 1, 9), 8, 1);
             Register(main, "kofi boateng", new DateTime(2011, 5, 2), 8);
         }
 
@@ -85,6 +90,7 @@ public class RegistrationTests : UiTest
             "Error: Please select between 8 and 9 subjects",
             "Error: The candidate must be at least 10 years old",
             "Fresh Registration: Candidate 001 has been registered",
+            "Error: Please select the three schools of choice",
             "Error: A candidate with this name and date of birth is already registered"
         }, Messages.Where(m => !m.StartsWith("Internet")));
         Assert.Single(Operations.FLTCandidate_FetchListByID(0));

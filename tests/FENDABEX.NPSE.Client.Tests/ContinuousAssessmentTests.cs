@@ -141,8 +141,17 @@ public class ContinuousAssessmentTests : UiTest
             XElement held = XDocument.Load(Path.Combine(StandIn.Folder, "Uploads.xml")).Root.Element("Candidate");
             Assert.Equal("201=60 202=62 203=64 204=66 205=68", string.Join(" ", held.Elements("Score").Select(s => s.Attribute("Subject").Value + "=" + s.Attribute("Value").Value)));
             Assert.Equal(new[] { "60/1", "61/3" }, Scores("201"));
-            Assert.Empty(WCFDB.FetchPendingCA());
             Assert.Contains("002 (not an uploaded candidate)", Messages.Last());
+
+            // Once 002's entry is uploaded too, its refused scores are offered and sent again.
+            Get<Button>(Open(main, "mnuIndexNumber"), "btnGenerate").PerformClick();
+            Get<Button>(Open(main, "uploadEntriesToolStripMenuItem"), "btnUpload").PerformClick();
+            Form upload = Open(main, "uploadCAEntriesToolStripMenuItem");
+            Assert.Equal("5 CA scores to upload", Get<Label>(upload, "lblResult").Text);
+            Get<Button>(upload, "btnUpload").PerformClick();
+            Assert.Equal("Upload CA Entries: 1 accepted, 0 refused", Messages.Last());
+            Assert.Equal(new[] { "60/1", "61/1" }, Scores("201"));
+            Assert.Empty(WCFDB.FetchPendingCA());
         }
     }
 }

@@ -23,15 +23,19 @@ public class RegistrationTests : UiTest
             bmp.Save(photo);
     }
 
-    /// <summary>Opens Fresh Registration from the menu and registers a candidate.</summary>
-    private Form Register(Form1 main, string name, DateTime dob)
+    /// <summary>
+    /// Registers a candidate with the given schools of choice on Fresh Registration, opened from
+    /// the menu unless it is still open from the last one.
+    /// </summary>
+    private Form Register(Form1 main, string name, DateTime dob, int choices = 3)
     {
-        Menu(main, "freshRegistrationToolStripMenuItem").PerformClick();
+        if (!main.MdiChildren.OfType<FreshRegistration>().Any())
+            Menu(main, "freshRegistrationToolStripMenuItem").PerformClick();
         Form form = main.MdiChildren.OfType<FreshRegistration>().Single();
         Get<TextBox>(form, "txtCandidateName").Text = name;
         Get<DateTimePicker>(form, "dtpDateOfBirth").Value = dob;
         Get<ComboBox>(form, "cboSex").SelectedIndex = 1;
-        for (int i = 1; i <= 3; i++)
+        for (int i = 1; i <= choices; i++)
             Get<ComboBox>(form, "cboChoice" + i).SelectedIndex = i - 1;
         Answers.Enqueue(photo);
         Get<Button>(form, "btnPhoto").PerformClick();
@@ -47,12 +51,14 @@ public class RegistrationTests : UiTest
             main.Show();
             Register(main, "", new DateTime(2014, 5, 2));
             Register(main, "Fatu Kamara", new DateTime(2014, 5, 2));
+            Register(main, "Musa Conteh", new DateTime(2015, 1, 9), 1);
             Form form = Register(main, "Musa Conteh", new DateTime(2015, 1, 9));
 
             Assert.Equal("003", Get<Label>(form, "lblCandidateNo").Text);
         }
 
-        Assert.Equal(new[] { "Error: Please enter the candidate's name", "Fresh Registration: Candidate 001 has been registered", "Fresh Registration: Candidate 002 has been registered" }, Messages.Where(m => !m.StartsWith("Internet")));
+        Assert.Equal(new[] { "Error: Please enter the candidate's name", "Fresh Registration: Candidate 001 has been registered",
+            "Error: Please select the three schools of choice", "Fresh Registration: Candidate 002 has been registered" }, Messages.Where(m => !m.StartsWith("Internet")));
         List<CandidatesInfo> stored = Operations.FLTCandidate_FetchListByID(0);
         Assert.Equal(new[] { "001", "002" }, stored.Select(c => c.CandidateNumber));
         Assert.Equal("J202", stored[1].SchoolOfChoice2);
