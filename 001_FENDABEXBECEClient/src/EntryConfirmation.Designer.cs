@@ -22,9 +22,6 @@ namespace FENDABEX.BECE.Client
         private void InitializeComponent()
         {
             this.btnGenerate = new Button();
-            this.label1 = new Label();
-            this.txtFolder = new TextBox();
-            this.btnBrowse = new Button();
             this.btnPrint = new Button();
             this.progressBar1 = new ProgressBar();
             this.lblStatus = new Label();
@@ -35,30 +32,16 @@ namespace FENDABEX.BECE.Client
             this.btnGenerate.TabIndex = 0;
             this.btnGenerate.Text = "Generate Entry Sheet";
             this.btnGenerate.Click += new EventHandler(this.btnGenerate_Click);
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(20, 68);
-            this.label1.Name = "label1";
-            this.label1.Text = "PDF folder";
-            this.txtFolder.Location = new Point(90, 65);
-            this.txtFolder.Name = "txtFolder";
-            this.txtFolder.Size = new Size(270, 20);
-            this.txtFolder.TabIndex = 1;
-            this.btnBrowse.Location = new Point(370, 63);
-            this.btnBrowse.Name = "btnBrowse";
-            this.btnBrowse.Size = new Size(80, 24);
-            this.btnBrowse.TabIndex = 2;
-            this.btnBrowse.Text = "Browse...";
-            this.btnBrowse.Click += new EventHandler(this.btnBrowse_Click);
-            this.btnPrint.Location = new Point(460, 63);
+            this.btnPrint.Location = new Point(240, 20);
             this.btnPrint.Name = "btnPrint";
-            this.btnPrint.Size = new Size(100, 24);
-            this.btnPrint.TabIndex = 3;
+            this.btnPrint.Size = new Size(200, 30);
+            this.btnPrint.TabIndex = 1;
             this.btnPrint.Text = "Print PDF";
             this.btnPrint.Click += new EventHandler(this.btnPrint_Click);
             this.progressBar1.Location = new Point(20, 100);
             this.progressBar1.Name = "progressBar1";
             this.progressBar1.Size = new Size(540, 20);
-            this.progressBar1.TabIndex = 4;
+            this.progressBar1.TabIndex = 2;
             this.lblStatus.Location = new Point(20, 130);
             this.lblStatus.Name = "lblStatus";
             this.lblStatus.Size = new Size(540, 40);
@@ -68,9 +51,6 @@ namespace FENDABEX.BECE.Client
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(580, 180);
             this.Controls.Add(this.btnGenerate);
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.txtFolder);
-            this.Controls.Add(this.btnBrowse);
             this.Controls.Add(this.btnPrint);
             this.Controls.Add(this.progressBar1);
             this.Controls.Add(this.lblStatus);
@@ -83,9 +63,6 @@ namespace FENDABEX.BECE.Client
         #endregion
 
         private Button btnGenerate;
-        private Label label1;
-        private TextBox txtFolder;
-        private Button btnBrowse;
         private Button btnPrint;
         private ProgressBar progressBar1;
         private Label lblStatus;

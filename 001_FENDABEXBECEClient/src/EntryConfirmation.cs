@@ -6,7 +6,7 @@ namespace FENDABEX.BECE.Client
 {
     /// <summary>
     /// Writes the confirmation of entries (an HTML page in the Album folder) and prints the entry
-    /// sheet PDF into the folder the user picks.
+    /// sheet PDF into a folder that PrintCertificate asks for.
     /// </summary>
     public partial class EntryConfirmation : Form
     {
@@ -49,18 +49,11 @@ namespace FENDABEX.BECE.Client
             }
         }
 
-        private void btnBrowse_Click(object sender, EventArgs e)
-        {
-            string folder = Common.BrowseFolder();
-            if (folder != "")
-                txtFolder.Text = folder;
-        }
-
         private void btnPrint_Click(object sender, EventArgs e)
         {
-            int result = Operations.PrintCertificate(progressBar1, lblStatus, txtFolder.Text.Trim());
+            int result = Operations.PrintCertificate(progressBar1, lblStatus);
             if (result == 1)
-                MessageBox.Show("The entry sheet has been saved in " + txtFolder.Text.Trim(), "Confirmation Entry Sheet", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("The entry sheet has been saved", "Confirmation Entry Sheet", MessageBoxButtons.OK, MessageBoxIcon.Information);
             else if (result == 2)
                 MessageBox.Show("Please select the folder to save the entry sheet in", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             else if (result == 0)

@@ -675,7 +675,7 @@ namespace FENDABEX.BECE.Client
             return result;
         }
 
-        public static int PrintCertificate(ProgressBar progressbar, Label lblmsg, string folderToSave)
+        public static int PrintCertificate(ProgressBar progressbar, Label lblmsg)
         {
             string folder = string.Empty;
             int result = 0;
@@ -685,6 +685,8 @@ namespace FENDABEX.BECE.Client
             try
             {
                 lblmsg.Text = "Please wait.........";
+
+                string folderToSave = Common.BrowseFolder();
 
                 // Returns 2 when no folder is chosen, before any file or folder is created; other
                 // results are 1 printed, 0 no candidates, -99 failure.

@@ -135,11 +135,12 @@ public class ReportTests : UiTest
         using (Form1 main = new Form1())
         {
             Form form = Open<EntryConfirmation>(main, "confirmationEntrySheetToolStripMenuItem");
+            Answers.Enqueue("Cancel");
             Get<Button>(form, "btnPrint").PerformClick();
-            Get<TextBox>(form, "txtFolder").Text = folder;
+            Answers.Enqueue(folder);
             Get<Button>(form, "btnPrint").PerformClick();
         }
-        Assert.Equal(new[] { "Error: Please select the folder to save the entry sheet in", "Confirmation Entry Sheet: The entry sheet has been saved in " + folder }, Messages);
+        Assert.Equal(new[] { "Error: Please select the folder to save the entry sheet in", "Confirmation Entry Sheet: The entry sheet has been saved" }, Messages);
         string pdf = File.ReadAllText(Path.Combine(folder, "EntrySheet2026_2027", "EntrySheet_2026_2027.pdf"));
         Assert.Equal(2, Regex.Matches(pdf, @"/Type\s*/Page\b").Count);
     }

@@ -24,7 +24,7 @@ public abstract class UiTest : IDisposable
 
     /// <summary>
     /// Answers to give, in order: a button's text ("Yes", "No", "OK", "Cancel") for a message box,
-    /// a path (or "Cancel") for a file dialog. With none queued a message box gets OK or Yes.
+    /// a path (or "Cancel") for a file or folder dialog. With none queued a message box gets OK or Yes.
     /// </summary>
     public readonly Queue<string> Answers = new Queue<string>();
 
@@ -99,11 +99,14 @@ public abstract class UiTest : IDisposable
                 ComboBox name = All<ComboBox>(f).FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
                 if (answer != "Cancel" && name != null)
                     name.Text = answer;
+                FolderBrowserDialog folder = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f) as FolderBrowserDialog;
+                if (answer != "Cancel" && folder != null)
+                    folder.SelectedPath = answer;
                 All<Button>(f).First(b => answer == "Cancel" ? b.Text == "Cancel" : (b.Text == "Open" || b.Text == "Save" || b.Text == "OK")).PerformClick();
             }
             else if (f.Modal && f.Visible)
             {
-                // Any other dialog (an unhandled exception, a folder browser) would block the test.
+                // Any other dialog (an unhandled exception) would block the test.
                 Messages.Add("Unexpected " + f.GetType().Name + ": " + f.Text);
                 f.Close();
             }
