@@ -615,18 +615,5 @@ namespace FENDABEX.CALTANOR.Client
                 return result;
             }
         }
-
-        public static List<CandidatesInfo> FLTCandidate_FetchListByID(int ID)
-        {
-            try
-            {
-                return OperationsDB.FLTCandidate_FetchListByID(ID);
-            }
-            catch (Exception ex)
-            {
-                ErrorMgt.WriteLog(ex);
-                return null;
-            }
-        }
     }
 }

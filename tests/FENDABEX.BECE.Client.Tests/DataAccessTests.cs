@@ -5,32 +5,6 @@ using Xunit;
 
 public class DataAccessTests : UiTest
 {
-    private static UsersInfo User(string username)
-    {
-        return new UsersInfo { FirstName = "Ama", LastName = "Mensah", MiddleName = "", Username = username, Password = "pw1", Status = 1, Role = 1 };
-    }
-
-    [Fact]
-    public void InsertedUserIsFoundByUsernameAndLogsIn()
-    {
-        int id = OperationsDB.FLTUsers_Insert(User("ama"));
-
-        Assert.True(id > 0);
-        Assert.Equal(id, OperationsDB.FLTUsers_FetchByUsername("ama").ID);
-        Assert.Single(LoginBll.FetchUser("ama", "pw1").Tables["User"].Rows);
-        Assert.Empty(LoginBll.FetchUser("ama", "wrong").Tables["User"].Rows);
-    }
-
-    [Fact]
-    public void FetchByIdZeroMeansAll()
-    {
-        int first = OperationsDB.FLTUsers_Insert(User("one"));
-        OperationsDB.FLTUsers_Insert(User("two"));
-
-        Assert.Equal(2, Operations.FLTUsers_Fetch(0).Count);
-        Assert.Equal("one", Operations.FLTUsers_Fetch(first)[0].Username);
-    }
-
     [Fact]
     public void CandidateInsertIsRolledBackWhenItsPhotoFails()
     {

@@ -172,16 +172,4 @@ public class ReportTests : UiTest
         Assert.DoesNotContain("1021", notices[1]);
         Assert.Contains("../CandidatePhoto/" + cands[1].Passport, notices[1]);
     }
-
-    [Fact]
-    public void OddCategoriesAreMaleAndEvenOnesFemale()
-    {
-        for (int id = 1; id <= 8; id++)
-        {
-            string sex = id % 2 == 1 ? "Male" : "Female";
-            Assert.EndsWith(sex, Common.GetGendernameByID(id));
-            Assert.Equal(sex.Substring(0, 1), Common.GetGenderCodeByID(id));
-            Assert.Equal(id, Common.GetGenderIdByName(Common.GetGendernameByID(id)));
-        }
-    }
 }

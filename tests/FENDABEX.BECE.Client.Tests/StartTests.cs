@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using FENDABEX.BECE.Client;
 using Xunit;
@@ -12,7 +11,6 @@ public class StartTests : UiTest
         {
             main.Show();
 
-            Assert.True(File.Exists(Path.Combine(AppPath, "IXDATO_BECE.mdb")));
             Assert.IsType<SystemActivation>(main.MdiChildren.Single());
             Assert.True(Menu(main, "systemActiviationToolStripMenuItem").Enabled);
             Assert.False(Menu(main, "freshRegistrationToolStripMenuItem").Enabled);

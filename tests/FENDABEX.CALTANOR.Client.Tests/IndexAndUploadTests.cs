@@ -40,7 +40,7 @@ public class IndexAndUploadTests : UiTest
             Assert.Equal(new[] { "C001001   KOFI BOATENG", "C001002   AMA MENSAH" }, Get<ListBox>(form, "lstCandidates").Items.Cast<string>());
         }
         Assert.Contains("Generate Index Number: 2 index number(s) generated", Messages);
-        Assert.Equal(new[] { "C001001", "C001002" }, Operations.FLTCandidate_FetchListByID(0).Select(c => c.CandidateNumber));
+        Assert.Equal(new[] { "C001001", "C001002" }, OperationsDB.FLTCandidate_FetchListByID(0).Select(c => c.CandidateNumber));
         Assert.Empty(OperationsDB.FetchCandidateWithoutIndex().Rows);
         Assert.Equal(3, Common.GetIntegerValue(Operations.FLTCandidate_Count().Tables[0].Rows[0]["TotalCount"]));
     }

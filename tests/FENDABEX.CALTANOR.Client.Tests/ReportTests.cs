@@ -135,7 +135,7 @@ public class ReportTests : UiTest
     public void PhotoAlbumShowsEachCandidatesPhotoAndNumber()
     {
         string html = Generate("generatePhotoAlbumToolStripMenuItem");
-        foreach (CandidatesInfo c in Operations.FLTCandidate_FetchListByID(0))
+        foreach (CandidatesInfo c in OperationsDB.FLTCandidate_FetchListByID(0))
         {
             Assert.Matches("'../CandidatePhoto/" + c.Passport + "'[^<]*<br />\\s*<span[^>]*>" + c.CandidateNumber + "-" + c.CandidateName + "<", html);
             Assert.True(File.Exists(Path.Combine(AppPath, "CandidatePhoto", c.Passport)));
@@ -146,7 +146,7 @@ public class ReportTests : UiTest
     public void AdmissionNoticesGiveEachCandidateTheRightSexPapersAndPhoto()
     {
         string[] notices = Generate("generateAdmissionNoticeToolStripMenuItem").Split(new[] { "page-break-after" }, StringSplitOptions.None);
-        List<CandidatesInfo> cands = Operations.FLTCandidate_FetchListByID(0);
+        List<CandidatesInfo> cands = OperationsDB.FLTCandidate_FetchListByID(0);
         Assert.Contains("<td>KWAME OWUSU</td>", notices[0]);
         Assert.Contains("<td>MALE</td>", notices[0]);
         Assert.Contains("<td>MTH1</td><td>Mathematics Paper 1</td>", notices[0]);

@@ -21,7 +21,7 @@ public class DatabaseUtilitiesTests : UiTest
     private int Register(out string photo)
     {
         SystemActivationBll.InsertSchoolInfo(backups, "N001", "Sunrise Primary School", 1, "NPSE-4M8T-2026", 2, 1, "NC07", "Sunrise Centre");
-        DataAccessTests.Sql("INSERT INTO FLTSystemSettings (Session, RegStartDate, RegEndDate) VALUES ('2026/2027', '2026-09-01', '2027-07-31')");
+        WCFDB.InsertSession("2026/2027", DateTime.Today, DateTime.Today.AddDays(30), DateTime.Today.AddDays(60), "", 5);
         MemoryStream image = new MemoryStream();
         new Bitmap(40, 40).Save(image, ImageFormat.Png);
         Operations.FLTCandidateCA_Insert(new CandidatesInfo { CandidateName = "Ama Mensah", SerialNo = "001" }, null);

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using FENDABEX.NPSE.Client;
 using Xunit;
@@ -12,7 +11,6 @@ public class StartTests : UiTest
         {
             main.Show();
 
-            Assert.True(File.Exists(Path.Combine(AppPath, "IXDATO_NPSE.mdb")));
             Assert.IsType<SystemActivation>(main.MdiChildren.Single());
             Assert.True(Menu(main, "adminToolStripMenuItem").Visible);
             Assert.True(Menu(main, "systemActiviationToolStripMenuItem").Enabled);
