@@ -123,6 +123,10 @@ namespace FENDABEX.BECE.Client
                     saveFileResult = saveFileDialog.ShowDialog();
                     saveFileDialog.CheckFileExists = false;
                     fileName = saveFileDialog.FileName;
+                    saveFileDialog.Dispose();
+                    // Cancel gives null, never the name the dialog started with.
+                    if (saveFileResult != DialogResult.OK)
+                        return null;
                     filePath = Path.GetFullPath(fileName);
 
                     return filePath;
@@ -138,6 +142,10 @@ namespace FENDABEX.BECE.Client
                     saveFileResult = saveFileDialog.ShowDialog();
                     saveFileDialog.CheckFileExists = false;
                     fileName = saveFileDialog.FileName;
+                    saveFileDialog.Dispose();
+                    // Cancel gives null, never the name the dialog started with.
+                    if (saveFileResult != DialogResult.OK)
+                        return null;
                     filePath = Path.GetFullPath(fileName);
 
                     return filePath;
@@ -225,8 +233,8 @@ namespace FENDABEX.BECE.Client
                 /// <summary>
                 /// Expects "day/month/year". Fewer than three parts throws, and a part that will
                 /// not parse becomes 0. A day, month or year that DateTime rejects throws
-                /// ArgumentOutOfRangeException. Age counts calendar years only, so someone born on
-                /// the last day of a year counts as 1 on the first day of the next.
+                /// ArgumentOutOfRangeException. Age counts whole years, so a birthday not yet
+                /// reached this year does not count.
                 /// </summary>
                 public static bool isValidAge(string dob,int minAge)
                 {
@@ -236,6 +244,8 @@ namespace FENDABEX.BECE.Client
                        int year=Common.GetIntegerValue(formats[2]);
                        DateTime bday = new DateTime(year, month, day);
                        int age=  DateTime.Now.Year - year;
+                       if (bday.AddYears(age) > DateTime.Today)
+                           age--;
                         return age >= minAge ? true : false;
                 }
 
@@ -455,6 +465,7 @@ namespace FENDABEX.BECE.Client
                             // white in the new bitmap rather than transparent.
                             g.FillRectangle(Brushes.White, 0, 0, newWidth, newHeight);
                             g.DrawImage(b, 0, 0, newWidth, newHeight);
+                            g.Dispose();
                             b.Dispose();
                         }
                         return output;

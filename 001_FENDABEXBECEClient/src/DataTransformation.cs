@@ -30,9 +30,10 @@ namespace FENDABEX.BECE.Client
 
                 DataTable sheets = con.GetSchema("Tables", new[] { null, null, null, "TABLE" }); // Get worksheet names
                 con.Close();
-                // A workbook with no tables throws here, and the catch below turns that into
-                // Status 0.
-                string excelSheets = sheets.Rows[0]["TABLE_NAME"].ToString();   // Get first worksheet name 
+                // A workbook with no worksheet throws here, and the catch below turns that into
+                // Status 0. Defined names are listed among the tables; only a worksheet's name
+                // ends in "$" (quoted when it holds a space).
+                string excelSheets = sheets.Select("TABLE_NAME LIKE '*$' OR TABLE_NAME LIKE '*$'''")[0]["TABLE_NAME"].ToString();   // Get first worksheet name 
 
                 // The connection is closed at this point. Fill opens a closed connection itself
                 // and closes it again afterwards.

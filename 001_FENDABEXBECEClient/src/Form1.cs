@@ -66,7 +66,7 @@ namespace FENDABEX.BECE.Client
                 this.Text = Constants.FormTitle;
                 SchoolInfo school = Operations.SchoolInfo();
 
-                if (school.ID == 0)
+                if (school == null || school.ID == 0)
                 {
                     SystemActivation c = new SystemActivation(this);
                     this.ShowMDIChildForm(c);
@@ -104,7 +104,11 @@ namespace FENDABEX.BECE.Client
 
                         this.menuStrip1.Enabled = true;
                         this.systemActiviationToolStripMenuItem.Enabled = false;
-                        Constants.USerlevel = 1;
+                        // Until an active administrator is registered, the start is the
+                        // administrator's, so the first users can be created; after that the
+                        // Admin menu waits for an administrator to log in through Switch User.
+                        if (!Operations.FLTUsers_Fetch(0).Exists(u => u.Role == 1 && u.Status == 1))
+                            Constants.USerlevel = 1;
 
                         if (Constants.USerlevel == 1)
                         {

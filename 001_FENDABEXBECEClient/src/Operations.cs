@@ -220,6 +220,7 @@ namespace FENDABEX.BECE.Client
         public static int RestoreDatabase(ProgressBar progressbar, Label lblmsg, string backuppath)
         {
             int result = 0;
+            ZipInputStream s = null;
             try
             {
                 string photoFolder = Common.GetPhotoFolder();
@@ -233,7 +234,7 @@ namespace FENDABEX.BECE.Client
 
                 lblmsg.Text = "Extracting zip file.........";
 
-                ZipInputStream s = new ZipInputStream(File.OpenRead(backuppath));
+                s = new ZipInputStream(File.OpenRead(backuppath));
                 ZipEntry e = null;
                 StringBuilder sb = new StringBuilder();
 
@@ -323,11 +324,10 @@ namespace FENDABEX.BECE.Client
 
                 #region validate apps
 
-                lblmsg.Text = "Connecting to the current database.........";
+                lblmsg.Text = "Connecting to the backup database.........";
 
-                // Settings are read from the database beside the executable, before the restore
-                // touches it.
-                string dbfileSL = string.Format(@"{0}\IXDATO_BECE.mdb", Path.GetDirectoryName(Application.ExecutablePath));
+                // Settings are read from the backup's database, for the session it was taken in.
+                string dbfileSL = string.Format(@"{0}\IXDATO_BECE.mdb", zipfile);
 
                 string connsl = string.Format(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source='{0}';Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER", dbfileSL);
                 var connSL = new OleDbConnection(connsl);
@@ -359,9 +359,8 @@ namespace FENDABEX.BECE.Client
                     ohelp = obj.GetCurrentSession();
                 }
 
-                // The session check applies only when the installed database already holds a
-                // candidate; with none, any backup is accepted. It compares the service's current
-                // session with the installed one, not with the backup's.
+                // The installed candidates are checked only when the installed database holds
+                // one; the backup is always checked against the service's current session.
                 if (Common.GetIntegerValue(cinfo.ID) > 0)
                 {
                     if (ohelp.CurrentBECESession != cinfo.Session)
@@ -369,6 +368,8 @@ namespace FENDABEX.BECE.Client
                         return -300; // client session do not match.
                     }
                 }
+                if (ohelp.CurrentBECESession != settings.Session)
+                    return -300; // the backup is of another session
 
                 #endregion
 
@@ -436,6 +437,8 @@ namespace FENDABEX.BECE.Client
             catch (Exception ex)
             {
                 ErrorMgt.WriteLog(ex);
+                if (s != null)
+                    s.Close();
                 return -99;
             }
 
@@ -512,6 +515,7 @@ namespace FENDABEX.BECE.Client
                                         // The photo file is written to disk outside the
                                         // transaction, so a later rollback does not remove it.
                                         img.Save(Path.GetFullPath(saveFileName));
+                                        img.Dispose();
 
                                         //update candidate photo and candidate no
                                         if (OperationsDB.FLTCandidate_PhotoUpdateAndCandidateNo(userIDinserted, string.Format("{0}.jpg", imageGUID), trans) != 1)
@@ -612,6 +616,7 @@ namespace FENDABEX.BECE.Client
                                         }
 
                                         img.Save(Path.GetFullPath(saveFileName));
+                                        img.Dispose();
                                     }
 
                                     trans.Commit();
@@ -703,7 +708,8 @@ namespace FENDABEX.BECE.Client
                     Directory.CreateDirectory(folder);
 
                 //create document
-                PdfWriter.GetInstance(doc, new FileStream(string.Format(@"{0}/{1}", folder, fileName), FileMode.Create));
+                FileStream pdf = new FileStream(string.Format(@"{0}/{1}", folder, fileName), FileMode.Create);
+                PdfWriter.GetInstance(doc, pdf);
 
                 //open document
                 doc.Open();
@@ -821,7 +827,11 @@ namespace FENDABEX.BECE.Client
                         if (doc.PageNumber > 0)
                             doc.Close();
                         else
+                        {
+                            // A document with no page cannot be closed, so its file is.
                             doc = null;
+                            pdf.Close();
+                        }
                     }
                 }
 
@@ -895,8 +905,8 @@ namespace FENDABEX.BECE.Client
                     // The background fills the whole page; if the file is missing, the error is
                     // ignored and the page keeps a transparent background.
                     string photoToExtract = string.Format(@"{0}//images//white.jpg", Common.AppPath());
-                    System.Drawing.Image photo = System.Drawing.Image.FromFile(photoToExtract);
-                    graphic.DrawImage(photo, 0, 0, _width, _height);
+                    using (System.Drawing.Image photo = System.Drawing.Image.FromFile(photoToExtract))
+                        graphic.DrawImage(photo, 0, 0, _width, _height);
                 }
                 catch { }
 
@@ -1118,21 +1128,21 @@ namespace FENDABEX.BECE.Client
                 Font tempStyle = new Font("Arial", 9, FontStyle.Regular);
                 string text = null;
 
-                //draw header 1
-                try
-                {
-                    string photoFileToExtract = string.Format("{0}//images//logo.jpg", Common.AppPath());
-                    System.Drawing.Image photo = System.Drawing.Image.FromFile(photoFileToExtract);
-                    graphic.DrawImage(photo, Certiciate.LOGO_X_POS, Certiciate.LOGO_Y_POS, 83, 68);
-                }
-                catch { }
-
                 //draw background
                 try
                 {
                     string photoToExtract = string.Format(@"{0}//images//white.jpg", Common.AppPath());
-                    System.Drawing.Image photo = System.Drawing.Image.FromFile(photoToExtract);
-                    graphic.DrawImage(photo, 0, 0, _width, _height);
+                    using (System.Drawing.Image photo = System.Drawing.Image.FromFile(photoToExtract))
+                        graphic.DrawImage(photo, 0, 0, _width, _height);
+                }
+                catch { }
+
+                //draw header 1
+                try
+                {
+                    string photoFileToExtract = string.Format("{0}//images//logo.jpg", Common.AppPath());
+                    using (System.Drawing.Image photo = System.Drawing.Image.FromFile(photoFileToExtract))
+                        graphic.DrawImage(photo, Certiciate.LOGO_X_POS, Certiciate.LOGO_Y_POS, 83, 68);
                 }
                 catch { }
 

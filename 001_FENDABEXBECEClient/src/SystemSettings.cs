@@ -77,6 +77,8 @@ namespace FENDABEX.BECE.Client
             // Invoke on a control without one would run on the worker thread and create it there.
             foreach (Control img in new Control[] { imgSchoolChoice, imgSubject, imgSystem, imgDisable })
                 img.Handle.ToString();
+            // The button stays off while the download runs; a failed run turns it on again.
+            btnStart.Enabled = false;
             backgroundWorker1.RunWorkerAsync();
         }
 
@@ -329,6 +331,7 @@ namespace FENDABEX.BECE.Client
             {
                 if (e.Error != null)
                     ErrorMgt.WriteLog(e.Error);
+                btnStart.Enabled = true;
                 MessageBox.Show("System Settings could not be updated. Please try again later!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }

@@ -1214,7 +1214,7 @@ namespace FENDABEX.BECE.Client
             OleDbConnection conn = AppConnection.GetConnection();
             try
             {
-                OleDbCommand command = new OleDbCommand("Settings_DeleteAll", conn);
+                OleDbCommand command = trans == null ? new OleDbCommand("Settings_DeleteAll", conn) : new OleDbCommand("Settings_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 int retVal = command.ExecuteNonQuery();
                 return 1;
@@ -1235,7 +1235,7 @@ namespace FENDABEX.BECE.Client
             OleDbConnection conn = AppConnection.GetConnection();
             try
             {
-                OleDbCommand command = new OleDbCommand("FLTSubject_DeleteAll", conn);
+                OleDbCommand command = trans == null ? new OleDbCommand("FLTSubject_DeleteAll", conn) : new OleDbCommand("FLTSubject_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 int retVal = command.ExecuteNonQuery();
                 return 1;
@@ -1256,7 +1256,7 @@ namespace FENDABEX.BECE.Client
             OleDbConnection conn = AppConnection.GetConnection();
             try
             {
-                OleDbCommand command = new OleDbCommand("FLTSchoolOfChoice_DeleteAll", conn);
+                OleDbCommand command = trans == null ? new OleDbCommand("FLTSchoolOfChoice_DeleteAll", conn) : new OleDbCommand("FLTSchoolOfChoice_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 int retVal = command.ExecuteNonQuery();
                 return 1;
@@ -1277,7 +1277,7 @@ namespace FENDABEX.BECE.Client
             OleDbConnection conn = AppConnection.GetConnection();
             try
             {
-                OleDbCommand command = new OleDbCommand("FLTCandidateCA_DeleteAll", conn);
+                OleDbCommand command = trans == null ? new OleDbCommand("FLTCandidateCA_DeleteAll", conn) : new OleDbCommand("FLTCandidateCA_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 int retVal = command.ExecuteNonQuery();
                 return 1;
@@ -1298,7 +1298,7 @@ namespace FENDABEX.BECE.Client
             OleDbConnection conn = AppConnection.GetConnection();
             try
             {
-                OleDbCommand command = new OleDbCommand("FLTCandidate_DeleteAll", conn);
+                OleDbCommand command = trans == null ? new OleDbCommand("FLTCandidate_DeleteAll", conn) : new OleDbCommand("FLTCandidate_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 int retVal = command.ExecuteNonQuery();
                 return 1;
@@ -1319,7 +1319,7 @@ namespace FENDABEX.BECE.Client
             OleDbConnection conn = AppConnection.GetConnection();
             try
             {
-                OleDbCommand command = new OleDbCommand("FLTCandidateSubject_DeleteAll", conn);
+                OleDbCommand command = trans == null ? new OleDbCommand("FLTCandidateSubject_DeleteAll", conn) : new OleDbCommand("FLTCandidateSubject_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 int retVal = command.ExecuteNonQuery();
                 return 1;
@@ -1340,7 +1340,7 @@ namespace FENDABEX.BECE.Client
             OleDbConnection conn = AppConnection.GetConnection();
             try
             {
-                OleDbCommand command = new OleDbCommand("FLTCandidateMaster_Delete", conn);
+                OleDbCommand command = trans == null ? new OleDbCommand("FLTCandidateMaster_Delete", conn) : new OleDbCommand("FLTCandidateMaster_Delete", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 int retVal = command.ExecuteNonQuery();
                 return 1;
