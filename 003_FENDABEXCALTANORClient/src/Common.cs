@@ -20,6 +20,10 @@ namespace FENDABEX.CALTANOR.Client
                     saveFileResult = saveFileDialog.ShowDialog();
                     saveFileDialog.CheckFileExists = false;
                     fileName = saveFileDialog.FileName;
+                    saveFileDialog.Dispose();
+                    // Cancel gives null, never the name the dialog started with.
+                    if (saveFileResult != DialogResult.OK)
+                        return null;
                     filePath = Path.GetFullPath(fileName);
 
                     return filePath;
@@ -136,6 +140,7 @@ namespace FENDABEX.CALTANOR.Client
                             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                             g.FillRectangle(Brushes.White, 0, 0, newWidth, newHeight);
                             g.DrawImage(b, 0, 0, newWidth, newHeight);
+                            g.Dispose();
                             b.Dispose();
                         }
                         return output;

@@ -90,7 +90,7 @@ namespace FENDABEX.CALTANOR.Client
 
                 SchoolInfo Info = Operations.SchoolInfo();
 
-                if (Info.ID == 0) // NOT YET ACTIVATE
+                if (Info == null || Info.ID == 0) // NOT YET ACTIVATE
                 {
                     SystemActivation Form = new SystemActivation(this);
 
@@ -153,8 +153,11 @@ namespace FENDABEX.CALTANOR.Client
 
                         systemActiviationToolStripMenuItem.Enabled = false;
 
-                        /// to check for an super administrator
-                        Constants.USerlevel = 1;
+                        /// to check for an super administrator: until an active one is
+                        /// registered, the start is the administrator's, so the first users can
+                        /// be created; after that the Admin menu waits for one to log in.
+                        if (!Operations.FLTUsers_Fetch(0).Exists(u => u.Role == 1 && u.Status == 1))
+                            Constants.USerlevel = 1;
 
                         if (Constants.USerlevel == 1)
                         {

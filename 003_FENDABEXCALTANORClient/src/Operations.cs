@@ -112,13 +112,14 @@ namespace FENDABEX.CALTANOR.Client
 
         /// <summary>
         /// Restores the database and passport photos from a zip backup. Returns 1 on success, -500
-        /// when the zip lacks IXDATO_CALTANOR.mdb, -600 when it has no .jpg, -100 when the installed
+        /// when the zip lacks IXDATO_CALTANOR.mdb, -600 when it has no .jpg, -100 when the backup's
         /// database cannot be read, -300 when the session check fails, -400 when the database copy
         /// fails, -700 when a photo copy fails, and -99 on any other error.
         /// </summary>
         public static int RestoreDatabase(ProgressBar progressbar, Label lblmsg, string backuppath)
         {
             int result = 0;
+            ZipInputStream s = null;
             try
             {
                 string photoFolder = Common.GetPhotoFolder();
@@ -132,7 +133,7 @@ namespace FENDABEX.CALTANOR.Client
 
                 lblmsg.Text = "Extracting zip file.........";
 
-                ZipInputStream s = new ZipInputStream(File.OpenRead(backuppath));
+                s = new ZipInputStream(File.OpenRead(backuppath));
                 ZipEntry e = null;
                 StringBuilder sb = new StringBuilder();
 
@@ -222,11 +223,10 @@ namespace FENDABEX.CALTANOR.Client
 
                 #region validate apps
 
-                lblmsg.Text = "Connecting to the current database.........";
+                lblmsg.Text = "Connecting to the backup database.........";
 
-                // Settings are read from the database beside the executable, before the restore
-                // touches it.
-                string dbfileSL = string.Format(@"{0}\IXDATO_CALTANOR.mdb", Path.GetDirectoryName(Application.ExecutablePath));
+                // Settings are read from the backup's database, for the session it was taken in.
+                string dbfileSL = string.Format(@"{0}\IXDATO_CALTANOR.mdb", zipfile);
 
                 string connsl = string.Format(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source='{0}';Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER", dbfileSL);
                 var connSL = new OleDbConnection(connsl);
@@ -258,9 +258,8 @@ namespace FENDABEX.CALTANOR.Client
                     ohelp = obj.GetCurrentSession();
                 }
 
-                // The session check applies only when the installed database already holds a
-                // candidate; with none, any backup is accepted. It compares the service's current
-                // session with the installed one, not with the backup's.
+                // The installed candidates are checked only when the installed database holds
+                // one; the backup is always checked against the service's current session.
                 if (Common.GetIntegerValue(cinfo.ID) > 0)
                 {
                     if (ohelp.CurrentCALTANORSession != cinfo.Session)
@@ -268,6 +267,8 @@ namespace FENDABEX.CALTANOR.Client
                         return -300; // client session do not match.
                     }
                 }
+                if (ohelp.CurrentCALTANORSession != settings.Session)
+                    return -300; // the backup is of another session
 
                 #endregion
 
@@ -335,6 +336,8 @@ namespace FENDABEX.CALTANOR.Client
             catch (Exception ex)
             {
                 ErrorMgt.WriteLog(ex);
+                if (s != null)
+                    s.Close();
                 return -99;
             }
 
@@ -433,6 +436,7 @@ namespace FENDABEX.CALTANOR.Client
                                         }
 
                                         img.Save(Path.GetFullPath(saveFileName));
+                                        img.Dispose();
 
                                         //update candidate photo and candidate no
                                         if (OperationsDB.FLTCandidate_PhotoUpdateAndCandidateNo(userIDinserted, string.Format("{0}.jpg", imageGUID), trans) != 1)
@@ -527,6 +531,7 @@ namespace FENDABEX.CALTANOR.Client
                                         }
 
                                         img.Save(Path.GetFullPath(saveFileName));
+                                        img.Dispose();
                                     }
 
                                     trans.Commit();

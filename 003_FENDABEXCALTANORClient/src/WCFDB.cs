@@ -66,9 +66,9 @@ namespace FENDABEX.CALTANOR.Client
         {
             int _id = 0;
             // The CASS reference decides between insert and update. If a row matches, the record
-            // goes to UpdateApplicant and this method returns 0. So 0 means either "updated" or
-            // "failed", and only a fresh insert returns the new ID. A lookup that fails also comes
-            // back null, so it takes the insert path.
+            // goes to UpdateApplicant and this method returns its 1; a fresh insert returns the
+            // new ID, and 0 means the save failed. A lookup that fails also comes back null, so it
+            // takes the insert path.
             var app = FetchByCASSRef(applicant.cassRefNo);
             if (app == null)
             {
@@ -124,9 +124,8 @@ namespace FENDABEX.CALTANOR.Client
             }
             else
             {
-                // UpdateApplicant's 1/0 result is not passed on. On this path the caller always
-                // gets 0.
-                UpdateApplicant(applicant);
+                // UpdateApplicant's 1 or 0 is passed on.
+                _id = UpdateApplicant(applicant);
             }
 
             return _id;
@@ -1233,7 +1232,7 @@ namespace FENDABEX.CALTANOR.Client
             OleDbConnection con = AppConnection.GetConnection(); ;
             try
             {
-                OleDbCommand cmd = new OleDbCommand("Settings_DeleteAll", con);
+                OleDbCommand cmd = trans == null ? new OleDbCommand("Settings_DeleteAll", con) : new OleDbCommand("Settings_DeleteAll", trans.Connection, trans);
                 cmd.CommandType = CommandType.StoredProcedure;
                 int ret = cmd.ExecuteNonQuery();
                 return 1;
@@ -1257,7 +1256,7 @@ namespace FENDABEX.CALTANOR.Client
             OleDbConnection con = AppConnection.GetConnection(); ;
             try
             {
-                OleDbCommand cmd = new OleDbCommand("FLTSubject_DeleteAll", con);
+                OleDbCommand cmd = trans == null ? new OleDbCommand("FLTSubject_DeleteAll", con) : new OleDbCommand("FLTSubject_DeleteAll", trans.Connection, trans);
                 cmd.CommandType = CommandType.StoredProcedure;
                 int ret = cmd.ExecuteNonQuery();
                 return 1;
@@ -1281,7 +1280,7 @@ namespace FENDABEX.CALTANOR.Client
             OleDbConnection con = AppConnection.GetConnection(); ;
             try
             {
-                OleDbCommand cmd = new OleDbCommand("FLTCandidateCA_DeleteAll", con);
+                OleDbCommand cmd = trans == null ? new OleDbCommand("FLTCandidateCA_DeleteAll", con) : new OleDbCommand("FLTCandidateCA_DeleteAll", trans.Connection, trans);
                 cmd.CommandType = CommandType.StoredProcedure;
                 int ret = cmd.ExecuteNonQuery();
                 return 1;
@@ -1305,7 +1304,7 @@ namespace FENDABEX.CALTANOR.Client
             OleDbConnection con = AppConnection.GetConnection();
             try
             {
-                OleDbCommand cmd = new OleDbCommand("FLTCandidate_DeleteAll", con);
+                OleDbCommand cmd = trans == null ? new OleDbCommand("FLTCandidate_DeleteAll", con) : new OleDbCommand("FLTCandidate_DeleteAll", trans.Connection, trans);
                 cmd.CommandType = CommandType.StoredProcedure;
                 int ret = cmd.ExecuteNonQuery();
                 return 1;
@@ -1329,7 +1328,7 @@ namespace FENDABEX.CALTANOR.Client
             OleDbConnection con = AppConnection.GetConnection();
             try
             {
-                OleDbCommand cmd = new OleDbCommand("FLTCandidateSubject_DeleteAll", con);
+                OleDbCommand cmd = trans == null ? new OleDbCommand("FLTCandidateSubject_DeleteAll", con) : new OleDbCommand("FLTCandidateSubject_DeleteAll", trans.Connection, trans);
                 cmd.CommandType = CommandType.StoredProcedure;
                 int ret = cmd.ExecuteNonQuery();
                 return 1;
@@ -1353,7 +1352,7 @@ namespace FENDABEX.CALTANOR.Client
             OleDbConnection con = AppConnection.GetConnection();
             try
             {
-                OleDbCommand cmd = new OleDbCommand("FLTCandidateMaster_Delete", con);
+                OleDbCommand cmd = trans == null ? new OleDbCommand("FLTCandidateMaster_Delete", con) : new OleDbCommand("FLTCandidateMaster_Delete", trans.Connection, trans);
                 cmd.CommandType = CommandType.StoredProcedure;
                 int ret = cmd.ExecuteNonQuery();
                 return 1;

@@ -5,8 +5,10 @@ using Xunit;
 
 public class UserTests : UiTest
 {
+    /// <summary>A new start of the program with the administrator ama registered.</summary>
     private static Form1 Start()
     {
+        Constants.USerlevel = 0;
         SystemActivationBll.InsertSchoolInfo("", "C001", "Hill School", 1, "T1", 1, 1);
         WCFDB.InsertSession("2026", System.DateTime.Today, System.DateTime.Today.AddDays(30), System.DateTime.Today.AddDays(60), "", 9);
         Operations.CreatePassword(new UsersInfo { FirstName = "Ama", LastName = "Mensah", Username = "ama", Password = "pw1", Status = 1, Role = 1 });
@@ -42,6 +44,7 @@ public class UserTests : UiTest
     {
         using (Form1 main = Start())
         {
+            SwitchTo(main, "ama", "pw1");
             NewUser(main, "kofi", "pw2", "pw2");
             Menu(main, "existingUserToolStripMenuItem").PerformClick();
             Form form = main.MdiChildren.OfType<ManageExistingUser>().Single();
@@ -62,6 +65,7 @@ public class UserTests : UiTest
     {
         using (Form1 main = Start())
         {
+            SwitchTo(main, "ama", "pw1");
             NewUser(main, "ama", "pw2", "pw2");
             NewUser(main, "kofi", "pw2", "pw3");
 
@@ -76,6 +80,9 @@ public class UserTests : UiTest
     {
         using (Form1 main = Start())
         {
+            // With an administrator registered, the Admin menu waits for one to log in.
+            Assert.False(Menu(main, "adminToolStripMenuItem").Visible);
+            SwitchTo(main, "ama", "pw1");
             NewUser(main, "kofi", "pw2", "pw2");
             SwitchTo(main, "kofi", "pw2");
             Assert.False(Menu(main, "adminToolStripMenuItem").Visible);
