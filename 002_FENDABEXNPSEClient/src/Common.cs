@@ -80,8 +80,8 @@ namespace FENDABEX.NPSE.Client
 
 
         /// <summary>
-        /// Returns the dialog's FileName after it closes, expanded by Path.GetFullPath. GetFullPath
-        /// throws on an empty or invalid name.
+        /// Returns the dialog's FileName after it closes, expanded by Path.GetFullPath, or null
+        /// when the user cancels. GetFullPath throws on an invalid name.
         /// </summary>
         public static string SaveFileAs(string FileName)
         {
@@ -99,13 +99,19 @@ namespace FENDABEX.NPSE.Client
 
             strFilePath = dlgSaveFile.FileName;
 
+            dlgSaveFile.Dispose();
+
+            if (result != DialogResult.OK)
+                return null;
+
             selectedFilePath = Path.GetFullPath(strFilePath);
 
             return selectedFilePath;
         }
 
         /// <summary>
-        /// Returns the dialog's FileName after it closes, expanded by Path.GetFullPath.
+        /// Returns the dialog's FileName after it closes, expanded by Path.GetFullPath, or null
+        /// when the user cancels.
         /// </summary>
         public static string OpenFileAs(string FileName)
         {
@@ -122,6 +128,11 @@ namespace FENDABEX.NPSE.Client
             dlgOpenFile.CheckFileExists = false;
 
             strFilePath = dlgOpenFile.FileName;
+
+            dlgOpenFile.Dispose();
+
+            if (result != DialogResult.OK)
+                return null;
 
             selectedFilePath = Path.GetFullPath(strFilePath);
 
@@ -216,8 +227,8 @@ namespace FENDABEX.NPSE.Client
 
         /// <summary>
         /// dob must be "day/month/year". With fewer than three parts this throws, and so does an
-        /// impossible date such as 31/02 when the DateTime is built. Age counts calendar years
-        /// only: someone born 31/12/2010 and checked in January 2021 counts as 11.
+        /// impossible date such as 31/02 when the DateTime is built. Age counts whole years: someone
+        /// born 31/12/2010 and checked in January 2021 counts as 10.
         /// </summary>
         public static bool isValidAge(string dob,int minAge)
         {
@@ -228,6 +239,8 @@ namespace FENDABEX.NPSE.Client
 
             DateTime dtofbirth = new DateTime(year, month, day);
             int age = DateTime.Now.Year - year;
+            if (dtofbirth.AddYears(age) > DateTime.Today)
+                age--;
 
             
             return (age < minAge ? false : true);
@@ -464,6 +477,7 @@ namespace FENDABEX.NPSE.Client
                     // areas come out white.
                     g.FillRectangle(Brushes.White, 0, 0, ResizedWidth, ResizedHeight);
                     g.DrawImage(InitialImage, 0, 0, ResizedWidth, ResizedHeight);
+                    g.Dispose();
                     InitialImage.Dispose();
                 }
                 else

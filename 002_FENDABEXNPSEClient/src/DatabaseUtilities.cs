@@ -37,15 +37,9 @@ namespace FENDABEX.NPSE.Client
 
         private void btnRestore_Click(object sender, EventArgs e)
         {
-            string file;
-            try
-            {
-                file = Common.OpenFileAs("");
-            }
-            catch (ArgumentException)
-            {
+            string file = Common.OpenFileAs("");
+            if (file == null)
                 return; // no file was picked
-            }
 
             int result = Operations.RestoreDatabase(progressBar1, lblStatus, file);
             if (result == 1)
@@ -60,8 +54,8 @@ namespace FENDABEX.NPSE.Client
             {
                 case -500: return "The selected file is not a backup: it holds no IXDATO_NPSE.mdb";
                 case -600: return "The selected backup holds no candidate photos";
-                case -100: return "Unable to open the current database";
-                case -300: return "The candidates in the current database are not of the current registration session";
+                case -100: return "Unable to open the backup's database";
+                case -300: return "The backup or the candidates in the current database are not of the current registration session";
                 case -400: return "Unable to restore the database";
                 case -700: return "Unable to restore the candidate photos";
                 default: return "Error occurred when restoring the database";

@@ -78,9 +78,9 @@ namespace FENDABEX.NPSE.Client
                 //Set text for Main Menu Window
                 this.Text = Constants.FormTitle;
                 SchoolInfo School = Operations.SchoolInfo();
-                // An ID of 0 means the school is not yet activated, so the activation screen opens
-                // instead of the normal menus.
-                if (School.ID == 0)
+                // An ID of 0 (or a failed lookup) means the school is not yet activated, so the
+                // activation screen opens instead of the normal menus.
+                if (School == null || School.ID == 0)
                 {
                     SystemActivation syst = new SystemActivation(this);
                     ShowMDIChildForm(syst);
@@ -130,7 +130,11 @@ namespace FENDABEX.NPSE.Client
                         // Activation is done once. The menu item stays off for any school that
                         // already has an ID.
                         systemActiviationToolStripMenuItem.Enabled = false;
-                        Constants.USerlevel = 1;
+                        // Until an active administrator is registered, the start is the
+                        // administrator's, so the first users can be created; after that the
+                        // Admin menu waits for an administrator to log in through Switch User.
+                        if (!Operations.FLTUsers_Fetch(0).Exists(u => u.Role == 1 && u.Status == 1))
+                            Constants.USerlevel = 1;
                         // Level 1 is treated as admin and gets UserID 0 and the Admin menu. Every
                         // other level gets the UserID from Constants, and the Admin menu is
                         // hidden.

@@ -121,9 +121,9 @@ namespace FENDABEX.NPSE.Client
                     gbxCandidate.Text = grvGender.CurrentRow.Cells[0].Value.ToString().ToUpper() + " ANALYSIS";
                     grvCandidate.DataSource = getGender;
 
-                    // AllowUserToAddRows is off, so RowCount counts only data rows. An empty
-                    // result leaves export disabled.
-                    if (grvCandidate.RowCount >= 1)
+                    // An empty result leaves export disabled. A null RetVal (a failed fetch) makes
+                    // this line throw, which ends in the error message below.
+                    if (getGender.Rows.Count >= 1)
                     {
                         btnExportCand.Enabled = true;
                     }

@@ -87,15 +87,7 @@ namespace FENDABEX.NPSE.Client
 
         private void btnPhoto_Click(object sender, EventArgs e)
         {
-            string file;
-            try
-            {
-                file = Common.OpenFileAs("");
-            }
-            catch (ArgumentException)
-            {
-                return; // cancelled
-            }
+            string file = Common.OpenFileAs("");
             if (!File.Exists(file))
                 return;
 

@@ -257,12 +257,13 @@ namespace FENDABEX.NPSE.Client
 
         /// <summary>
         /// Return codes: 1 success, -500 no IXDATO_NPSE.mdb in the zip, -600 no .jpg, -100
-        /// current database not readable, -300 session mismatch, -400 database copy failed, -700
+        /// backup's database not readable, -300 session mismatch, -400 database copy failed, -700
         /// photo copy failed, -99 any other exception.
         /// </summary>
         public static int RestoreDatabase(ProgressBar progressbar, Label lblmsg, string backuppath)
         {
             int output = 0;
+            ZipInputStream s = null;
             try
             {
                 string photosFolder = Common.GetPhotoFolder();
@@ -278,9 +279,10 @@ namespace FENDABEX.NPSE.Client
 
                 //unzip the selected file to tmp folder
                 lblmsg.Text = "Extracting zip file.........";
-                // The stream is closed only on the normal path. Read and validation both depend on
-                // entries being written before the folder is listed.
-                ZipInputStream s = new ZipInputStream(File.OpenRead(backuppath));
+                // The stream is closed here on the normal path and in the catch below after an
+                // error. Read and validation both depend on entries being written before the
+                // folder is listed.
+                s = new ZipInputStream(File.OpenRead(backuppath));
 
                 ZipEntry theEntry = null;
                 StringBuilder msgout = new StringBuilder();
@@ -361,10 +363,10 @@ namespace FENDABEX.NPSE.Client
                 // Read from the database that is about to be replaced, before the copy below
                 // overwrites it.
                 candInfo = OperationsDB.GetCandidateSession();
-                lblmsg.Text = "Connecting to the current database.........";
+                lblmsg.Text = "Connecting to the backup database.........";
 
-                //get the  system settings properties
-                string dbfile = string.Format(@"{0}\IXDATO_NPSE.mdb", Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath));
+                //get the system settings properties of the backup, for the session it was taken in
+                string dbfile = string.Format(@"{0}\IXDATO_NPSE.mdb", tmpFolder);
                 string connectionString = string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source='{0}';Jet OLEDB:Database Password=<database-password>", dbfile);
                 OleDbConnection conn = new OleDbConnection(connectionString);
                 try
@@ -394,8 +396,9 @@ namespace FENDABEX.NPSE.Client
                 //check if the current db is empty 
                 if (Common.GetIntegerValue(candInfo.ID) > 0)
                 {
-                    if (sysSettingNew.CurrentBECESession != candInfo.Session) return -300 ; //the backup is a different sesion
+                    if (sysSettingNew.CurrentNPSESession != candInfo.Session) return -300 ; //the current candidates are of a different session
                 }
+                if (sysSettingNew.CurrentNPSESession != sysSettings.Session) return -300; //the backup is a different sesion
                
                 //copy data file to current location
                 lblmsg.Text = "Restoring system database.........";
@@ -455,6 +458,8 @@ namespace FENDABEX.NPSE.Client
             catch (Exception ex)
             {
                 ErrorMgt.WriteLog(ex);
+                if (s != null)
+                    s.Close();
                 return -99;
             }
         }
@@ -542,6 +547,7 @@ namespace FENDABEX.NPSE.Client
                                             File.Delete(fileName);
                                         }
                                         pictureSize.Save(Path.GetFullPath(fileName));
+                                        pictureSize.Dispose();
 
                                         //update photo
                                         if (OperationsDB.FLTCandidate_PhotoUpdateAndCandidateNo(candidateID, string.Format("{0}.jpg", passport), tran) != 1)
@@ -617,6 +623,7 @@ namespace FENDABEX.NPSE.Client
                                 File.Delete(fileName);
                             }
                             pictureSize.Save(Path.GetFullPath(fileName));
+                            pictureSize.Dispose();
                         }
 
                         //commit
@@ -695,11 +702,11 @@ namespace FENDABEX.NPSE.Client
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // Exceptions are rolled back and swallowed without logging, so the caller sees
-                    // only 0.
+                    // Exceptions are rolled back and logged, and the caller sees only 0.
                     tran.Rollback();
+                    ErrorMgt.WriteLog(ex);
                 }
                 finally
                 {

@@ -76,6 +76,8 @@ namespace FENDABEX.NPSE.Client
             // Invoke on a control without one would run on the worker thread and create it there.
             foreach (Control img in new Control[] { imgSchoolChoice, imgSubject, imgSystem, imgDisable })
                 img.Handle.ToString();
+            // The button stays off while the download runs; a failed run turns it on again.
+            btnStart.Enabled = false;
             backgroundWorker1.RunWorkerAsync();
         }
 
@@ -272,6 +274,7 @@ namespace FENDABEX.NPSE.Client
             {
                 if (e.Error != null)
                     ErrorMgt.WriteLog(e.Error);
+                btnStart.Enabled = true;
                 MessageBox.Show("System Settings could not be updated. Please try again later!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }

@@ -1025,7 +1025,7 @@ namespace FENDABEX.NPSE.Client
             OleDbConnection conn = AppConnection.GetConnection();
             try
             {
-                OleDbCommand command = new OleDbCommand("Settings_DeleteAll", conn);
+                OleDbCommand command = trans == null ? new OleDbCommand("Settings_DeleteAll", conn) : new OleDbCommand("Settings_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 int retVal = command.ExecuteNonQuery();
                 return 1;
@@ -1046,7 +1046,7 @@ namespace FENDABEX.NPSE.Client
             OleDbConnection conn = AppConnection.GetConnection();
             try
             {
-                OleDbCommand command = new OleDbCommand("FLTSubject_DeleteAll", conn);
+                OleDbCommand command = trans == null ? new OleDbCommand("FLTSubject_DeleteAll", conn) : new OleDbCommand("FLTSubject_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 int retVal = command.ExecuteNonQuery();
                 return 1;
@@ -1067,7 +1067,7 @@ namespace FENDABEX.NPSE.Client
             OleDbConnection conn = AppConnection.GetConnection();
             try
             {
-                OleDbCommand command = new OleDbCommand("FLTSchoolOfChoice_DeleteAll", conn);
+                OleDbCommand command = trans == null ? new OleDbCommand("FLTSchoolOfChoice_DeleteAll", conn) : new OleDbCommand("FLTSchoolOfChoice_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 int retVal = command.ExecuteNonQuery();
                 return 1;
@@ -1088,7 +1088,7 @@ namespace FENDABEX.NPSE.Client
             OleDbConnection conn = AppConnection.GetConnection();
             try
             {
-                OleDbCommand command = new OleDbCommand("FLTCandidateCA_DeleteAll", conn);
+                OleDbCommand command = trans == null ? new OleDbCommand("FLTCandidateCA_DeleteAll", conn) : new OleDbCommand("FLTCandidateCA_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 int retVal = command.ExecuteNonQuery();
                 return 1;
@@ -1109,7 +1109,7 @@ namespace FENDABEX.NPSE.Client
             OleDbConnection conn = AppConnection.GetConnection();
             try
             {
-                OleDbCommand command = new OleDbCommand("FLTCandidate_DeleteAll", conn);
+                OleDbCommand command = trans == null ? new OleDbCommand("FLTCandidate_DeleteAll", conn) : new OleDbCommand("FLTCandidate_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 int retVal = command.ExecuteNonQuery();
                 return 1;
@@ -1130,7 +1130,7 @@ namespace FENDABEX.NPSE.Client
             OleDbConnection conn = AppConnection.GetConnection();
             try
             {
-                OleDbCommand command = new OleDbCommand("FLTCandidateSubject_DeleteAll", conn);
+                OleDbCommand command = trans == null ? new OleDbCommand("FLTCandidateSubject_DeleteAll", conn) : new OleDbCommand("FLTCandidateSubject_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 int retVal = command.ExecuteNonQuery();
                 return 1;
@@ -1151,7 +1151,7 @@ namespace FENDABEX.NPSE.Client
             OleDbConnection conn = AppConnection.GetConnection();
             try
             {
-                OleDbCommand command = new OleDbCommand("FLTCandidateMaster_Delete", conn);
+                OleDbCommand command = trans == null ? new OleDbCommand("FLTCandidateMaster_Delete", conn) : new OleDbCommand("FLTCandidateMaster_Delete", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 int retVal = command.ExecuteNonQuery();
                 return 1;

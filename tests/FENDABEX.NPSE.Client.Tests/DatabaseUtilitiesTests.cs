@@ -18,10 +18,10 @@ public class DatabaseUtilitiesTests : UiTest
     }
 
     /// <summary>An activated school with its session and two candidates, the second with a photo; returns its ID.</summary>
-    private int Register(out string photo)
+    private int Register(out string photo, string session = "2026/2027")
     {
         SystemActivationBll.InsertSchoolInfo(backups, "N001", "Sunrise Primary School", 1, "NPSE-4M8T-2026", 2, 1, "NC07", "Sunrise Centre");
-        WCFDB.InsertSession("2026/2027", DateTime.Today, DateTime.Today.AddDays(30), DateTime.Today.AddDays(60), "", 5);
+        WCFDB.InsertSession(session, DateTime.Today, DateTime.Today.AddDays(30), DateTime.Today.AddDays(60), "", 5);
         MemoryStream image = new MemoryStream();
         new Bitmap(40, 40).Save(image, ImageFormat.Png);
         Operations.FLTCandidateCA_Insert(new CandidatesInfo { CandidateName = "Ama Mensah", SerialNo = "001" }, null);
@@ -59,6 +59,30 @@ public class DatabaseUtilitiesTests : UiTest
             Assert.Equal("Database Restore: The database and the candidate photos have been restored", Messages.Last());
             Assert.Equal("KOFI BOATENG", Operations.FLTCandidate_FetchByID(id).Tables[0].Rows[0]["CandidateName"]);
             Assert.True(File.Exists(photo));
+        }
+    }
+
+    [Fact]
+    public void BackupOfAnotherSessionIsRefusedAndChangesNothing()
+    {
+        string photo;
+        Register(out photo, "2025/2026");
+        string database = Path.Combine(AppPath, "IXDATO_NPSE.mdb");
+
+        using (new StandIn())
+        using (Form1 main = new Form1())
+        {
+            Form form = Open(main);
+            Get<Button>(form, "btnBackup").PerformClick();
+            // The school moves on to the service's session, without candidates yet.
+            WCFDB.UpdateSesssion("2026/2027", DateTime.Today, DateTime.Today.AddDays(30), DateTime.Today.AddDays(60), "", 5);
+            WCFDB.Candidates_DeleteAll(null);
+            byte[] current = File.ReadAllBytes(database);
+            Answers.Enqueue(Path.Combine(backups, "NPSE_N001_backup.zip"));
+            Get<Button>(form, "btnRestore").PerformClick();
+
+            Assert.Equal("Error: The backup or the candidates in the current database are not of the current registration session", Messages.Last());
+            Assert.Equal(current, File.ReadAllBytes(database));
         }
     }
 

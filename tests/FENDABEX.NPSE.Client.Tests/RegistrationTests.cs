@@ -50,6 +50,7 @@ public class RegistrationTests : UiTest
         {
             main.Show();
             Register(main, "", new DateTime(2014, 5, 2));
+            Register(main, "Ama Sesay", DateTime.Today.AddYears(-8).AddDays(1)); // 8 tomorrow
             Register(main, "Fatu Kamara", new DateTime(2014, 5, 2));
             Register(main, "Musa Conteh", new DateTime(2015, 1, 9), 1);
             Form form = Register(main, "Musa Conteh", new DateTime(2015, 1, 9));
@@ -57,7 +58,7 @@ public class RegistrationTests : UiTest
             Assert.Equal("003", Get<Label>(form, "lblCandidateNo").Text);
         }
 
-        Assert.Equal(new[] { "Error: Please enter the candidate's name", "Fresh Registration: Candidate 001 has been registered",
+        Assert.Equal(new[] { "Error: Please enter the candidate's name", "Error: The candidate must be at least 8 years old", "Fresh Registration: Candidate 001 has been registered",
             "Error: Please select the three schools of choice", "Fresh Registration: Candidate 002 has been registered" }, Messages.Where(m => !m.StartsWith("Internet")));
         List<CandidatesInfo> stored = Operations.FLTCandidate_FetchListByID(0);
         Assert.Equal(new[] { "001", "002" }, stored.Select(c => c.CandidateNumber));

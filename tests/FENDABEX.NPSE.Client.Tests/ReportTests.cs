@@ -56,7 +56,7 @@ public class ReportTests : UiTest
         return grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
     }
 
-    /// <summary>Raises the grid's cell click event (CellClick or CellContentClick) on a row, as a click does.</summary>
+    /// <summary>Raises the grid's cell click event (CellClick or CellDoubleClick) on a row, as a click does.</summary>
     private static void Click(DataGridView grid, int row, string handler)
     {
         grid.CurrentCell = grid.Rows[row].Cells[0];
@@ -97,11 +97,11 @@ public class ReportTests : UiTest
             Assert.Equal(new[] { "Male 1", "Female 1" }, Rows(counts));
             Assert.Equal(Rows(counts), Export(form, "btnExport"));
 
-            Click(counts, 0, "OnCellContentClick");
+            Click(counts, 0, "OnCellDoubleClick");
             DataGridView candidates = Get<DataGridView>(form, "grvCandidate");
             Assert.Equal(new[] { "001 KOFI BOATENG 02/05/2011 3" }, Rows(candidates));
             Assert.Equal(Rows(candidates), Export(form, "btnExportCand"));
-            Click(counts, 1, "OnCellContentClick");
+            Click(counts, 1, "OnCellDoubleClick");
             Assert.Equal(new[] { "002 AMA MENSAH 02/05/2011 2" }, Rows(candidates));
         }
     }

@@ -9,8 +9,9 @@ public class SettingsTests : UiTest
 {
     /// <summary>
     /// Runs Update System Settings as LunchApp opens it for an activated school without settings,
-    /// until it reports the end; returns whether the form is still open. (After success it closes
-    /// and restarts the application, which a test host refuses.)
+    /// clicking its button twice, until it reports the end; returns whether the form is still open
+    /// with its button on again. (After success it closes and restarts the application, which a
+    /// test host refuses.)
     /// </summary>
     private bool Download()
     {
@@ -19,9 +20,11 @@ public class SettingsTests : UiTest
         {
             main.Show();
             Form form = main.MdiChildren.OfType<SystemSettings>().Single();
-            Get<Button>(form, "btnStart").PerformClick();
+            Button start = Get<Button>(form, "btnStart");
+            start.PerformClick();
+            start.PerformClick(); // a second click while the download runs
             Until(() => Messages.Any(m => m.StartsWith("Success") || m.StartsWith("Error")));
-            return !form.IsDisposed;
+            return !form.IsDisposed && start.Enabled;
         }
     }
 

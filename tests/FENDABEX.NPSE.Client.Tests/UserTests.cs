@@ -6,8 +6,10 @@ using Xunit;
 
 public class UserTests : UiTest
 {
+    /// <summary>A new start of the program with the administrator ama registered.</summary>
     private static Form1 Start()
     {
+        Constants.USerlevel = 0;
         SystemActivationBll.InsertSchoolInfo("", "N001", "Hill School", 1, "T1", 2, 1, "C01", "Hill Centre");
         using (DbConnection conn = AppConnection.GetConnection())
         {
@@ -48,6 +50,7 @@ public class UserTests : UiTest
     {
         using (Form1 main = Start())
         {
+            SwitchTo(main, "ama", "pw1");
             NewUser(main, "kofi", "pw2", "pw2");
             Menu(main, "existingUserToolStripMenuItem").PerformClick();
             Form form = main.MdiChildren.OfType<ManageExistingUser>().Single();
@@ -68,6 +71,7 @@ public class UserTests : UiTest
     {
         using (Form1 main = Start())
         {
+            SwitchTo(main, "ama", "pw1");
             NewUser(main, "ama", "pw2", "pw2");
             NewUser(main, "kofi", "pw2", "pw3");
 
@@ -82,6 +86,9 @@ public class UserTests : UiTest
     {
         using (Form1 main = Start())
         {
+            // With an administrator registered, the Admin menu waits for one to log in.
+            Assert.False(Menu(main, "adminToolStripMenuItem").Visible);
+            SwitchTo(main, "ama", "pw1");
             NewUser(main, "kofi", "pw2", "pw2");
             SwitchTo(main, "kofi", "pw2");
             Assert.False(Menu(main, "adminToolStripMenuItem").Visible);
