@@ -213,7 +213,7 @@ namespace FENDABEX.BECE.Client
 
         /// <summary>
         /// Restores the database and passport photos from a zip backup. Returns 1 on success, -500
-        /// when the zip lacks IXDATO_BECE.mdb, -600 when it has no .jpg, -100 when the installed
+        /// when the zip lacks IXDATO_BECE.mdb, -600 when it has no .jpg, -100 when the backup's
         /// database cannot be read, -300 when the session check fails, -400 when the database copy
         /// fails, -700 when a photo copy fails, and -99 on any other error.
         /// </summary>
