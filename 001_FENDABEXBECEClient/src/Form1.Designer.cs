@@ -230,7 +230,7 @@ namespace FENDABEX.BECE.Client
             this.mnuIndexNumber.Name = "mnuIndexNumber";
             this.mnuIndexNumber.Size = new System.Drawing.Size(242, 22);
             this.mnuIndexNumber.Text = "Generate Index Number";
-            this.mnuIndexNumber.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.mnuIndexNumber.Click += new System.EventHandler(this.mnuIndexNumber_Click);
             // 
             // uploadEntriesToolStripMenuItem
             // 

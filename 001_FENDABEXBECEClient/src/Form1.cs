@@ -672,7 +672,7 @@ namespace FENDABEX.BECE.Client
 
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void mnuIndexNumber_Click(object sender, EventArgs e)
         {
             IndexNumber i = new IndexNumber(this);
             this.ShowMDIChildForm(i);

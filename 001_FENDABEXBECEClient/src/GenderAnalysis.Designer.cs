@@ -82,7 +82,7 @@ namespace FENDABEX.BECE.Client
             this.grvGender.ReadOnly = true;
             this.grvGender.Size = new System.Drawing.Size(480, 165);
             this.grvGender.TabIndex = 2;
-            this.grvGender.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grvGender_CellClick);
+            this.grvGender.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grvGender_CellDoubleClick);
             // 
             // btnExport
             // 

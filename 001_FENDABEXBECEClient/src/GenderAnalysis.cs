@@ -127,7 +127,7 @@ namespace FENDABEX.BECE.Client
         }
 
         // Fetches Candidate With Gender Of Selected Gender
-        private void grvGender_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void grvGender_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // RowIndex is -1 for a header click, which has no gender to drill into.
             if (e.RowIndex >= 0)

@@ -57,7 +57,7 @@ namespace FENDABEX.BECE.Client
 
             return _systemSetting;
         }
-        private void button1_Click(object sender, EventArgs e)
+        private void btnStart_Click(object sender, EventArgs e)
         {
             // The progress images and labels are reset here so that a second run starts from the
             // pending state.
@@ -390,7 +390,7 @@ namespace FENDABEX.BECE.Client
             this.btnStart.TabIndex = 0;
             this.btnStart.Text = "Update System Settings";
             this.btnStart.UseVisualStyleBackColor = false;
-            this.btnStart.Click += new EventHandler(this.button1_Click);
+            this.btnStart.Click += new EventHandler(this.btnStart_Click);
             // 
             // label1
             // 

@@ -224,7 +224,7 @@ namespace FENDABEX.NPSE.Client
             this.mnuIndexNumber.Name = "mnuIndexNumber";
             this.mnuIndexNumber.Size = new System.Drawing.Size(276, 26);
             this.mnuIndexNumber.Text = "Generate Index Number";
-            this.mnuIndexNumber.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.mnuIndexNumber.Click += new System.EventHandler(this.mnuIndexNumber_Click);
             // 
             // uploadEntriesToolStripMenuItem
             // 
@@ -325,7 +325,7 @@ namespace FENDABEX.NPSE.Client
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
             this.toolStripMenuItem1.Size = new System.Drawing.Size(310, 26);
             this.toolStripMenuItem1.Text = "Candidate Continuous Assessment";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click_1);
+            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
             // 
             // Form1
             // 

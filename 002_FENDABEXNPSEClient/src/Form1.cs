@@ -663,10 +663,7 @@ namespace FENDABEX.NPSE.Client
 
         }
 
-        /// <summary>
-        /// This handler is wired to mnuIndexNumber, "Generate Index Number".
-        /// </summary>
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void mnuIndexNumber_Click(object sender, EventArgs e)
         {
             IndexNumber indexnumber = new IndexNumber(this);
             ShowMDIChildForm(indexnumber);
@@ -733,7 +730,7 @@ namespace FENDABEX.NPSE.Client
         /// <summary>
         /// This handler is wired to toolStripMenuItem1, "Candidate Continuous Assessment".
         /// </summary>
-        private void toolStripMenuItem1_Click_1(object sender, EventArgs e)
+        private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
             CaptureCA captureCA = new CaptureCA();
             captureCA = CaptureCA.CreateForm(this);

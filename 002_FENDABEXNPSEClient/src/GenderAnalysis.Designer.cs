@@ -48,7 +48,7 @@ namespace FENDABEX.NPSE.Client
             this.grvGender.Location = new Point(28, 36);
             this.grvGender.Name = "grvGender";
             this.grvGender.Size = new Size(480, 165);
-            this.grvGender.CellDoubleClick += new DataGridViewCellEventHandler(this.grvGender_CellClick);
+            this.grvGender.CellDoubleClick += new DataGridViewCellEventHandler(this.grvGender_CellDoubleClick);
             this.btnExport.Location = new Point(250, 207);
             this.btnExport.Name = "btnExport";
             this.btnExport.Size = new Size(75, 23);

@@ -56,7 +56,7 @@ namespace FENDABEX.NPSE.Client
 
             return _systemSetting;
         }
-        private void button1_Click(object sender, EventArgs e)
+        private void btnStart_Click(object sender, EventArgs e)
         {
             // The progress images and labels are reset here so that a second run starts from the
             // pending state.
@@ -333,7 +333,7 @@ namespace FENDABEX.NPSE.Client
             this.btnStart.TabIndex = 0;
             this.btnStart.Text = "Update System Settings";
             this.btnStart.UseVisualStyleBackColor = false;
-            this.btnStart.Click += new EventHandler(this.button1_Click);
+            this.btnStart.Click += new EventHandler(this.btnStart_Click);
             // 
             // label1
             // 

@@ -896,7 +896,7 @@ namespace FENDABEX.CALTANOR.Client
         {
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void mnuIndexNumber_Click(object sender, EventArgs e)
         {
             WriteStripMessage("Ready");
 
@@ -976,7 +976,7 @@ namespace FENDABEX.CALTANOR.Client
             }
         }
 
-        private void toolStripMenuItem1_Click_1(object sender, EventArgs e)
+        private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
             BulkApplicantUpload Form = new BulkApplicantUpload();
             Form = BulkApplicantUpload.CreateForm(this);
@@ -1202,7 +1202,7 @@ namespace FENDABEX.CALTANOR.Client
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
             this.toolStripMenuItem1.Size = new System.Drawing.Size(302, 26);
             this.toolStripMenuItem1.Text = "Download School Candidates";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click_1);
+            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
             // 
             // toolStripMenuItem2
             // 
@@ -1228,7 +1228,7 @@ namespace FENDABEX.CALTANOR.Client
             this.mnuIndexNumber.Name = "mnuIndexNumber";
             this.mnuIndexNumber.Size = new System.Drawing.Size(302, 26);
             this.mnuIndexNumber.Text = "Generate Index Number";
-            this.mnuIndexNumber.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.mnuIndexNumber.Click += new System.EventHandler(this.mnuIndexNumber_Click);
             // 
             // uploadEntriesToolStripMenuItem
             // 
