@@ -479,7 +479,7 @@ namespace FENDABEX.BECE.Client
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             About m = new About();
-            m = About.CreateAboutFleet(this);
+            m = About.CreateAbout(this);
             this.ShowMDIChildForm(m);
         }
 

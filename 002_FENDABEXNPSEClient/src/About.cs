@@ -12,7 +12,7 @@ namespace FENDABEX.NPSE.Client
             InitializeComponent();
         }
 
-        public static About CreateAboutFleet(Form MdiParent)
+        public static About CreateAbout(Form MdiParent)
         {
             if (_form == null || _form.IsDisposed)
             {

@@ -505,9 +505,9 @@ namespace FENDABEX.NPSE.Client
         }
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            About AboutFleet = new About();
-            AboutFleet = About.CreateAboutFleet(this);
-            ShowMDIChildForm(AboutFleet);
+            About about = new About();
+            about = About.CreateAbout(this);
+            ShowMDIChildForm(about);
         }
         /// <summary>
         /// The top menus stay enabled so Admin and Operations can still open, but every working

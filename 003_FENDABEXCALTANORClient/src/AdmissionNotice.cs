@@ -16,7 +16,7 @@ namespace FENDABEX.CALTANOR.Client
             InitializeComponent();
         }
 
-        public static AdmissionNotice CreatePhotoAlbum(Form MdiParent)
+        public static AdmissionNotice CreateAdmissionNotice(Form MdiParent)
         {
             if (_form == null || _form.IsDisposed)
             {

@@ -667,7 +667,7 @@ namespace FENDABEX.CALTANOR.Client
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             About Form = new About();
-            Form = About.CreateAboutFleet(this);
+            Form = About.CreateAbout(this);
 
             ShowMDIChildForm(Form);
         }
@@ -955,7 +955,7 @@ namespace FENDABEX.CALTANOR.Client
                     if (DS.Tables[0].Rows.Count > 0)
                     {
                         AdmissionNotice Form = new AdmissionNotice();
-                        Form = AdmissionNotice.CreatePhotoAlbum(this);
+                        Form = AdmissionNotice.CreateAdmissionNotice(this);
 
                         ShowMDIChildForm(Form);
                     }
