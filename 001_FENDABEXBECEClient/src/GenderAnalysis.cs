@@ -15,7 +15,7 @@ namespace FENDABEX.BECE.Client
         string NamePath = null;
         int genderType = 0;
         private static GenderAnalysis selectGenderAnalysis;
-        private static GenderAnalysis _systemSetting;
+        private static GenderAnalysis _form;
         #endregion Members
 
         #region Constructor
@@ -39,19 +39,19 @@ namespace FENDABEX.BECE.Client
         public static GenderAnalysis CreateForm(Form MdiParent)
         {
 
-            if (_systemSetting == null)
+            if (_form == null)
             {
-                _systemSetting = new GenderAnalysis();
-                _systemSetting.MdiParent = MdiParent;
+                _form = new GenderAnalysis();
+                _form.MdiParent = MdiParent;
 
             }
             else
-                if (_systemSetting.IsDisposed)
+                if (_form.IsDisposed)
                 {
-                    _systemSetting = new GenderAnalysis();
-                    _systemSetting.MdiParent = MdiParent;
+                    _form = new GenderAnalysis();
+                    _form.MdiParent = MdiParent;
                 }
-            return _systemSetting;
+            return _form;
         }
 
         public static GenderAnalysis CreateGenderAnalysis(Form MDIParent)// Call this method to create form

@@ -8,7 +8,7 @@ namespace FENDABEX.NPSE.Client
 {
     public class IncompleteCA : Form
     {
-        private static IncompleteCA _systemSetting;
+        private static IncompleteCA _form;
 
         private System.ComponentModel.IContainer components = null;
         private DataGridView dtGridCount;
@@ -36,17 +36,17 @@ namespace FENDABEX.NPSE.Client
 
         public static IncompleteCA CreateForm(Form MdiParent)
         {
-            if (_systemSetting == null)
+            if (_form == null)
             {
-                _systemSetting = new IncompleteCA();
-                _systemSetting.MdiParent = MdiParent;
+                _form = new IncompleteCA();
+                _form.MdiParent = MdiParent;
             }
-            else if (_systemSetting.IsDisposed)
+            else if (_form.IsDisposed)
             {
-                _systemSetting = new IncompleteCA();
-                _systemSetting.MdiParent = MdiParent;
+                _form = new IncompleteCA();
+                _form.MdiParent = MdiParent;
             }
-            return _systemSetting;
+            return _form;
         }
 
         private void IncompleteCA_Load(object sender, EventArgs e)

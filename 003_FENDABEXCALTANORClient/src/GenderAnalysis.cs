@@ -14,7 +14,7 @@ namespace FENDABEX.CALTANOR.Client
         #region Members
         string NamePath = null;
         int genderType = 0;
-        private static GenderAnalysis _systemSetting;
+        private static GenderAnalysis _form;
         #endregion Members
 
         #region Constructor
@@ -28,19 +28,19 @@ namespace FENDABEX.CALTANOR.Client
         public static GenderAnalysis CreateForm(Form MdiParent)
         {
 
-            if (_systemSetting == null)
+            if (_form == null)
             {
-                _systemSetting = new GenderAnalysis();
-                _systemSetting.MdiParent = MdiParent;
+                _form = new GenderAnalysis();
+                _form.MdiParent = MdiParent;
 
             }
             else
-                if (_systemSetting.IsDisposed)
+                if (_form.IsDisposed)
                 {
-                    _systemSetting = new GenderAnalysis();
-                    _systemSetting.MdiParent = MdiParent;
+                    _form = new GenderAnalysis();
+                    _form.MdiParent = MdiParent;
                 }
-            return _systemSetting;
+            return _form;
         }
 
         #endregion Constructor
