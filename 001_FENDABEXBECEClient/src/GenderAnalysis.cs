@@ -12,7 +12,7 @@ namespace FENDABEX.BECE.Client
     public partial class GenderAnalysis : Form
     {
         #region Members
-        string NamePath = null;
+        string genderName = null;
         int genderType = 0;
         private static GenderAnalysis selectGenderAnalysis;
         private static GenderAnalysis _form;
@@ -134,15 +134,15 @@ namespace FENDABEX.BECE.Client
             {
                 try
                 {
-                    NamePath = grvGender.CurrentRow.Cells[0].Value.ToString();
+                    genderName = grvGender.CurrentRow.Cells[0].Value.ToString();
 
                     // Only "Male" and "Female" map to a code. Any other label keeps the code from
                     // the previous pick, or 0 before the first one.
-                    if (NamePath == "Male")
+                    if (genderName == "Male")
                     {
                         genderType = 1;
                     }
-                    else if (NamePath == "Female")
+                    else if (genderName == "Female")
                     {
                         genderType = 2;
                     }
@@ -150,15 +150,15 @@ namespace FENDABEX.BECE.Client
                     // The two group boxes overlap, so only one is shown at a time.
                     gbxGender.Visible = false;
                     OperationResult opresult = GenderAnalysis_BLL.FetchCandidate(genderType);
-                    DataTable getGender = (DataTable)opresult.RetVal;
+                    DataTable candidates = (DataTable)opresult.RetVal;
 
                     gbxCandidate.Visible = true;
                     gbxCandidate.Text = grvGender.CurrentRow.Cells[0].Value.ToString().ToUpper() + " ANALYSIS";
-                    grvCandidate.DataSource = getGender;
+                    grvCandidate.DataSource = candidates;
 
                     // An empty result leaves export disabled. A null RetVal (a failed fetch) makes
                     // this line throw, which ends in the error message below.
-                    if (getGender.Rows.Count >= 1)
+                    if (candidates.Rows.Count >= 1)
                     {
                         btnExportCand.Enabled = true;
                     }
@@ -198,7 +198,7 @@ namespace FENDABEX.BECE.Client
             {
                 // The form's Name doubles as the export file name. It is built from the year and
                 // the gender picked last, e.g. "<year>_Male_Gender_Candidate_Details Report".
-                this.Name = string.Format("{0}_{1}_{2}", DateTime.Now.Year.ToString(), NamePath, "Gender_Candidate_Details Report");
+                this.Name = string.Format("{0}_{1}_{2}", DateTime.Now.Year.ToString(), genderName, "Gender_Candidate_Details Report");
                 DataTransformation.ExportToExcel(grvCandidate, this.Name);
             }
             catch (Exception ex)
