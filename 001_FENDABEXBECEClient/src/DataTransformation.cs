@@ -37,11 +37,11 @@ namespace FENDABEX.BECE.Client
 
                 // The connection is closed at this point. Fill opens a closed connection itself
                 // and closes it again afterwards.
-                var adapter = new OleDbCommand(string.Format("SELECT * FROM [{0}]", excelSheets), con);
+                var command = new OleDbCommand(string.Format("SELECT * FROM [{0}]", excelSheets), con);
                 
                 DataSet myData = new DataSet();
-                OleDbDataAdapter myCommand = new OleDbDataAdapter(adapter);
-                myCommand.Fill(myData);
+                OleDbDataAdapter adapter = new OleDbDataAdapter(command);
+                adapter.Fill(myData);
                 oR.Status = 1;
                 oR.RetVal = myData;
             }

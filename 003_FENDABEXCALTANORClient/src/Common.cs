@@ -14,15 +14,15 @@ namespace FENDABEX.CALTANOR.Client
                 {
                     string fileName = null;
                     string filePath = null;
-                    var saveFileDialog = new OpenFileDialog();
-                    DialogResult saveFileResult = DialogResult.None;
-                    saveFileDialog.FileName = FileName;
-                    saveFileResult = saveFileDialog.ShowDialog();
-                    saveFileDialog.CheckFileExists = false;
-                    fileName = saveFileDialog.FileName;
-                    saveFileDialog.Dispose();
+                    var openFileDialog = new OpenFileDialog();
+                    DialogResult openFileResult = DialogResult.None;
+                    openFileDialog.FileName = FileName;
+                    openFileResult = openFileDialog.ShowDialog();
+                    openFileDialog.CheckFileExists = false;
+                    fileName = openFileDialog.FileName;
+                    openFileDialog.Dispose();
                     // Cancel gives null, never the name the dialog started with.
-                    if (saveFileResult != DialogResult.OK)
+                    if (openFileResult != DialogResult.OK)
                         return null;
                     filePath = Path.GetFullPath(fileName);
 
