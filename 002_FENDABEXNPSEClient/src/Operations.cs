@@ -402,16 +402,14 @@ namespace FENDABEX.NPSE.Client
                
                 //copy data file to current location
                 lblmsg.Text = "Restoring system database.........";
-                // Despite the names, dbSrc is the copy target in the application folder and dbDest
-                // is the extracted file.
-                string dbSrc = string.Format(@"{0}\IXDATO_NPSE.mdb", Common.AppPath());
-                string dbDest = string.Format(@"{0}\IXDATO_NPSE.mdb", tmpFolder);
+                string dbfileToOverWrite = string.Format(@"{0}\IXDATO_NPSE.mdb", Common.AppPath());
+                string dbfileToExtract = string.Format(@"{0}\IXDATO_NPSE.mdb", tmpFolder);
                 
-                if (System.IO.File.Exists(dbDest))
+                if (System.IO.File.Exists(dbfileToExtract))
                 {
                     try
                     {
-                        System.IO.File.Copy(dbDest, dbSrc, true);
+                        System.IO.File.Copy(dbfileToExtract, dbfileToOverWrite, true);
                     }
                     catch (Exception ex)
                     {

@@ -123,13 +123,13 @@ namespace FENDABEX.CALTANOR.Client
             try
             {
                 string photoFolder = Common.GetPhotoFolder();
-                string zipfile = Path.Combine(Path.GetTempPath(), "solsatecSLApp");
+                string tmpFolder = Path.Combine(Path.GetTempPath(), "solsatecSLApp");
                 // The extraction folder is emptied first so files left from an earlier restore
                 // cannot satisfy the checks below.
-                if (Directory.Exists(zipfile))
-                    Directory.Delete(zipfile, true);
+                if (Directory.Exists(tmpFolder))
+                    Directory.Delete(tmpFolder, true);
 
-                Directory.CreateDirectory(zipfile);
+                Directory.CreateDirectory(tmpFolder);
 
                 lblmsg.Text = "Extracting zip file.........";
 
@@ -148,7 +148,7 @@ namespace FENDABEX.CALTANOR.Client
                     string filename = Path.GetFileName(e.Name);
                     if (filename != string.Empty)
                     {
-                        string fullname = string.Format(@"{0}\{1}", zipfile, filename);
+                        string fullname = string.Format(@"{0}\{1}", tmpFolder, filename);
 
                         using (FileStream streamWriter = File.Create(fullname))
                         {
@@ -185,7 +185,7 @@ namespace FENDABEX.CALTANOR.Client
 
                 lblmsg.Text = "Validating zip files.........";
 
-                DirectoryInfo di = new DirectoryInfo(zipfile);
+                DirectoryInfo di = new DirectoryInfo(tmpFolder);
                 FileInfo[] rgFiles = di.GetFiles();
 
                 progressbar.Maximum = rgFiles.Length;
@@ -226,7 +226,7 @@ namespace FENDABEX.CALTANOR.Client
                 lblmsg.Text = "Connecting to the backup database.........";
 
                 // Settings are read from the backup's database, for the session it was taken in.
-                string dbfileSL = string.Format(@"{0}\IXDATO_CALTANOR.mdb", zipfile);
+                string dbfileSL = string.Format(@"{0}\IXDATO_CALTANOR.mdb", tmpFolder);
 
                 string connsl = string.Format(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source='{0}';Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER", dbfileSL);
                 var connSL = new OleDbConnection(connsl);
@@ -249,25 +249,25 @@ namespace FENDABEX.CALTANOR.Client
                 }
 
 
-                ProxyClient.SystemSetting ohelp = new ProxyClient.SystemSetting();
+                ProxyClient.SystemSetting currentSession = new ProxyClient.SystemSetting();
 
-                using (ProxyClient.FENDABEXServiceClient obj = new ProxyClient.FENDABEXServiceClient())
+                using (ProxyClient.FENDABEXServiceClient proxy = new ProxyClient.FENDABEXServiceClient())
                 {
                     // This call needs the service to be reachable; a failure falls to the outer
                     // catch and returns -99.
-                    ohelp = obj.GetCurrentSession();
+                    currentSession = proxy.GetCurrentSession();
                 }
 
                 // The installed candidates are checked only when the installed database holds
                 // one; the backup is always checked against the service's current session.
                 if (Common.GetIntegerValue(cinfo.ID) > 0)
                 {
-                    if (ohelp.CurrentCALTANORSession != cinfo.Session)
+                    if (currentSession.CurrentCALTANORSession != cinfo.Session)
                     {
                         return -300; // client session do not match.
                     }
                 }
-                if (ohelp.CurrentCALTANORSession != settings.Session)
+                if (currentSession.CurrentCALTANORSession != settings.Session)
                     return -300; // the backup is of another session
 
                 #endregion
@@ -275,7 +275,7 @@ namespace FENDABEX.CALTANOR.Client
                 lblmsg.Text = "Restoring system database.........";
 
                 string dbfileToOverWrite = string.Format(@"{0}\IXDATO_CALTANOR.mdb", Common.AppPath());
-                string dbfileToExtract = string.Format(@"{0}\IXDATO_CALTANOR.mdb", zipfile);
+                string dbfileToExtract = string.Format(@"{0}\IXDATO_CALTANOR.mdb", tmpFolder);
 
                 if (File.Exists(dbfileToExtract))
                 {
@@ -295,7 +295,7 @@ namespace FENDABEX.CALTANOR.Client
 
                 lblmsg.Text = "Restoring system database done!!!.........";
 
-                DirectoryInfo di1 = new DirectoryInfo(zipfile);
+                DirectoryInfo di1 = new DirectoryInfo(tmpFolder);
                 FileInfo[] rgFiles1 = di1.GetFiles();
 
                 progressbar.Maximum = rgFiles1.Length;
@@ -310,7 +310,7 @@ namespace FENDABEX.CALTANOR.Client
                     {
                         if (fi.Extension == ".jpg")
                         {
-                            string photoFileToExtract = string.Format(@"{0}\{1}", zipfile, fi.Name);
+                            string photoFileToExtract = string.Format(@"{0}\{1}", tmpFolder, fi.Name);
                             string photoFileToOverWrite = string.Format(@"{0}\{1}", photoFolder, fi.Name);
                             // Photos with the same name are overwritten; photos not in the backup
                             // are left in place.
