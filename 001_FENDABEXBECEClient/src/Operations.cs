@@ -485,16 +485,16 @@ namespace FENDABEX.BECE.Client
                     c.Passport = imageGUID;
                     c.Session = settings.Session;
 
-                    int userIDinserted = OperationsDB.FLTCandidate_Insert(c, trans);
-                    if (userIDinserted != -99 && userIDinserted != 0)
+                    int candidateID = OperationsDB.FLTCandidate_Insert(c, trans);
+                    if (candidateID != -99 && candidateID != 0)
                     {
                         // Subjects and marks are written only after the candidate row succeeds,
                         // and under its new ID.
-                        if (OperationsDB.FLTCandidateSubject_DeleteByCandidateID(userIDinserted, trans) == 1)
+                        if (OperationsDB.FLTCandidateSubject_DeleteByCandidateID(candidateID, trans) == 1)
                         {
-                            if (OperationsDB.FLTCandidateSubject_Insert(userIDinserted, subjects, trans) == 1)
+                            if (OperationsDB.FLTCandidateSubject_Insert(candidateID, subjects, trans) == 1)
                             {
-                                if (OperationsDB.FLTCandidateCA_Insert(userIDinserted, _candidateCA, trans) == 1)
+                                if (OperationsDB.FLTCandidateCA_Insert(candidateID, _candidateCA, trans) == 1)
                                 {
                                     if (photoFIle != null)
                                     {
@@ -518,7 +518,7 @@ namespace FENDABEX.BECE.Client
                                         img.Dispose();
 
                                         //update candidate photo and candidate no
-                                        if (OperationsDB.FLTCandidate_PhotoUpdateAndCandidateNo(userIDinserted, string.Format("{0}.jpg", imageGUID), trans) != 1)
+                                        if (OperationsDB.FLTCandidate_PhotoUpdateAndCandidateNo(candidateID, string.Format("{0}.jpg", imageGUID), trans) != 1)
                                         {
                                             trans.Rollback();
                                             result = 0;
@@ -528,32 +528,32 @@ namespace FENDABEX.BECE.Client
                                     }
 
                                     trans.Commit();
-                                    result = userIDinserted;
+                                    result = candidateID;
                                 }
                                 else
                                 {
                                     trans.Rollback();
-                                    result = 0; //unable to save user
+                                    result = 0; //unable to save candidate
                                 }
 
                             }
                             else
                             {
                                 trans.Rollback();
-                                result = 0; //unable to save user
+                                result = 0; //unable to save candidate
                             }
                         }
                         else
                         {
                             trans.Rollback();
-                            result = 0; //unable to save user
+                            result = 0; //unable to save candidate
                         }
 
                     }
                     else
                     {
                         trans.Rollback();
-                        result = 0; //unable to save user
+                        result = 0; //unable to save candidate
                     }
 
                     return result;
@@ -583,17 +583,17 @@ namespace FENDABEX.BECE.Client
 
                 try
                 {
-                    int userIDupdated = OperationsDB.FLTCandidate_Update(c, trans);
-                    if (userIDupdated != -99 && userIDupdated != 0)
+                    int candidateID = OperationsDB.FLTCandidate_Update(c, trans);
+                    if (candidateID != -99 && candidateID != 0)
                     {
                         // Existing subject rows are deleted before reinserting, so the list passed
                         // in replaces the stored one instead of adding to it.
-                        if (OperationsDB.FLTCandidateSubject_DeleteByCandidateID(userIDupdated, trans) == 1)
+                        if (OperationsDB.FLTCandidateSubject_DeleteByCandidateID(candidateID, trans) == 1)
                         {
-                            if (OperationsDB.FLTCandidateSubject_Insert(userIDupdated, subjects, trans) == 1)
+                            if (OperationsDB.FLTCandidateSubject_Insert(candidateID, subjects, trans) == 1)
                             {
 
-                                if (OperationsDB.FLTCandidateCA_Insert(userIDupdated, _candidateCA, trans) == 1)
+                                if (OperationsDB.FLTCandidateCA_Insert(candidateID, _candidateCA, trans) == 1)
                                 {
                                     if (photoFIle != null)
                                     {
@@ -620,32 +620,32 @@ namespace FENDABEX.BECE.Client
                                     }
 
                                     trans.Commit();
-                                    result = userIDupdated;
+                                    result = candidateID;
                                 }
                                 else
                                 {
                                     trans.Rollback();
-                                    result = 0; //unable to save user
+                                    result = 0; //unable to save candidate
                                 }
 
                             }
                             else
                             {
                                 trans.Rollback();
-                                result = 0; //unable to save user
+                                result = 0; //unable to save candidate
                             }
                         }
                         else
                         {
                             trans.Rollback();
-                            result = 0; //unable to save user
+                            result = 0; //unable to save candidate
                         }
 
                     }
                     else
                     {
                         trans.Rollback();
-                        result = 0; //unable to save user
+                        result = 0; //unable to save candidate
                     }
 
                     return result;

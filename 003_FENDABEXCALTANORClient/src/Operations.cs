@@ -410,14 +410,14 @@ namespace FENDABEX.CALTANOR.Client
                     c.Passport = imageGUID;
                     c.Session = settings.Session;
 
-                    int userIDinserted = OperationsDB.FLTCandidate_Insert(c, trans);
-                    if (userIDinserted != -99 && userIDinserted != 0)
+                    int candidateID = OperationsDB.FLTCandidate_Insert(c, trans);
+                    if (candidateID != -99 && candidateID != 0)
                     {
-                        if (OperationsDB.FLTCandidateSubject_DeleteByCandidateID(userIDinserted, trans) == 1)
+                        if (OperationsDB.FLTCandidateSubject_DeleteByCandidateID(candidateID, trans) == 1)
                         {
-                            if (OperationsDB.FLTCandidateSubject_Insert(userIDinserted, subjects, trans) == 1)
+                            if (OperationsDB.FLTCandidateSubject_Insert(candidateID, subjects, trans) == 1)
                             {
-                                if (OperationsDB.FLTCandidateCA_Insert(userIDinserted, _candidateCA, trans) == 1)
+                                if (OperationsDB.FLTCandidateCA_Insert(candidateID, _candidateCA, trans) == 1)
                                 {
                                     if (photoFIle != null)
                                     {
@@ -439,7 +439,7 @@ namespace FENDABEX.CALTANOR.Client
                                         img.Dispose();
 
                                         //update candidate photo and candidate no
-                                        if (OperationsDB.FLTCandidate_PhotoUpdateAndCandidateNo(userIDinserted, string.Format("{0}.jpg", imageGUID), trans) != 1)
+                                        if (OperationsDB.FLTCandidate_PhotoUpdateAndCandidateNo(candidateID, string.Format("{0}.jpg", imageGUID), trans) != 1)
                                         {
                                             trans.Rollback();
                                             result = 0;
@@ -449,32 +449,32 @@ namespace FENDABEX.CALTANOR.Client
                                     }
 
                                     trans.Commit();
-                                    result = userIDinserted;
+                                    result = candidateID;
                                 }
                                 else
                                 {
                                     trans.Rollback();
-                                    result = 0; //unable to save user
+                                    result = 0; //unable to save candidate
                                 }
 
                             }
                             else
                             {
                                 trans.Rollback();
-                                result = 0; //unable to save user
+                                result = 0; //unable to save candidate
                             }
                         }
                         else
                         {
                             trans.Rollback();
-                            result = 0; //unable to save user
+                            result = 0; //unable to save candidate
                         }
 
                     }
                     else
                     {
                         trans.Rollback();
-                        result = 0; //unable to save user
+                        result = 0; //unable to save candidate
                     }
 
                     return result;
@@ -504,15 +504,15 @@ namespace FENDABEX.CALTANOR.Client
 
                 try
                 {
-                    int userIDupdated = OperationsDB.FLTCandidate_Update(c, trans);
-                    if (userIDupdated != -99 && userIDupdated != 0)
+                    int candidateID = OperationsDB.FLTCandidate_Update(c, trans);
+                    if (candidateID != -99 && candidateID != 0)
                     {
-                        if (OperationsDB.FLTCandidateSubject_DeleteByCandidateID(userIDupdated, trans) == 1)
+                        if (OperationsDB.FLTCandidateSubject_DeleteByCandidateID(candidateID, trans) == 1)
                         {
-                            if (OperationsDB.FLTCandidateSubject_Insert(userIDupdated, subjects, trans) == 1)
+                            if (OperationsDB.FLTCandidateSubject_Insert(candidateID, subjects, trans) == 1)
                             {
 
-                                if (OperationsDB.FLTCandidateCA_Insert(userIDupdated, _candidateCA, trans) == 1)
+                                if (OperationsDB.FLTCandidateCA_Insert(candidateID, _candidateCA, trans) == 1)
                                 {
                                     if (photoFIle != null)
                                     {
@@ -535,32 +535,32 @@ namespace FENDABEX.CALTANOR.Client
                                     }
 
                                     trans.Commit();
-                                    result = userIDupdated;
+                                    result = candidateID;
                                 }
                                 else
                                 {
                                     trans.Rollback();
-                                    result = 0; //unable to save user
+                                    result = 0; //unable to save candidate
                                 }
 
                             }
                             else
                             {
                                 trans.Rollback();
-                                result = 0; //unable to save user
+                                result = 0; //unable to save candidate
                             }
                         }
                         else
                         {
                             trans.Rollback();
-                            result = 0; //unable to save user
+                            result = 0; //unable to save candidate
                         }
 
                     }
                     else
                     {
                         trans.Rollback();
-                        result = 0; //unable to save user
+                        result = 0; //unable to save candidate
                     }
 
                     return result;
