@@ -115,7 +115,7 @@ namespace FENDABEX.BECE.Client
             List<CandidatesInfo> cands = OperationsDB.FLTCandidate_FetchListByID(0).OrderBy(r => r.CandidateNumber).ToList();
             List<CandidatePapers> candidatePapers = WCFDB.FetchSubjectPapers(0);
             string admissionNotice = string.Empty;
-            string subject3 = string.Empty;
+            string notice = string.Empty;
             string physical = string.Empty;
 
             progressbar.Maximum = cands.Count;
@@ -132,23 +132,23 @@ namespace FENDABEX.BECE.Client
                 
                 // Each candidate needs an unfilled copy of the template, so it is read from disk
                 // on every pass.
-                subject3 = System.IO.File.ReadAllText(template, System.Text.Encoding.UTF8);
-                subject3 = subject3.Replace("{SESSION}", systemInfo.Session);
+                notice = System.IO.File.ReadAllText(template, System.Text.Encoding.UTF8);
+                notice = notice.Replace("{SESSION}", systemInfo.Session);
                 // Odd codes (1, 3, 5, 7) are the male categories.
-                subject3 = subject3.Replace("{SEX}", (Common.GetGenderCodeByID(cand.Sex) == "M") ? "MALE" : "FEMALE");
-                subject3 = subject3.Replace("{NAME}", cand.CandidateName);
-                subject3 = subject3.Replace("{INDEXNO}", cand.CandidateNumber);
-                subject3 = subject3.Replace("{DOB}", cand.DateOfBirth);
-                subject3 = subject3.Replace("{PASSPORT}", passport);
+                notice = notice.Replace("{SEX}", (Common.GetGenderCodeByID(cand.Sex) == "M") ? "MALE" : "FEMALE");
+                notice = notice.Replace("{NAME}", cand.CandidateName);
+                notice = notice.Replace("{INDEXNO}", cand.CandidateNumber);
+                notice = notice.Replace("{DOB}", cand.DateOfBirth);
+                notice = notice.Replace("{PASSPORT}", passport);
                 // "{SCHOOL}" cannot match "{SCHOOL_OF_ENTRY}" because of its closing brace, so the
                 // order of these two replacements does not matter.
-                subject3 = subject3.Replace("{SCHOOL}", school.SchoolName);
-                subject3 = subject3.Replace("{SCHOOL_OF_ENTRY}",school.SchoolName);
-                subject3 = subject3.Replace("{NO_OF_SITTING}", cand.NumberOfAttempt.ToString());
+                notice = notice.Replace("{SCHOOL}", school.SchoolName);
+                notice = notice.Replace("{SCHOOL_OF_ENTRY}",school.SchoolName);
+                notice = notice.Replace("{NO_OF_SITTING}", cand.NumberOfAttempt.ToString());
 
-                subject3 = subject3.Replace("{SCHOOL_OF_CHOICE1}", schoolCH1);
-                subject3 = subject3.Replace("{SCHOOL_OF_CHOICE2}", schoolCH2);
-                subject3 = subject3.Replace("{SCHOOL_OF_CHOICE3}", schoolCH3);
+                notice = notice.Replace("{SCHOOL_OF_CHOICE1}", schoolCH1);
+                notice = notice.Replace("{SCHOOL_OF_CHOICE2}", schoolCH2);
+                notice = notice.Replace("{SCHOOL_OF_CHOICE3}", schoolCH3);
                 var papers= candidatePapers.Where(x=>x.CandidateID== cand.ID);
                 StringBuilder sb1=new StringBuilder();
                 foreach (var paper in papers)
@@ -156,9 +156,8 @@ namespace FENDABEX.BECE.Client
                     string paperrow = "<tr><td>" + paper.PaperCode + "</td><td>"+ paper.PaperName +"</td></tr>";
                     sb1.Append(paperrow);
                 }
-                string paperrw = sb1.ToString();
-                subject3 = subject3.Replace("{PAPERS}", paperrw);
-                admissionNotice += subject3;
+                notice = notice.Replace("{PAPERS}", sb1.ToString());
+                admissionNotice += notice;
                 // These break paragraphs put each notice on its own printed page.
                 admissionNotice += "<br><p style='page-break-after: always;'>&nbsp;</p>";
                 admissionNotice += "<p style = 'page-break-before: always;'>&nbsp;</p>";

@@ -140,16 +140,16 @@ namespace FENDABEX.NPSE.Client
 
             string content = File.ReadAllText(url, Encoding.UTF8);
 
-            string entrysheetpath = path + "/Album/PhotoAlbum_" + DateTime.Now.Ticks.ToString() + ".html";
+            string albumpath = path + "/Album/PhotoAlbum_" + DateTime.Now.Ticks.ToString() + ".html";
 
             content = content.Replace("{SESSION}",settings.Session);
             content = content.Replace("{SCHOOL}", string.Format("{0} - {1}", school.SchoolCode, school.SchoolName)); 
             content = content.Replace("{PHOTOS}", allrecords);
-            File.WriteAllText(entrysheetpath, content);
+            File.WriteAllText(albumpath, content);
 
             lblmsg.Text = "Photo album generated successfully........";
 
-            return entrysheetpath;
+            return albumpath;
         }
 
         /// <summary>
@@ -247,13 +247,13 @@ namespace FENDABEX.NPSE.Client
 
             }
 
-            string entrysheetpath = path + "/Album/AdmissionNotice_" + DateTime.Now.Ticks.ToString() + ".html";
+            string noticepath = path + "/Album/AdmissionNotice_" + DateTime.Now.Ticks.ToString() + ".html";
 
-            File.WriteAllText(entrysheetpath, dynsubjectdiv);
+            File.WriteAllText(noticepath, dynsubjectdiv);
 
             lblmsg.Text = "Admission notice generated successfully.........";
 
-            return entrysheetpath;
+            return noticepath;
         }
 
 

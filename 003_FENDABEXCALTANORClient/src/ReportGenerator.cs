@@ -105,7 +105,7 @@ namespace FENDABEX.CALTANOR.Client
             List<CandidatesInfo> cands = OperationsDB.FLTCandidate_FetchListByID(0).OrderBy(r => r.CandidateNumber).ToList();
             List<CandidatePapers> candidatePapers = WCFDB.FetchSubjectPapers(0);
             string admissionNotice = string.Empty;
-            string subject3 = string.Empty;
+            string notice = string.Empty;
 
             progressbar.Maximum = cands.Count;
             string template = path + "/Album/AdmissionNoticeTemplate/admission.html";
@@ -116,15 +116,15 @@ namespace FENDABEX.CALTANOR.Client
 
                 // Each candidate needs an unfilled copy of the template, so it is read from disk
                 // on every pass.
-                subject3 = System.IO.File.ReadAllText(template, System.Text.Encoding.UTF8);
-                subject3 = subject3.Replace("{SESSION}", systemInfo.Session);
-                subject3 = subject3.Replace("{SEX}", (cand.Sex == 1) ? "MALE" : "FEMALE");
-                subject3 = subject3.Replace("{NAME}", cand.CandidateName);
-                subject3 = subject3.Replace("{INDEXNO}", cand.CandidateNumber);
-                subject3 = subject3.Replace("{DOB}", cand.DateOfBirth);
-                subject3 = subject3.Replace("{PASSPORT}", passport);
-                subject3 = subject3.Replace("{SCHOOL}", school.SchoolName);
-                subject3 = subject3.Replace("{NO_OF_SITTING}", cand.NumberOfAttempt.ToString());
+                notice = System.IO.File.ReadAllText(template, System.Text.Encoding.UTF8);
+                notice = notice.Replace("{SESSION}", systemInfo.Session);
+                notice = notice.Replace("{SEX}", (cand.Sex == 1) ? "MALE" : "FEMALE");
+                notice = notice.Replace("{NAME}", cand.CandidateName);
+                notice = notice.Replace("{INDEXNO}", cand.CandidateNumber);
+                notice = notice.Replace("{DOB}", cand.DateOfBirth);
+                notice = notice.Replace("{PASSPORT}", passport);
+                notice = notice.Replace("{SCHOOL}", school.SchoolName);
+                notice = notice.Replace("{NO_OF_SITTING}", cand.NumberOfAttempt.ToString());
                 var papers = candidatePapers.Where(x => x.CandidateID == cand.ID);
                 StringBuilder sb1 = new StringBuilder();
                 foreach (var paper in papers)
@@ -132,8 +132,8 @@ namespace FENDABEX.CALTANOR.Client
                     string paperrow = "<tr><td>" + paper.PaperCode + "</td><td>" + paper.PaperName + "</td></tr>";
                     sb1.Append(paperrow);
                 }
-                subject3 = subject3.Replace("{PAPERS}", sb1.ToString());
-                admissionNotice += subject3;
+                notice = notice.Replace("{PAPERS}", sb1.ToString());
+                admissionNotice += notice;
                 // These break paragraphs put each notice on its own printed page.
                 admissionNotice += "<br><p style='page-break-after: always;'>&nbsp;</p>";
                 admissionNotice += "<p style = 'page-break-before: always;'>&nbsp;</p>";
