@@ -27,7 +27,7 @@ namespace FENDABEX.BECE.Client
             // The result of GetConnection is used without calling Open. It is disposed when the
             // using block ends.
             OleDbConnection connection = AppConnection.GetConnection();
-            List<int> users = new List<int>();
+            List<int> ids = new List<int>();
 
             using (connection)
             {
@@ -43,17 +43,17 @@ namespace FENDABEX.BECE.Client
 
                         while (dr.Read())
                         {
-                            users.Add(Common.GetIntegerValue(dr["ID"].ToString()));
+                            ids.Add(Common.GetIntegerValue(dr["ID"].ToString()));
                         }
                     }
-                    return users;
+                    return ids;
 
                 }
                 catch (Exception exp)
                 {
                     // On error, the IDs collected before the failure are returned instead of null.
                     ErrorMgt.WriteLog(exp);
-                    return users;
+                    return ids;
                 }
             }
         }
@@ -62,7 +62,7 @@ namespace FENDABEX.BECE.Client
         {
 
             OleDbConnection connection = AppConnection.GetConnection();
-            List<CALTANOR_Applicant> users = new List<CALTANOR_Applicant>();
+            List<CALTANOR_Applicant> applicants = new List<CALTANOR_Applicant>();
 
             using (connection)
             {
@@ -88,10 +88,10 @@ namespace FENDABEX.BECE.Client
                             stud.Gender = Common.GetStringValue(dr["Sex"]);
                             stud.SerialNo = Common.GetStringValue(dr["CandidateNumber"]);
 
-                            users.Add(stud);
+                            applicants.Add(stud);
                         }
                     }
-                    return users;
+                    return applicants;
 
                 }
                 catch (Exception exp)
@@ -99,7 +99,7 @@ namespace FENDABEX.BECE.Client
                     ErrorMgt.WriteLog(exp);
                     // On error, the applicants collected before the failure are returned, not
                     // null.
-                    return users;
+                    return applicants;
                 }
             }
 
@@ -318,7 +318,7 @@ namespace FENDABEX.BECE.Client
             // On error, the candidates read so far are returned. Surname, FirstName and MiddleName
             // are not read here, unlike in GetCandidateSession.
             OleDbConnection connection = AppConnection.GetConnection();
-            List<CandidatesInfo> users = new List<CandidatesInfo>();
+            List<CandidatesInfo> candidates = new List<CandidatesInfo>();
 
             using (connection)
             {
@@ -352,16 +352,16 @@ namespace FENDABEX.BECE.Client
                             stud.CandidateName = Common.GetStringValue(dr["CandidateName"]);
                             stud.Sexname = Common.GetGendernameByID(stud.Sex);
 
-                            users.Add(stud);
+                            candidates.Add(stud);
                         }
                     }
-                    return users;
+                    return candidates;
 
                 }
                 catch (Exception exp)
                 {
                     ErrorMgt.WriteLog(exp);
-                    return users;
+                    return candidates;
                 }
             }
 

@@ -23,7 +23,7 @@ namespace FENDABEX.NPSE.Client
         {
 
             OleDbConnection connection = AppConnection.GetConnection();
-            List<CALTANOR_Applicant> users = new List<CALTANOR_Applicant>();
+            List<CALTANOR_Applicant> applicants = new List<CALTANOR_Applicant>();
 
             using (connection)
             {
@@ -49,10 +49,10 @@ namespace FENDABEX.NPSE.Client
                             stud.Gender = Common.GetStringValue(dr["Sex"]);
                             stud.SerialNo = Common.GetStringValue(dr["CandidateNumber"]);
 
-                            users.Add(stud);
+                            applicants.Add(stud);
                         }
                     }
-                    return users;
+                    return applicants;
 
                 }
                 catch (Exception exp)
@@ -60,7 +60,7 @@ namespace FENDABEX.NPSE.Client
                     ErrorMgt.WriteLog(exp);
                     // On error, the applicants collected before the failure are returned, not
                     // null.
-                    return users;
+                    return applicants;
                 }
             }
 
@@ -242,7 +242,7 @@ namespace FENDABEX.NPSE.Client
             // On error, the candidates read so far are returned. Surname, FirstName and MiddleName
             // are not read here, unlike in GetCandidateSession.
             OleDbConnection connection = AppConnection.GetConnection();
-            List<CandidatesInfo> users = new List<CandidatesInfo>();
+            List<CandidatesInfo> candidates = new List<CandidatesInfo>();
 
             using (connection)
             {
@@ -276,16 +276,16 @@ namespace FENDABEX.NPSE.Client
                             stud.CandidateName = Common.GetStringValue(dr["CandidateName"]);
                             stud.Sexname = Common.GetGendernameByID(stud.Sex);
 
-                            users.Add(stud);
+                            candidates.Add(stud);
                         }
                     }
-                    return users;
+                    return candidates;
 
                 }
                 catch (Exception exp)
                 {
                     ErrorMgt.WriteLog(exp);
-                    return users;
+                    return candidates;
                 }
             }
 
@@ -846,7 +846,7 @@ namespace FENDABEX.NPSE.Client
             // The result of GetConnection is used without calling Open. It is disposed when the
             // using block ends.
             OleDbConnection connection = AppConnection.GetConnection();
-            List<int> users = new List<int>();
+            List<int> ids = new List<int>();
 
             using (connection)
             {
@@ -862,17 +862,17 @@ namespace FENDABEX.NPSE.Client
 
                         while (dr.Read())
                         {
-                            users.Add(Common.GetIntegerValue(dr["ID"].ToString()));
+                            ids.Add(Common.GetIntegerValue(dr["ID"].ToString()));
                         }
                     }
-                    return users;
+                    return ids;
 
                 }
                 catch (Exception exp)
                 {
                     // On error, the IDs collected before the failure are returned instead of null.
                     ErrorMgt.WriteLog(exp);
-                    return users;
+                    return ids;
                 }
             }
         }

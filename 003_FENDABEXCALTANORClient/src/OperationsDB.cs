@@ -16,7 +16,7 @@ namespace FENDABEX.CALTANOR.Client
         {
 
             OleDbConnection connection = AppConnection.GetConnection();
-            List<CALTANOR_Applicant> users = new List<CALTANOR_Applicant>();
+            List<CALTANOR_Applicant> applicants = new List<CALTANOR_Applicant>();
 
             using (connection)
             {
@@ -42,10 +42,10 @@ namespace FENDABEX.CALTANOR.Client
                             stud.Gender = Common.GetStringValue(dr["Sex"]);
                             stud.SerialNo = Common.GetStringValue(dr["CandidateNumber"]);
 
-                            users.Add(stud);
+                            applicants.Add(stud);
                         }
                     }
-                    return users;
+                    return applicants;
 
                 }
                 catch (Exception exp)
@@ -53,7 +53,7 @@ namespace FENDABEX.CALTANOR.Client
                     ErrorMgt.WriteLog(exp);
                     // On error, the applicants collected before the failure are returned, not
                     // null.
-                    return users;
+                    return applicants;
                 }
             }
 
@@ -448,7 +448,7 @@ namespace FENDABEX.CALTANOR.Client
             // The result of GetConnection is used without calling Open. It is disposed when the
             // using block ends.
             OleDbConnection connection = AppConnection.GetConnection();
-            List<int> users = new List<int>();
+            List<int> ids = new List<int>();
 
             using (connection)
             {
@@ -464,17 +464,17 @@ namespace FENDABEX.CALTANOR.Client
 
                         while (dr.Read())
                         {
-                            users.Add(Common.GetIntegerValue(dr["ID"].ToString()));
+                            ids.Add(Common.GetIntegerValue(dr["ID"].ToString()));
                         }
                     }
-                    return users;
+                    return ids;
 
                 }
                 catch (Exception exp)
                 {
                     // On error, the IDs collected before the failure are returned instead of null.
                     ErrorMgt.WriteLog(exp);
-                    return users;
+                    return ids;
                 }
             }
         }
@@ -541,7 +541,7 @@ namespace FENDABEX.CALTANOR.Client
         {
 
             OleDbConnection connection = AppConnection.GetConnection();
-            List<CandidatesInfo> users = new List<CandidatesInfo>();
+            List<CandidatesInfo> candidates = new List<CandidatesInfo>();
 
             using (connection)
             {
@@ -575,16 +575,16 @@ namespace FENDABEX.CALTANOR.Client
                             stud.CandidateName = Common.GetStringValue(dr["CandidateName"]);
                             stud.NIN = Common.GetStringValue(dr["NIN"]);
 
-                            users.Add(stud);
+                            candidates.Add(stud);
                         }
                     }
-                    return users;
+                    return candidates;
 
                 }
                 catch (Exception exp)
                 {
                     ErrorMgt.WriteLog(exp);
-                    return users;
+                    return candidates;
                 }
             }
 
