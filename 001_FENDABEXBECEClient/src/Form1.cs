@@ -457,13 +457,13 @@ namespace FENDABEX.BECE.Client
                         childForm.Close();
                     }
 
-                    int ExitText = this.Text.IndexOf(":");
-                    if (ExitText > 0)
+                    int Firstindex = this.Text.IndexOf(":");
+                    if (Firstindex > 0)
                     {
                         int Lastindex = this.Text.IndexOf("-");
                         if (Lastindex == -1)
                             Lastindex = this.Text.Length;
-                        this.Text = this.Text.Remove(ExitText, (Lastindex - ExitText));
+                        this.Text = this.Text.Remove(Firstindex, (Lastindex - Firstindex));
                     }
 
                     AdminLoggedIn = false;
