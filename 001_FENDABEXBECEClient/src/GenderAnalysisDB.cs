@@ -40,7 +40,7 @@ namespace FENDABEX.BECE.Client
                catch (Exception ex)
                {
                    // Callers see only the message text, while the log receives the full exception.
-                   opResult.Error = ex.Message.ToString();
+                   opResult.Error = ex.Message;
                    ErrorMgt.WriteLog(ex);
                }
                finally
@@ -80,7 +80,7 @@ namespace FENDABEX.BECE.Client
                }
                catch (Exception ex)
                {
-                   opResult.Error = ex.Message.ToString();
+                   opResult.Error = ex.Message;
                    ErrorMgt.WriteLog(ex);
                }
 

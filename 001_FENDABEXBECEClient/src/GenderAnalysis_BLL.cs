@@ -35,7 +35,7 @@ namespace FENDABEX.BECE.Client
                 catch (Exception ex)
                 {
                     // Only the message survives; the exception type and stack trace are dropped.
-                    result.Error = ex.Message.ToString();
+                    result.Error = ex.Message;
                 }
                 return result; 
             }

@@ -16,8 +16,7 @@ namespace FENDABEX.BECE.Client
 
             // Credentials go to LoginDal exactly as given, without trimming or checks, and any
             // exception it throws is not caught here.
-            DataSet dsLogin = LoginDal.FetchUser(Username, Password);
-            return dsLogin;
+            return LoginDal.FetchUser(Username, Password);
         }
 
         /// <summary>
@@ -28,8 +27,7 @@ namespace FENDABEX.BECE.Client
         public static int UserPassword_Update(int ID, string Password)
         {
             // The DAL's int is returned unchanged.
-            int retValue = LoginDal.UserPassword_Update(ID, Password);
-            return retValue;
+            return LoginDal.UserPassword_Update(ID, Password);
         }
     }
 }

@@ -1334,8 +1334,7 @@ namespace FENDABEX.BECE.Client
 
                         }
                         // OrderBy compares SubjectCode as strings, so "10" sorts before "9".
-                        List<FLTSubjectInfo> myfss = fss.OrderBy(fl => fl.SubjectCode).ToList();
-                        return myfss;
+                        return fss.OrderBy(fl => fl.SubjectCode).ToList();
                     }
                 }
                 catch (Exception exp)

@@ -42,7 +42,7 @@ namespace FENDABEX.BECE.Client
             }
             catch (Exception ex)
             {
-                result.Error = ex.Message.ToString();
+                result.Error = ex.Message;
             }
             return result; 
         }

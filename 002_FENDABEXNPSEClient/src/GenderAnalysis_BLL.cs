@@ -35,7 +35,7 @@ namespace FENDABEX.NPSE.Client
             }
             catch (Exception ex)
             {
-                Result.Error = ex.Message.ToString();
+                Result.Error = ex.Message;
             }
             return Result;
                

@@ -9,15 +9,12 @@ namespace FENDABEX.NPSE.Client
         /// </summary>
         public static DataSet FetchUser(string Username, string Password)
         {
-            DataSet DS = LoginDal.FetchUser(Username, Password);
-            return DS;
+            return LoginDal.FetchUser(Username, Password);
         }
 
         public static int UserPassword_Update(int ID, string Password)
         {
-            int ret;
-            ret = LoginDal.UserPassword_Update(ID, Password);
-            return ret;
+            return LoginDal.UserPassword_Update(ID, Password);
         }
     }
 }

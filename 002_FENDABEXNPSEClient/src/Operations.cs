@@ -496,7 +496,7 @@ namespace FENDABEX.NPSE.Client
                 CAInfo sinf = new CAInfo();
                 sinf.SubjectCode = item.SubjectCode;
                 sinf.ScoreYear1 = "";
-                sinf.Status = Convert.ToInt16(2);
+                sinf.Status = 2;
                 cainfs.Add(sinf);
             }
 

@@ -123,14 +123,14 @@ namespace FENDABEX.CALTANOR.Client
                             if (b.Width > b.Height)
                             {
                                 percentWidth =width / (decimal)b.Width;
-                                newWidth = (int)width;
+                                newWidth = width;
                                 decimal d = (b.Height * percentWidth);
                                 newHeight = (int)d;
                             }
                             else
                             {
                                 percentWidth = Height / (decimal)b.Height;
-                                newHeight = (int)Height;
+                                newHeight = Height;
                                 decimal d = (b.Width * percentWidth);
                                 newWidth = (int)d;
                             }

@@ -39,7 +39,7 @@ namespace FENDABEX.CALTANOR.Client
                }
                catch (Exception ex)
                {
-                   opResult.Error = ex.Message.ToString();
+                   opResult.Error = ex.Message;
                    ErrorMgt.WriteLog(ex);
                }
                finally
@@ -78,7 +78,7 @@ namespace FENDABEX.CALTANOR.Client
                }
                catch (Exception ex)
                {
-                   opResult.Error = ex.Message.ToString();
+                   opResult.Error = ex.Message;
                    // The caller receives just the message text. The full exception is kept in the
                    // log.
                    ErrorMgt.WriteLog(ex);
