@@ -67,7 +67,7 @@ namespace FENDABEX.BECE.Client
                 user.Role = cboRole.SelectedIndex == 0 ? 1 : 2;
                 user.Status = cboStatus.SelectedIndex == 0 ? 1 : 0;
 
-                if (Operations.CreatePassword(user) == -99)
+                if (Operations.CreatePassword(user) == Constants.ErrorCode)
                 {
                     MessageBox.Show("Error occurred when saving the user", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;

@@ -56,7 +56,7 @@ namespace FENDABEX.BECE.Client
 
             int[] results = { WCFDB.CandidateCA_DeleteAll(null), WCFDB.CandidateSubject_DeleteAll(null), WCFDB.Candidates_DeleteAll(null),
                 WCFDB.FLTCandidateMaster_Delete(null), WCFDB.SchoolChoice_DeleteAll(null), WCFDB.Subject_DeleteAll(null), WCFDB.Settings_DeleteAll(null) };
-            if (Array.IndexOf(results, -99) >= 0)
+            if (Array.IndexOf(results, Constants.ErrorCode) >= 0)
             {
                 MessageBox.Show("Error occurred when initialising the registration session", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

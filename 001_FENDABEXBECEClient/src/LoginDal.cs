@@ -58,7 +58,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception Ex)
             {
                 ErrorMgt.WriteLog(Ex);
-                retval = -99;
+                retval = Constants.ErrorCode;
             }
             cmd.Connection.Close();
             return retval;

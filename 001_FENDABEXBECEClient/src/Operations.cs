@@ -33,7 +33,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception ex)
             {
                 ErrorMgt.WriteLog(ex);
-                return -99;
+                return Constants.ErrorCode;
             }
 
         }
@@ -47,7 +47,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception ex)
             {
                 ErrorMgt.WriteLog(ex);
-                return -99;
+                return Constants.ErrorCode;
             }
 
         }
@@ -181,7 +181,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception ex)
             {
                 ErrorMgt.WriteLog(ex);
-                return -99;
+                return Constants.ErrorCode;
             }
         }
 
@@ -439,7 +439,7 @@ namespace FENDABEX.BECE.Client
                 ErrorMgt.WriteLog(ex);
                 if (s != null)
                     s.Close();
-                return -99;
+                return Constants.ErrorCode;
             }
 
         }
@@ -486,7 +486,7 @@ namespace FENDABEX.BECE.Client
                     c.Session = settings.Session;
 
                     int candidateID = OperationsDB.FLTCandidate_Insert(c, trans);
-                    if (candidateID != -99 && candidateID != 0)
+                    if (candidateID != Constants.ErrorCode && candidateID != 0)
                     {
                         // Subjects and marks are written only after the candidate row succeeds,
                         // and under its new ID.
@@ -562,7 +562,7 @@ namespace FENDABEX.BECE.Client
                 {
                     trans.Rollback();
                     ErrorMgt.WriteLog(ex);
-                    return -99;
+                    return Constants.ErrorCode;
                 }
 
             }
@@ -584,7 +584,7 @@ namespace FENDABEX.BECE.Client
                 try
                 {
                     int candidateID = OperationsDB.FLTCandidate_Update(c, trans);
-                    if (candidateID != -99 && candidateID != 0)
+                    if (candidateID != Constants.ErrorCode && candidateID != 0)
                     {
                         // Existing subject rows are deleted before reinserting, so the list passed
                         // in replaces the stored one instead of adding to it.
@@ -654,7 +654,7 @@ namespace FENDABEX.BECE.Client
                 {
                     trans.Rollback();
                     ErrorMgt.WriteLog(ex);
-                    return -99;
+                    return Constants.ErrorCode;
                 }
 
             }
@@ -810,7 +810,7 @@ namespace FENDABEX.BECE.Client
                     }
                     else
                     {
-                        result = -99;
+                        result = Constants.ErrorCode;
                     }
                 }
                 catch (Exception ex)
@@ -818,7 +818,7 @@ namespace FENDABEX.BECE.Client
                     ErrorMgt.WriteLog(ex);
                     if (doc != null)
                         doc.Close();
-                    return -99;
+                    return Constants.ErrorCode;
                 }
                 finally
                 {
@@ -842,7 +842,7 @@ namespace FENDABEX.BECE.Client
                 ErrorMgt.WriteLog(ex);
                 if (doc != null)
                     doc.Close();
-                return -99;
+                return Constants.ErrorCode;
             }
             finally
             {

@@ -148,7 +148,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception exp)
             {
                 ErrorMgt.WriteLog(exp);
-                retVal = -99;
+                retVal = Constants.ErrorCode;
             }
             AppConnection.GetConnection().Close();
             return retVal;
@@ -188,7 +188,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception exp)
             {
                 ErrorMgt.WriteLog(exp);
-                retVal = -99;
+                retVal = Constants.ErrorCode;
             }
             AppConnection.GetConnection().Close();
             return retVal;
@@ -622,7 +622,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception exp)
             {
                 ErrorMgt.WriteLog(exp);
-                retVal = -99;
+                retVal = Constants.ErrorCode;
             }
             AppConnection.GetConnection().Close();
             return retVal;
@@ -651,7 +651,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception exp)
             {
                 ErrorMgt.WriteLog(exp);
-                retVal = -99;
+                retVal = Constants.ErrorCode;
             }
             return retVal;
         }
@@ -673,7 +673,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception exp)
             {
                 ErrorMgt.WriteLog(exp);
-                return -99;
+                return Constants.ErrorCode;
             }
         }
         //FLTSubject_Insert
@@ -703,7 +703,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception exp)
             {
                 ErrorMgt.WriteLog(exp);
-                retVal = -99;
+                retVal = Constants.ErrorCode;
             }
             return retVal;
         }
@@ -725,7 +725,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception exp)
             {
                 ErrorMgt.WriteLog(exp);
-                retVal = -99;
+                retVal = Constants.ErrorCode;
             }
             return retVal;
 
@@ -766,7 +766,7 @@ namespace FENDABEX.BECE.Client
                     if (isSubject == false)
                     {
                         retVal = FLTCandidateCA_Delete(CandidateID, existcasub.SubjectCode, trans);
-                        if (retVal < 1) return -99;
+                        if (retVal < 1) return Constants.ErrorCode;
                     }
 
                     // Both loops share isSubject, so it must be reset after every item. If it were
@@ -817,7 +817,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception exp)
             {
                 ErrorMgt.WriteLog(exp);
-                retVal = -99;
+                retVal = Constants.ErrorCode;
             }
             return retVal;
         }
@@ -836,7 +836,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception exp)
             {
                 ErrorMgt.WriteLog(exp);
-                return -99;
+                return Constants.ErrorCode;
             }
         }
         //Settings_Delete
@@ -853,7 +853,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception exp)
             {
                 ErrorMgt.WriteLog(exp);
-                return -99;
+                return Constants.ErrorCode;
             }
         }
         //FLTSubject_Delete
@@ -870,7 +870,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception exp)
             {
                 ErrorMgt.WriteLog(exp);
-                return -99;
+                return Constants.ErrorCode;
             }
         }
         /// <summary>
@@ -929,7 +929,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception exp)
             {
                 ErrorMgt.WriteLog(exp);
-                return -99;
+                return Constants.ErrorCode;
             }
         }
         //FLTCandidate_Count
@@ -999,7 +999,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception exp)
             {
                 ErrorMgt.WriteLog(exp);
-                return -99;
+                return Constants.ErrorCode;
             }
 
         }
@@ -1027,7 +1027,7 @@ namespace FENDABEX.BECE.Client
                 catch (Exception exp)
                 {
                     ErrorMgt.WriteLog(exp);
-                    return -99;
+                    return Constants.ErrorCode;
                 }
                 finally
                 {
@@ -1192,7 +1192,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception exp)
             {
                 ErrorMgt.WriteLog(exp);
-                return -99;
+                return Constants.ErrorCode;
             }
         }
         //FLTCandidate_PhotoUpdateAndCandidateNo
@@ -1225,7 +1225,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception exp)
             {
                 ErrorMgt.WriteLog(exp);
-                return -99;
+                return Constants.ErrorCode;
             }
  
         }
@@ -1257,7 +1257,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception exp)
             {
                 ErrorMgt.WriteLog(exp);
-                return -99;
+                return Constants.ErrorCode;
             }
         }
         //FLTCandidateSubject_FetchByCandidateID

@@ -1222,7 +1222,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception ex)
             {
                 ErrorMgt.WriteLog(ex);
-                return -99;
+                return Constants.ErrorCode;
             }
             finally
             {
@@ -1243,7 +1243,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception ex)
             {
                 ErrorMgt.WriteLog(ex);
-                return -99;
+                return Constants.ErrorCode;
             }
             finally
             {
@@ -1264,7 +1264,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception ex)
             {
                 ErrorMgt.WriteLog(ex);
-                return -99;
+                return Constants.ErrorCode;
             }
             finally
             {
@@ -1285,7 +1285,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception ex)
             {
                 ErrorMgt.WriteLog(ex);
-                return -99;
+                return Constants.ErrorCode;
             }
             finally
             {
@@ -1306,7 +1306,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception ex)
             {
                 ErrorMgt.WriteLog(ex);
-                return -99;
+                return Constants.ErrorCode;
             }
             finally
             {
@@ -1327,7 +1327,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception ex)
             {
                 ErrorMgt.WriteLog(ex);
-                return -99;
+                return Constants.ErrorCode;
             }
             finally
             {
@@ -1348,7 +1348,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception ex)
             {
                 ErrorMgt.WriteLog(ex);
-                return -99;
+                return Constants.ErrorCode;
             }
             finally
             {
@@ -1402,7 +1402,7 @@ namespace FENDABEX.BECE.Client
             {
                 ErrorMgt.WriteLog(ex);
                 // Callers receive -99 instead of an identity when the insert fails.
-                return -99;
+                return Constants.ErrorCode;
             }
             finally
             {
@@ -1433,7 +1433,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception ex)
             {
                 ErrorMgt.WriteLog(ex);
-                return -99;
+                return Constants.ErrorCode;
             }
         }
 
@@ -1470,7 +1470,7 @@ namespace FENDABEX.BECE.Client
             catch (Exception ex)
             {
                 ErrorMgt.WriteLog(ex);
-                return -99;
+                return Constants.ErrorCode;
             }
         }
 
