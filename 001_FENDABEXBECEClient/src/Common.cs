@@ -23,16 +23,16 @@ namespace FENDABEX.BECE.Client
                     string gender = "";
                     switch (genderid)
                     {
-                        case 1:
-                        case 3:
-                        case 5:
-                        case 7:
+                        case Constants.Male:
+                        case Constants.Blind_Male:
+                        case Constants.Deaf_Male:
+                        case Constants.Physically_Handicapped_Male:
                             gender = "M";
                             break;
-                        case 2:
-                        case 4:
-                        case 6:
-                        case 8:
+                        case Constants.Female:
+                        case Constants.blind_Female:
+                        case Constants.Deaf_Female:
+                        case Constants.Physically_Handicapped_Female:
                             gender = "F";
                             break;
                     }
@@ -48,28 +48,28 @@ namespace FENDABEX.BECE.Client
                     string gender = "";
                     switch (genderid)
                     {
-                        case 1:
+                        case Constants.Male:
                             gender = "Male";
                             break;
-                        case 2:
+                        case Constants.Female:
                             gender = "Female";
                             break;
-                        case 3:
+                        case Constants.Blind_Male:
                             gender = "Blind Male";
                             break;
-                        case 4:
+                        case Constants.blind_Female:
                             gender = "Blind Female";
                             break;
-                        case 5:
+                        case Constants.Deaf_Male:
                             gender = "Deaf Male";
                             break;
-                        case 6:
+                        case Constants.Deaf_Female:
                             gender = "Deaf Female";
                             break;
-                        case 7:
+                        case Constants.Physically_Handicapped_Male:
                             gender = "Physically Handicapped Male";
                             break;
-                        case 8:
+                        case Constants.Physically_Handicapped_Female:
                             gender = "Physically Handicapped Female";
                             break;
                     }
@@ -86,28 +86,28 @@ namespace FENDABEX.BECE.Client
                     switch (sex)
                     {
                         case "Male":
-                            genderid = 1;
+                            genderid = Constants.Male;
                             break;
                         case "Female":
-                            genderid = 2;
+                            genderid = Constants.Female;
                             break;
                         case "Blind Male":
-                            genderid = 3;
+                            genderid = Constants.Blind_Male;
                             break;
                         case "Blind Female":
-                            genderid = 4;
+                            genderid = Constants.blind_Female;
                             break;
                         case "Deaf Male":
-                            genderid = 5;
+                            genderid = Constants.Deaf_Male;
                             break;
                         case "Deaf Female":
-                            genderid = 6;
+                            genderid = Constants.Deaf_Female;
                             break;
                         case "Physically Handicapped Male":
-                            genderid = 7;
+                            genderid = Constants.Physically_Handicapped_Male;
                             break;
                         case "Physically Handicapped Female":
-                            genderid = 8;
+                            genderid = Constants.Physically_Handicapped_Female;
                             break;
                     }
                     return genderid;

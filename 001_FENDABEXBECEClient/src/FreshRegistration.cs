@@ -21,7 +21,7 @@ namespace FENDABEX.BECE.Client
         public FreshRegistration()
         {
             InitializeComponent();
-            for (int i = 1; i <= 8; i++)
+            for (int i = Constants.Male; i <= Constants.Physically_Handicapped_Female; i++)
                 cboSex.Items.Add(Common.GetGendernameByID(i));
 
             List<ProxyClient.Disability> disabilities = WCFDB.FetchDisabilities();

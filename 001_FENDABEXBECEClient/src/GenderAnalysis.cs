@@ -140,11 +140,11 @@ namespace FENDABEX.BECE.Client
                     // the previous pick, or 0 before the first one.
                     if (genderName == "Male")
                     {
-                        genderType = 1;
+                        genderType = Constants.Male;
                     }
                     else if (genderName == "Female")
                     {
-                        genderType = 2;
+                        genderType = Constants.Female;
                     }
 
                     // The two group boxes overlap, so only one is shown at a time.

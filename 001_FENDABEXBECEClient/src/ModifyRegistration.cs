@@ -20,7 +20,7 @@ namespace FENDABEX.BECE.Client
         public ModifyRegistration()
         {
             InitializeComponent();
-            for (int i = 1; i <= 8; i++)
+            for (int i = Constants.Male; i <= Constants.Physically_Handicapped_Female; i++)
                 cboSex.Items.Add(Common.GetGendernameByID(i));
 
             List<ProxyClient.Disability> disabilities = WCFDB.FetchDisabilities();

@@ -1379,7 +1379,7 @@ namespace FENDABEX.BECE.Client
                 command.Parameters.Add(new OleDbParameter("@SchoolID", info.ID));
                 // Gender "m" or "M" maps to 1; any other value, including empty, maps to 2. A null
                 // gender throws and ends in the -99 path.
-                command.Parameters.Add(new OleDbParameter("@Sex", (_candidate.Gender.ToLower() == "m" ? 1 : 2)));
+                command.Parameters.Add(new OleDbParameter("@Sex", (_candidate.Gender.ToLower() == "m" ? Constants.Male : Constants.Female)));
                 command.Parameters.Add(new OleDbParameter("@DateOfBirth", _candidate.DOB));
                 command.Parameters.Add(new OleDbParameter("@CandidateName", _candidate.FullName));
                 // The registration date is today's local date as text, in day/month/year order
