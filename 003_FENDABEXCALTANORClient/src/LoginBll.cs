@@ -5,7 +5,7 @@ namespace FENDABEX.CALTANOR.Client
     public class LoginBll
     {
         /// <summary>
-        /// Check User Login(M1.01)
+        /// Check User Login
         /// </summary>
         /// <param name="Username">Username</param>
         /// <param name="Password">Password</param>
@@ -19,7 +19,7 @@ namespace FENDABEX.CALTANOR.Client
         }
 
         /// <summary>
-        /// Update New Password(M3.01)
+        /// Update New Password
         /// </summary>
         /// <param name="ID">Id</param>
         /// <param name="Password">Password</param>

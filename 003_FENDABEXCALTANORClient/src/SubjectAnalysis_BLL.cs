@@ -2,13 +2,9 @@ using System;
 
 namespace FENDABEX.CALTANOR.Client
 {
-    /// <summary>
-    /// M10.02
-    /// </summary>
     public class SubjectAnalysis_BLL
     {
         /// <summary>
-        /// M10.01
         /// This method calls class SubjectAnalysisDB to fetch subject count
         /// </summary>
         public static OperationResult FetchSubjectCount()
@@ -28,7 +24,6 @@ namespace FENDABEX.CALTANOR.Client
         }
 
         /// <summary>
-        /// M10.02
         /// This method calls class SubjectAnalysisDB to fetch candidate details by SubjectCode
         /// </summary>
         public static OperationResult FetchCandidate(string SubjectCode)
