@@ -69,7 +69,7 @@ namespace FENDABEX.BECE.Client
             lblSystemSettings.Text = "Pending...";
             lblDisable.Text = "Pending...";
             lblDisable.ForeColor = Color.Blue;
-            lblChoolChoice.ForeColor = Color.Blue; ;
+            lblChoolChoice.ForeColor = Color.Blue;
             lblSubjects.Text = "Pending...";
             lblSubjects.ForeColor = Color.Blue;
             lblSystemSettings.ForeColor = Color.Blue;

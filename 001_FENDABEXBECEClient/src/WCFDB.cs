@@ -518,7 +518,7 @@ namespace FENDABEX.BECE.Client
                 // Group and status get an explicit Int32 type, so the provider sends them as
                 // 32-bit integers.
                 OleDbParameter parm1 = new OleDbParameter("@Group", group);
-                parm1.DbType = DbType.Int32; ;
+                parm1.DbType = DbType.Int32;
                 command.Parameters.Add(parm1);
                 command.Parameters.Add(new OleDbParameter("@Abbr", abbr));
                 OleDbParameter parm2 = new OleDbParameter("@Status", status);

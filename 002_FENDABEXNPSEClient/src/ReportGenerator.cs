@@ -188,7 +188,6 @@ namespace FENDABEX.NPSE.Client
             var candidates = OperationsDB.FLTCandidate_FetchListByID(0).OrderBy(r => r.CandidateNumber).ToList();
             var schoolChoice = WCFDB.FetchSchoolOfChoice();
 
-             progressbar.Maximum = candidates.Count;
                         string subjectDiv = "";
             string dynsubjectdiv = "";
             string allAdmissionNotice = "";

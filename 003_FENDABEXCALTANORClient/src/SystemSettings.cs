@@ -68,7 +68,7 @@ namespace FENDABEX.CALTANOR.Client
             lblSystemSettings.Text = "Pending...";
             lblDisable.Text = "Pending...";
             lblDisable.ForeColor = Color.Blue;
-            lblApplicants.ForeColor = Color.Blue; ;
+            lblApplicants.ForeColor = Color.Blue;
             lblSubjects.Text = "Pending...";
             lblSubjects.ForeColor = Color.Blue;
             lblSystemSettings.ForeColor = Color.Blue;

@@ -1229,7 +1229,7 @@ namespace FENDABEX.CALTANOR.Client
         /// </summary>
         public static int Settings_DeleteAll(OleDbTransaction trans)
         {
-            OleDbConnection con = AppConnection.GetConnection(); ;
+            OleDbConnection con = AppConnection.GetConnection();
             try
             {
                 OleDbCommand cmd = trans == null ? new OleDbCommand("Settings_DeleteAll", con) : new OleDbCommand("Settings_DeleteAll", trans.Connection, trans);
@@ -1253,7 +1253,7 @@ namespace FENDABEX.CALTANOR.Client
         /// </summary>
         public static int Subject_DeleteAll(OleDbTransaction trans)
         {
-            OleDbConnection con = AppConnection.GetConnection(); ;
+            OleDbConnection con = AppConnection.GetConnection();
             try
             {
                 OleDbCommand cmd = trans == null ? new OleDbCommand("FLTSubject_DeleteAll", con) : new OleDbCommand("FLTSubject_DeleteAll", trans.Connection, trans);
@@ -1277,7 +1277,7 @@ namespace FENDABEX.CALTANOR.Client
         /// </summary>
         public static int CandidateCA_DeleteAll(OleDbTransaction trans)
         {
-            OleDbConnection con = AppConnection.GetConnection(); ;
+            OleDbConnection con = AppConnection.GetConnection();
             try
             {
                 OleDbCommand cmd = trans == null ? new OleDbCommand("FLTCandidateCA_DeleteAll", con) : new OleDbCommand("FLTCandidateCA_DeleteAll", trans.Connection, trans);
@@ -1378,7 +1378,7 @@ namespace FENDABEX.CALTANOR.Client
             int _applicantID = 0;
             var school = OperationsDB.SchoolInfo();
             
-            OleDbConnection conRaltevan = AppConnection.GetRawConnection(); ;
+            OleDbConnection conRaltevan = AppConnection.GetRawConnection();
 
             try
             {
