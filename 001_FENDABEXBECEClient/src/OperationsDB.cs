@@ -113,7 +113,6 @@ namespace FENDABEX.BECE.Client
         public static int FLTUsers_Insert(UsersInfo inf)
         {
             // Returns the new user's ID, or -99 after any failure is logged.
-            DateTime CurrentDate = DateTime.Now;
 
             OleDbCommand command = new OleDbCommand();
             command = AppConnection.GetConnection().CreateCommand();
@@ -136,7 +135,7 @@ namespace FENDABEX.BECE.Client
                 command.Parameters.Add(new OleDbParameter("@Role", inf.Role));
                 command.Parameters.Add(new OleDbParameter("@PasswordReset", inf.PasswordReset));
 
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 // SelectIdentity runs on the same command, and so on the connection that just did
                 // the insert. Clear removes the eight insert values, so none are passed to it. Its
                 // scalar is returned as the new user's ID.
@@ -159,7 +158,6 @@ namespace FENDABEX.BECE.Client
         {
             // Returns 1 once the update runs, whether or not a row matched inf.ID, and -99 on
             // failure.
-            DateTime CurrentDate = DateTime.Now;
 
             OleDbCommand command = new OleDbCommand();
             command = AppConnection.GetConnection().CreateCommand();
@@ -182,7 +180,7 @@ namespace FENDABEX.BECE.Client
                 // positional binding.
                 command.Parameters.Add(new OleDbParameter("@ID", inf.ID));
 
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 retVal = 1;
             }
             catch (Exception exp)
@@ -616,7 +614,7 @@ namespace FENDABEX.BECE.Client
                 cmd.Parameters.Add(new OleDbParameter("@CAUploadEndDate", settings.CAUploadEndDate));
                 cmd.Parameters.Add(new OleDbParameter("@Session", settings.Session));
 
-                int rowseffected = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 retVal = 1;
             }
             catch (Exception exp)
@@ -645,7 +643,7 @@ namespace FENDABEX.BECE.Client
                 cmd.Parameters.Add(new OleDbParameter("@SchoolName", schoolname));
                 cmd.Parameters.Add(new OleDbParameter("@SchoolCode", schoolcode));
 
-                int rowseffected = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 retVal = 1;
             }
             catch (Exception exp)
@@ -667,7 +665,7 @@ namespace FENDABEX.BECE.Client
                 command.CommandType = CommandType.StoredProcedure;
                 command.Parameters.Add(new OleDbParameter("@CandidateID", CandidateID));
                 command.Parameters.Add(new OleDbParameter("@SubjectCode", subjectcode));
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception exp)
@@ -696,7 +694,7 @@ namespace FENDABEX.BECE.Client
                 OleDbParameter nameparam = new OleDbParameter("@Status", status);
                 nameparam.DbType = DbType.Int32;
                 cmd.Parameters.Add(nameparam);
-                int rowseffected = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 retVal = 1;
 
             }
@@ -719,7 +717,7 @@ namespace FENDABEX.BECE.Client
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.Add(new OleDbParameter("@Code", SchoolCode));
                 cmd.Parameters.Add(new OleDbParameter("@Name", SchoolName));
-                int rowseffected = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 retVal = 1;                
             }
             catch (Exception exp)
@@ -830,7 +828,7 @@ namespace FENDABEX.BECE.Client
                 OleDbCommand command = new OleDbCommand("FLTCandidate_DeleteByID", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 command.Parameters.Add(new OleDbParameter("@ID", CandidateID));
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception exp)
@@ -847,7 +845,7 @@ namespace FENDABEX.BECE.Client
                 // Runs inside trans with no parameters. A null trans ends in -99.
                 OleDbCommand command = new OleDbCommand("Settings_Delete", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception exp)
@@ -864,7 +862,7 @@ namespace FENDABEX.BECE.Client
                 // Runs inside trans with no parameters. A null trans ends in -99.
                 OleDbCommand command = new OleDbCommand("FLTSubject_Delete", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception exp)
@@ -915,7 +913,7 @@ namespace FENDABEX.BECE.Client
                 command.Parameters.Add(new OleDbParameter("@SchoolChoiceID2", _candidate.SchoolOfChoiceID2));
                 command.Parameters.Add(new OleDbParameter("@SchoolChoiceCode3", _candidate.SchoolOfChoice3));
                 command.Parameters.Add(new OleDbParameter("@SchoolChoiceID3", _candidate.SchoolOfChoiceID3));
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 // As in FLTUsers_Insert, SelectIdentity runs on the command that did the insert,
                 // which is bound to trans when one is given. The parameters are cleared first so
@@ -992,7 +990,7 @@ namespace FENDABEX.BECE.Client
                 command.Parameters.Add(new OleDbParameter("@SchoolOfChoiceCode3 ", _candidate.SchoolOfChoice3));
                 command.Parameters.Add(new OleDbParameter("@SchoolOfChoiceID3", _candidate.SchoolOfChoiceID3));
                 command.Parameters.Add(new OleDbParameter("@ID", _candidate.ID));
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 return _candidate.ID;
             }
@@ -1020,7 +1018,7 @@ namespace FENDABEX.BECE.Client
 
                     Updatecommand.Parameters.Add(new OleDbParameter("@IndexNumber", IndexNo));
                     Updatecommand.Parameters.Add(new OleDbParameter("@ID", ID));
-                    int rowseffected = Updatecommand.ExecuteNonQuery();
+                    Updatecommand.ExecuteNonQuery();
                     return 1;
 
                 }
@@ -1186,7 +1184,7 @@ namespace FENDABEX.BECE.Client
                 OleDbCommand command = new OleDbCommand("FLTCandidateSubject_DeleteByCandidateID", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 command.Parameters.Add(new OleDbParameter("@CandidateID", CandidateID));
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception exp)

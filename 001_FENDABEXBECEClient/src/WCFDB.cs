@@ -26,7 +26,6 @@ namespace FENDABEX.BECE.Client
         /// </summary>
         public static int InserSchoolChoice(string SchoolCode, string SchoolName, int Status, int Category)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             conn.Open();
@@ -70,7 +69,6 @@ namespace FENDABEX.BECE.Client
         /// </summary>
         public static int UpdateSchoolChoice(string SchoolCode, string SchoolName, int Status, int Category)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             conn.Open();
@@ -207,7 +205,6 @@ namespace FENDABEX.BECE.Client
         /// </summary>
         public static int DeleteSchoolSubjects()
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             conn.Open();            
@@ -237,7 +234,6 @@ namespace FENDABEX.BECE.Client
         /// </summary>
         public static int InsertSchoolSubject(string SchoolCode, string SubjectCode)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             conn.Open();
@@ -361,7 +357,6 @@ namespace FENDABEX.BECE.Client
         /// </summary>
         public static int UpdateSchool(string SchoolCode, string SchoolName, int SchoolType)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             conn.Open();            
@@ -465,7 +460,6 @@ namespace FENDABEX.BECE.Client
         /// </summary>
         internal static int UpdateSubject(string code, string name, string abbr, int group, int status)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             conn.Open();
@@ -502,7 +496,6 @@ namespace FENDABEX.BECE.Client
         /// </summary>
         internal static int InsertSubject(string code, string name, string abbr, int group, int status)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             conn.Open();
@@ -579,7 +572,6 @@ namespace FENDABEX.BECE.Client
         internal static int UpdateSesssion( string session, DateTime StartDate, DateTime EndDate, 
             DateTime CAUploadDate, string Fee, int MaxSubjectCount)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             command = AppConnection.GetConnection().CreateCommand();
             int retVal = 0;
@@ -616,7 +608,6 @@ namespace FENDABEX.BECE.Client
         internal static int InsertSession(string session, DateTime StartDate, DateTime EndDate, 
             DateTime CAUploadDate, string Fee, int MaxSubjectCount)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             command = AppConnection.GetConnection().CreateCommand();
             int retVal = 0;
@@ -1008,7 +999,6 @@ namespace FENDABEX.BECE.Client
         /// </summary>
         internal static int UpdateCandidateCAStatus(string id, int status)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             // The connection is opened only when it is not already open, so one handed back open
@@ -1045,7 +1035,6 @@ namespace FENDABEX.BECE.Client
         /// </summary>
         internal static int UpdateCandidateStatus(string id, int status)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             if (conn.State != ConnectionState.Open)
@@ -1078,7 +1067,6 @@ namespace FENDABEX.BECE.Client
         /// </summary>
         internal static void UpdateCandidateCA(int caID, string yr1, int status)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             if (conn.State != ConnectionState.Open)
@@ -1216,7 +1204,7 @@ namespace FENDABEX.BECE.Client
             {
                 OleDbCommand command = trans == null ? new OleDbCommand("Settings_DeleteAll", conn) : new OleDbCommand("Settings_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
-                int retVal = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1237,7 +1225,7 @@ namespace FENDABEX.BECE.Client
             {
                 OleDbCommand command = trans == null ? new OleDbCommand("FLTSubject_DeleteAll", conn) : new OleDbCommand("FLTSubject_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
-                int retVal = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1258,7 +1246,7 @@ namespace FENDABEX.BECE.Client
             {
                 OleDbCommand command = trans == null ? new OleDbCommand("FLTSchoolOfChoice_DeleteAll", conn) : new OleDbCommand("FLTSchoolOfChoice_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
-                int retVal = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1279,7 +1267,7 @@ namespace FENDABEX.BECE.Client
             {
                 OleDbCommand command = trans == null ? new OleDbCommand("FLTCandidateCA_DeleteAll", conn) : new OleDbCommand("FLTCandidateCA_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
-                int retVal = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1300,7 +1288,7 @@ namespace FENDABEX.BECE.Client
             {
                 OleDbCommand command = trans == null ? new OleDbCommand("FLTCandidate_DeleteAll", conn) : new OleDbCommand("FLTCandidate_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
-                int retVal = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1321,7 +1309,7 @@ namespace FENDABEX.BECE.Client
             {
                 OleDbCommand command = trans == null ? new OleDbCommand("FLTCandidateSubject_DeleteAll", conn) : new OleDbCommand("FLTCandidateSubject_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
-                int retVal = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1342,7 +1330,7 @@ namespace FENDABEX.BECE.Client
             {
                 OleDbCommand command = trans == null ? new OleDbCommand("FLTCandidateMaster_Delete", conn) : new OleDbCommand("FLTCandidateMaster_Delete", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
-                int retVal = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1388,7 +1376,7 @@ namespace FENDABEX.BECE.Client
                 // SerialNo fills the candidate number.
                 command.Parameters.Add(new OleDbParameter("@CandidateNumber", _candidate.SerialNo));
                 
-                int num = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 
                 // The identity query reuses the same command. It therefore runs on the same
                 // connection and, when a transaction is given, inside that transaction.
@@ -1426,7 +1414,7 @@ namespace FENDABEX.BECE.Client
                     command = new OleDbCommand("Disability_Delete", trans.Connection, trans);
 
                 command.CommandType = CommandType.StoredProcedure;
-                int retVal = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 return 1;
             }
@@ -1459,7 +1447,7 @@ namespace FENDABEX.BECE.Client
                 command.Parameters.Add(new OleDbParameter("@Disability", disability.Disability1));
                 command.Parameters.Add(new OleDbParameter("@Status", disability.Status));
 
-                int num = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 command.CommandText = "SelectIdentity";
                 command.Parameters.Clear();
@@ -1524,7 +1512,6 @@ namespace FENDABEX.BECE.Client
         /// </summary>
         internal static void DeletePapers()
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             conn.Open();
@@ -1567,7 +1554,7 @@ namespace FENDABEX.BECE.Client
                 // codeNumber goes to the paper number. The order is subject, paper code, name,
                 // number.
                 command.Parameters.Add(new OleDbParameter("@PaperNumber", codeNumber));
-                int num = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 command.CommandText = "SelectIdentity";
                 command.Parameters.Clear();
                 retVal = Common.GetIntegerValue(command.ExecuteScalar());

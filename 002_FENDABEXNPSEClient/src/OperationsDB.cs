@@ -74,7 +74,6 @@ namespace FENDABEX.NPSE.Client
         public static int FLTUsers_Insert(UsersInfo inf)
         {
             // Returns the new user's ID, or -99 after any failure is logged.
-            DateTime CurrentDate = DateTime.Now;
 
             OleDbCommand command = new OleDbCommand();
             command = AppConnection.GetConnection().CreateCommand();
@@ -97,7 +96,7 @@ namespace FENDABEX.NPSE.Client
                 command.Parameters.Add(new OleDbParameter("@Role", inf.Role));
                 command.Parameters.Add(new OleDbParameter("@PasswordReset", inf.PasswordReset));
 
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 // SelectIdentity runs on the same command, and so on the connection that just did
                 // the insert. Clear removes the eight insert values, so none are passed to it. Its
                 // scalar is returned as the new user's ID.
@@ -120,7 +119,6 @@ namespace FENDABEX.NPSE.Client
         {
             // Returns 1 once the update runs, whether or not a row matched inf.ID, and -99 on
             // failure.
-            DateTime CurrentDate = DateTime.Now;
 
             OleDbCommand command = new OleDbCommand();
             command = AppConnection.GetConnection().CreateCommand();
@@ -143,7 +141,7 @@ namespace FENDABEX.NPSE.Client
                 // positional binding.
                 command.Parameters.Add(new OleDbParameter("@ID", inf.ID));
 
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 retVal = 1;
             }
             catch (Exception exp)
@@ -542,7 +540,7 @@ namespace FENDABEX.NPSE.Client
                 cmd.Parameters.Add(new OleDbParameter("@CAUploadEndDate", settings.CAUploadEndDate));
                 cmd.Parameters.Add(new OleDbParameter("@Session", settings.Session));
 
-                int rowseffected = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 retVal = 1;
             }
             catch (Exception exp)
@@ -565,7 +563,7 @@ namespace FENDABEX.NPSE.Client
                 command.CommandType = CommandType.StoredProcedure;
                 command.Parameters.Add(new OleDbParameter("@CandidateID", CandidateID));
                 command.Parameters.Add(new OleDbParameter("@SubjectCode", subjectcode));
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception exp)
@@ -674,7 +672,7 @@ namespace FENDABEX.NPSE.Client
                 OleDbCommand command = new OleDbCommand("FLTCandidate_DeleteByID", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 command.Parameters.Add(new OleDbParameter("@ID", CandidateID));
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception exp)
@@ -725,7 +723,7 @@ namespace FENDABEX.NPSE.Client
                 command.Parameters.Add(new OleDbParameter("@SchoolChoiceID2", _candidate.SchoolOfChoiceID2));
                 command.Parameters.Add(new OleDbParameter("@SchoolChoiceCode3", _candidate.SchoolOfChoice3));
                 command.Parameters.Add(new OleDbParameter("@SchoolChoiceID3", _candidate.SchoolOfChoiceID3));
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 // As in FLTUsers_Insert, SelectIdentity runs on the command that did the insert,
                 // which is bound to trans when one is given. The parameters are cleared first so
@@ -802,7 +800,7 @@ namespace FENDABEX.NPSE.Client
                 command.Parameters.Add(new OleDbParameter("@SchoolOfChoiceCode3 ", _candidate.SchoolOfChoice3));
                 command.Parameters.Add(new OleDbParameter("@SchoolOfChoiceID3", _candidate.SchoolOfChoiceID3));
                 command.Parameters.Add(new OleDbParameter("@ID", _candidate.ID));
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 return _candidate.ID;
             }
@@ -893,7 +891,7 @@ namespace FENDABEX.NPSE.Client
 
                     Updatecommand.Parameters.Add(new OleDbParameter("@IndexNumber", IndexNo));
                     Updatecommand.Parameters.Add(new OleDbParameter("@ID", ID));
-                    int rowseffected = Updatecommand.ExecuteNonQuery();
+                    Updatecommand.ExecuteNonQuery();
                     return 1;
 
                 }
@@ -1006,7 +1004,7 @@ namespace FENDABEX.NPSE.Client
                 OleDbCommand command = new OleDbCommand("FLTCandidateSubject_DeleteByCandidateID", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 command.Parameters.Add(new OleDbParameter("@CandidateID", CandidateID));
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception exp)

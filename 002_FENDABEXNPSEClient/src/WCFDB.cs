@@ -272,7 +272,6 @@ namespace FENDABEX.NPSE.Client
         /// </summary>
         internal static int UpdateCandidateStatus(string id, int status)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             if (conn.State != ConnectionState.Open)
@@ -440,7 +439,6 @@ namespace FENDABEX.NPSE.Client
         /// </summary>
         internal static int UpdateCandidateCAStatus(string id, int status)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             // The connection is opened only when it is not already open, so one handed back open
@@ -477,7 +475,6 @@ namespace FENDABEX.NPSE.Client
         /// </summary>
         internal static void UpdateCandidateCA(int caID, string yr1, int status)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             if (conn.State != ConnectionState.Open)
@@ -553,7 +550,7 @@ namespace FENDABEX.NPSE.Client
                     command = new OleDbCommand("Disability_Delete", trans.Connection, trans);
 
                 command.CommandType = CommandType.StoredProcedure;
-                int retVal = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 return 1;
             }
@@ -586,7 +583,7 @@ namespace FENDABEX.NPSE.Client
                 command.Parameters.Add(new OleDbParameter("@Disability", disability.Disability1));
                 command.Parameters.Add(new OleDbParameter("@Status", disability.Status));
 
-                int num = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 command.CommandText = "SelectIdentity";
                 command.Parameters.Clear();
@@ -608,7 +605,6 @@ namespace FENDABEX.NPSE.Client
         internal static int UpdateSesssion( string session, DateTime StartDate, DateTime EndDate, 
             DateTime CAUploadDate, string Fee, int MaxSubjectCount)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             command = AppConnection.GetConnection().CreateCommand();
             int retVal = 0;
@@ -645,7 +641,6 @@ namespace FENDABEX.NPSE.Client
         internal static int InsertSession(string session, DateTime StartDate, DateTime EndDate, 
             DateTime CAUploadDate, string Fee, int MaxSubjectCount)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             command = AppConnection.GetConnection().CreateCommand();
             int retVal = 0;
@@ -744,7 +739,6 @@ namespace FENDABEX.NPSE.Client
         /// </summary>
         internal static int UpdateSubject(string code, string name, string abbr, int group, int status)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             conn.Open();
@@ -781,7 +775,6 @@ namespace FENDABEX.NPSE.Client
         /// </summary>
         internal static int InsertSubject(string code, string name, string abbr, int group, int status)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             conn.Open();
@@ -822,7 +815,6 @@ namespace FENDABEX.NPSE.Client
         /// </summary>
         internal static void DeletePapers()
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             conn.Open();
@@ -865,7 +857,7 @@ namespace FENDABEX.NPSE.Client
                 // codeNumber goes to the paper number. The order is subject, paper code, name,
                 // number.
                 command.Parameters.Add(new OleDbParameter("@PaperNumber", codeNumber));
-                int num = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 command.CommandText = "SelectIdentity";
                 command.Parameters.Clear();
                 retVal = Common.GetIntegerValue(command.ExecuteScalar());
@@ -938,7 +930,6 @@ namespace FENDABEX.NPSE.Client
         /// </summary>
         public static int UpdateSchoolChoice(string SchoolCode, string SchoolName, int Status, int Category)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             conn.Open();
@@ -977,7 +968,6 @@ namespace FENDABEX.NPSE.Client
         /// </summary>
         public static int InserSchoolChoice(string SchoolCode, string SchoolName, int Status, int Category)
         {
-            DateTime now1 = DateTime.Now;
             OleDbCommand command = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             conn.Open();
@@ -1027,7 +1017,7 @@ namespace FENDABEX.NPSE.Client
             {
                 OleDbCommand command = trans == null ? new OleDbCommand("Settings_DeleteAll", conn) : new OleDbCommand("Settings_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
-                int retVal = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1048,7 +1038,7 @@ namespace FENDABEX.NPSE.Client
             {
                 OleDbCommand command = trans == null ? new OleDbCommand("FLTSubject_DeleteAll", conn) : new OleDbCommand("FLTSubject_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
-                int retVal = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1069,7 +1059,7 @@ namespace FENDABEX.NPSE.Client
             {
                 OleDbCommand command = trans == null ? new OleDbCommand("FLTSchoolOfChoice_DeleteAll", conn) : new OleDbCommand("FLTSchoolOfChoice_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
-                int retVal = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1090,7 +1080,7 @@ namespace FENDABEX.NPSE.Client
             {
                 OleDbCommand command = trans == null ? new OleDbCommand("FLTCandidateCA_DeleteAll", conn) : new OleDbCommand("FLTCandidateCA_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
-                int retVal = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1111,7 +1101,7 @@ namespace FENDABEX.NPSE.Client
             {
                 OleDbCommand command = trans == null ? new OleDbCommand("FLTCandidate_DeleteAll", conn) : new OleDbCommand("FLTCandidate_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
-                int retVal = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1132,7 +1122,7 @@ namespace FENDABEX.NPSE.Client
             {
                 OleDbCommand command = trans == null ? new OleDbCommand("FLTCandidateSubject_DeleteAll", conn) : new OleDbCommand("FLTCandidateSubject_DeleteAll", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
-                int retVal = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1153,7 +1143,7 @@ namespace FENDABEX.NPSE.Client
             {
                 OleDbCommand command = trans == null ? new OleDbCommand("FLTCandidateMaster_Delete", conn) : new OleDbCommand("FLTCandidateMaster_Delete", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
-                int retVal = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)

@@ -123,7 +123,6 @@ namespace FENDABEX.CALTANOR.Client
         public static int FLTUsers_Insert(UsersInfo inf)
         {
             // Returns the new user's ID, or -99 after any failure is logged.
-            DateTime CurrentDate = DateTime.Now;
 
             OleDbCommand command = new OleDbCommand();
             command = AppConnection.GetConnection().CreateCommand();
@@ -146,7 +145,7 @@ namespace FENDABEX.CALTANOR.Client
                 command.Parameters.Add(new OleDbParameter("@Role", inf.Role));
                 command.Parameters.Add(new OleDbParameter("@PasswordReset", inf.PasswordReset));
 
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 // SelectIdentity runs on the same command, and so on the connection that just did
                 // the insert. Clear removes the eight insert values, so none are passed to it. Its
                 // scalar is returned as the new user's ID.
@@ -169,7 +168,6 @@ namespace FENDABEX.CALTANOR.Client
         {
             // Returns 1 once the update runs, whether or not a row matched inf.ID, and -99 on
             // failure.
-            DateTime CurrentDate = DateTime.Now;
 
             OleDbCommand command = new OleDbCommand();
             command = AppConnection.GetConnection().CreateCommand();
@@ -192,7 +190,7 @@ namespace FENDABEX.CALTANOR.Client
                 // positional binding.
                 command.Parameters.Add(new OleDbParameter("@ID", inf.ID));
 
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 retVal = 1;
             }
             catch (Exception exp)
@@ -495,7 +493,7 @@ namespace FENDABEX.CALTANOR.Client
 
                     Updatecommand.Parameters.Add(new OleDbParameter("@IndexNumber", IndexNo));
                     Updatecommand.Parameters.Add(new OleDbParameter("@ID", ID));
-                    int rowseffected = Updatecommand.ExecuteNonQuery();
+                    Updatecommand.ExecuteNonQuery();
                     return 1;
 
                 }
@@ -599,7 +597,7 @@ namespace FENDABEX.CALTANOR.Client
                 command.CommandType = CommandType.StoredProcedure;
                 command.Parameters.Add(new OleDbParameter("@CandidateID", CandidateID));
                 command.Parameters.Add(new OleDbParameter("@SubjectCode", subjectcode));
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception exp)
@@ -694,7 +692,7 @@ namespace FENDABEX.CALTANOR.Client
                 OleDbCommand command = new OleDbCommand("FLTCandidate_DeleteByID", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 command.Parameters.Add(new OleDbParameter("@ID", CandidateID));
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception exp)
@@ -738,7 +736,7 @@ namespace FENDABEX.CALTANOR.Client
                 command.Parameters.Add(new OleDbParameter("@Session", _candidate.Session));
                 command.Parameters.Add(new OleDbParameter("@NIN", _candidate.NIN));
                 command.Parameters.Add(new OleDbParameter("@CassRef", _candidate.CassRef));
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 command.CommandText = "SelectIdentity";
                 command.Parameters.Clear();
@@ -780,7 +778,7 @@ namespace FENDABEX.CALTANOR.Client
                 command.Parameters.Add(new OleDbParameter("@Status", _candidate.Status));
                 command.Parameters.Add(new OleDbParameter("@NIN", _candidate.NIN));
                 command.Parameters.Add(new OleDbParameter("@ID", _candidate.ID));
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 return _candidate.ID;
             }
@@ -800,7 +798,7 @@ namespace FENDABEX.CALTANOR.Client
                 OleDbCommand command = new OleDbCommand("FLTCandidateSubject_DeleteByCandidateID", trans.Connection, trans);
                 command.CommandType = CommandType.StoredProcedure;
                 command.Parameters.Add(new OleDbParameter("@CandidateID", CandidateID));
-                int rowseffected = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception exp)

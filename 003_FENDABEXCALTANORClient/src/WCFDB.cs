@@ -72,7 +72,6 @@ namespace FENDABEX.CALTANOR.Client
             var app = FetchByCASSRef(applicant.cassRefNo);
             if (app == null)
             {
-                DateTime now = DateTime.Now;
                 OleDbCommand cmd = new OleDbCommand();
 
                 OleDbConnection conn = AppConnection.GetRawConnection();
@@ -136,7 +135,6 @@ namespace FENDABEX.CALTANOR.Client
         /// </summary>
         internal static int UpdateApplicant(Applicant model)
         {
-            DateTime now = DateTime.Now;
             OleDbCommand cmd = new OleDbCommand();
 
             OleDbConnection conn = AppConnection.GetRawConnection();
@@ -196,7 +194,6 @@ namespace FENDABEX.CALTANOR.Client
 
         public static int InsertSchool(string SchoolCode, string SchoolName, int SchoolType)
         {
-            DateTime now = DateTime.Now;
             OleDbCommand cmd = new OleDbCommand();
 
             OleDbConnection conn = AppConnection.GetRawConnection();
@@ -235,7 +232,6 @@ namespace FENDABEX.CALTANOR.Client
         /// </summary>
         public static int DeleteSchoolSubjects()
         {
-            DateTime now = DateTime.Now;
             OleDbCommand cmd = new OleDbCommand();
 
             OleDbConnection conn = AppConnection.GetRawConnection();
@@ -265,7 +261,6 @@ namespace FENDABEX.CALTANOR.Client
         /// </summary>
         public static int InsertSchoolSubject(string SchoolCode, string SubjectCode)
         {
-            DateTime now = DateTime.Now;
             OleDbCommand cmd = new OleDbCommand();
 
             OleDbConnection conn = AppConnection.GetRawConnection();
@@ -395,7 +390,6 @@ namespace FENDABEX.CALTANOR.Client
         /// </summary>
         public static int UpdateSchool(string SchoolCode, string SchoolName, int SchoolType)
         {
-            DateTime now = DateTime.Now;
             OleDbCommand cmd = new OleDbCommand();
 
             OleDbConnection conn = AppConnection.GetRawConnection();
@@ -498,7 +492,6 @@ namespace FENDABEX.CALTANOR.Client
         internal static int UpdateSubject(string code, string name, string abbr,
             int group, int status)
         {
-            DateTime now = DateTime.Now;
             OleDbCommand cmd = new OleDbCommand();
 
             OleDbConnection conn = AppConnection.GetRawConnection();
@@ -536,7 +529,6 @@ namespace FENDABEX.CALTANOR.Client
         /// </summary>
         internal static int InsertSubject(string code, string name, string abbr, int group, int status)
         {
-            DateTime now = DateTime.Now;
             OleDbCommand cmd = new OleDbCommand();
 
             OleDbConnection conn = AppConnection.GetRawConnection();
@@ -608,7 +600,6 @@ namespace FENDABEX.CALTANOR.Client
         internal static int UpdateSesssion(string session, DateTime StartDate, DateTime EndDate, 
             DateTime CAUploadDate, string Fee, int MaxSubjectCount)
         {
-            DateTime now = DateTime.Now;
             OleDbCommand cmd = new OleDbCommand();
 
             cmd = AppConnection.GetConnection().CreateCommand();
@@ -646,7 +637,6 @@ namespace FENDABEX.CALTANOR.Client
         internal static int InsertSession(string session, DateTime StartDate, DateTime EndDate, 
             DateTime CAUploadDate, string Fee, int MaxSubjectCount)
         {
-            DateTime now = DateTime.Now;
             OleDbCommand cmd = new OleDbCommand();
             cmd = AppConnection.GetConnection().CreateCommand();
             int _id = 0;
@@ -1015,7 +1005,6 @@ namespace FENDABEX.CALTANOR.Client
         /// </summary>
         internal static int UpdateCandidateCAStatus(string id, int status)
         {
-            DateTime now = DateTime.Now;
             OleDbCommand cmd = new OleDbCommand();
 
             OleDbConnection conn = AppConnection.GetRawConnection();
@@ -1053,7 +1042,6 @@ namespace FENDABEX.CALTANOR.Client
         /// </summary>
         internal static int UpdateCandidateStatus(string id, int status)
         {
-            DateTime now = DateTime.Now;
             OleDbCommand cmd = new OleDbCommand();
 
             OleDbConnection conn = AppConnection.GetRawConnection();
@@ -1096,7 +1084,6 @@ namespace FENDABEX.CALTANOR.Client
             // hold. For example 70 + 65 + 62 = 197 gives 65, not 65.67.
             int Aggregate = sum / 3;
 
-            DateTime now = DateTime.Now;
             OleDbCommand cmd = new OleDbCommand();
 
             OleDbConnection conn = AppConnection.GetRawConnection();
@@ -1234,7 +1221,7 @@ namespace FENDABEX.CALTANOR.Client
             {
                 OleDbCommand cmd = trans == null ? new OleDbCommand("Settings_DeleteAll", con) : new OleDbCommand("Settings_DeleteAll", trans.Connection, trans);
                 cmd.CommandType = CommandType.StoredProcedure;
-                int ret = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1258,7 +1245,7 @@ namespace FENDABEX.CALTANOR.Client
             {
                 OleDbCommand cmd = trans == null ? new OleDbCommand("FLTSubject_DeleteAll", con) : new OleDbCommand("FLTSubject_DeleteAll", trans.Connection, trans);
                 cmd.CommandType = CommandType.StoredProcedure;
-                int ret = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1282,7 +1269,7 @@ namespace FENDABEX.CALTANOR.Client
             {
                 OleDbCommand cmd = trans == null ? new OleDbCommand("FLTCandidateCA_DeleteAll", con) : new OleDbCommand("FLTCandidateCA_DeleteAll", trans.Connection, trans);
                 cmd.CommandType = CommandType.StoredProcedure;
-                int ret = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1306,7 +1293,7 @@ namespace FENDABEX.CALTANOR.Client
             {
                 OleDbCommand cmd = trans == null ? new OleDbCommand("FLTCandidate_DeleteAll", con) : new OleDbCommand("FLTCandidate_DeleteAll", trans.Connection, trans);
                 cmd.CommandType = CommandType.StoredProcedure;
-                int ret = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1330,7 +1317,7 @@ namespace FENDABEX.CALTANOR.Client
             {
                 OleDbCommand cmd = trans == null ? new OleDbCommand("FLTCandidateSubject_DeleteAll", con) : new OleDbCommand("FLTCandidateSubject_DeleteAll", trans.Connection, trans);
                 cmd.CommandType = CommandType.StoredProcedure;
-                int ret = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1354,7 +1341,7 @@ namespace FENDABEX.CALTANOR.Client
             {
                 OleDbCommand cmd = trans == null ? new OleDbCommand("FLTCandidateMaster_Delete", con) : new OleDbCommand("FLTCandidateMaster_Delete", trans.Connection, trans);
                 cmd.CommandType = CommandType.StoredProcedure;
-                int ret = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1404,7 +1391,7 @@ namespace FENDABEX.CALTANOR.Client
                 // regional settings.
                 cmd.Parameters.Add(new OleDbParameter("@RegDate", DateTime.Now.ToString("dd/MM/yyyy")));
                 cmd.Parameters.Add(new OleDbParameter("@CandidateNumber", _candidate.SerialNo));
-                int ret = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
 
                 // Runs on the command's connection straight after the insert, before anything else
                 // uses it. The parameters are cleared first because SelectIdentity takes none.
@@ -1440,7 +1427,7 @@ namespace FENDABEX.CALTANOR.Client
                 else
                     cmd = new OleDbCommand("Disability_Delete", trans.Connection, trans);
                 cmd.CommandType = CommandType.StoredProcedure;
-                int ret = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
                 return 1;
             }
             catch (Exception ex)
@@ -1474,7 +1461,7 @@ namespace FENDABEX.CALTANOR.Client
                 cmd.Parameters.Add(new OleDbParameter("@Code", disability.Code));
                 cmd.Parameters.Add(new OleDbParameter("@Disability", disability.Disability1));
                 cmd.Parameters.Add(new OleDbParameter("@Status", disability.Status));
-                int ret = cmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
 
                 cmd.CommandText = "SelectIdentity";
                 cmd.Parameters.Clear();
@@ -1535,7 +1522,6 @@ namespace FENDABEX.CALTANOR.Client
         /// </summary>
         internal static void DeletePapers()
         {
-            DateTime now = DateTime.Now;
             OleDbCommand cmd = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             conn.Open();
@@ -1561,7 +1547,6 @@ namespace FENDABEX.CALTANOR.Client
 
         internal static void InsertSubjectPaper(string subjectCode, string paperCode, string paperName, string codeNumber)
         {
-            DateTime now = DateTime.Now;
             OleDbCommand cmd = new OleDbCommand();
             OleDbConnection conn = AppConnection.GetRawConnection();
             conn.Open();
