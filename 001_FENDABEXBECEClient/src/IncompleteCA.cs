@@ -292,8 +292,8 @@ namespace FENDABEX.BECE.Client
                         {
                             // The accepted range is 0 to 100 inclusive: "85" passes, "101" or "-1"
                             // is cleared.
-                            int num = Common.GetIntegerValue(result);
-                            if (num < 0 || num > 100)
+                            int score = Common.GetIntegerValue(result);
+                            if (score < 0 || score > 100)
                             {
                                 MessageBox.Show("Please, specify a valid integer between 1 and 100!", "Error!");
                                 dataGridView1[e.ColumnIndex, e.RowIndex].Value = "";

@@ -56,8 +56,8 @@ namespace FENDABEX.NPSE.Client
         private void dgvCA_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             string result = Common.GetStringValue(dgvCA[e.ColumnIndex, e.RowIndex].EditedFormattedValue);
-            int num;
-            if (result != string.Empty && (!int.TryParse(result, out num) || num < 0 || num > 100))
+            int score;
+            if (result != string.Empty && (!int.TryParse(result, out score) || score < 0 || score > 100))
             {
                 MessageBox.Show("Please, specify a valid integer between 1 and 100!", "Error!");
                 dgvCA[e.ColumnIndex, e.RowIndex].Value = "";

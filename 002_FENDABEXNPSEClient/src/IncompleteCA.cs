@@ -254,8 +254,8 @@ namespace FENDABEX.NPSE.Client
                     {
                         if (result != string.Empty)
                         {
-                            int num = Common.GetIntegerValue(result);
-                            if (num < 0 || num > 100)
+                            int score = Common.GetIntegerValue(result);
+                            if (score < 0 || score > 100)
                             {
                                 MessageBox.Show("Please, specify a valid integer between 1 and 100!", "Error!");
                                 dataGridView1[e.ColumnIndex, e.RowIndex].Value = "";
